@@ -1,0 +1,35 @@
+using UnityEngine;
+
+public partial class Camera_EndRotate : MonoBehaviour {
+	public Transform MyTransform;
+	public Transform MyCaptainTransform;
+	public Transform MyTankTransform;
+	public Transform MySpdMtrTrans;
+	public Camera MyCamera;
+	
+	float RotateFixedX, RotateFixedZ;
+	float TransFixedX, TransFixedZ;
+	float ViewFixed;
+	
+	void Start () {
+	}
+	
+	/// <summary>
+	/// Prefers the shared captain transform. Camera x and z are set to the captain position minus
+	/// PlayerA's, keeping y. Throws if no PlayerA exists.
+	/// </summary>
+	void OnEnable() {
+		if(BombCaptainLife.MyTransform) MyCaptainTransform = BombCaptainLife.MyTransform;
+
+		StartCoroutine(Lv1.GrowRect(Vector3.zero, 100.0f, MyCaptainTransform));
+		StartCoroutine(Lv1.GrowRect(Vector3.zero, 100.0f, MyTankTransform));
+		StartCoroutine(Lv1.GrowRect(Vector3.zero, 100.0f, MySpdMtrTrans));
+		
+		Vector3 CaptainPos = MyCaptainTransform.position;
+		Vector3 PlayerPos = GameObject.Find("PlayerA").transform.position;
+		
+		MyTransform.position = new Vector3(CaptainPos.x - PlayerPos.x, MyTransform.position.y, CaptainPos.z - PlayerPos.z);
+	
+		StartCoroutine("RuinCamera");
+	}
+}

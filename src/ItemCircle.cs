@@ -1,0 +1,23 @@
+using UnityEngine; 
+
+public class ItemCircle : TPPlane {
+
+public Transform MyTransform;
+
+	// Use this for initialization
+	void Start () {
+	// Deactivate runs 10 seconds after the first start.
+	StartCoroutine("Deactivate",10.0f);
+	}
+	 
+	/// <summary>
+	/// The mesh is hidden and shown together with the component.
+	/// </summary>
+	void OnDisable () {
+	GetComponent<MeshRenderer>().enabled=false;
+	}
+	
+	void OnEnable () {
+	GetComponent<MeshRenderer>().enabled=true;
+	}
+}

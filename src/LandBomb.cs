@@ -1,0 +1,77 @@
+using UnityEngine; 
+
+public class LandBomb : TPObject { 
+
+public Transform MyTransform;
+public SphereCollider MyCollider;
+
+public int BoolIndex=30;
+ 
+	float ExplosionCountDown;
+public LandBomb MyLandBombScript;
+int accumulate;
+bool IsDead=false;
+
+public ParticleEmitter MyEmitter1;
+public ParticleEmitter MyEmitter2; 
+public LandmineExplosion ExploScript;
+
+	float RandomTime;
+	void Start () {
+	 
+	}	
+	
+	void OnDisable () {
+	 	MyEmitter1.emit=false;
+		MyEmitter2.emit=true;
+	}
+	
+	void OnEnable () {
+   
+ 
+	}
+	
+
+
+ 
+	
+	void OnTriggerEnter (Collider col) {
+		// IsDead stops repeated triggers from exploding the same mine twice.
+		if ((col.tag == "Supply"||col.tag == "Temple"||col.tag == "Player")&&IsDead==false) {
+			IsDead=true;
+
+		TPCode obj=GameObject.Find("TPCode").GetComponent<TPCode>();
+		// Claims the first free slot in column 0 of TPCode's 100-slot pool. If all slots are
+		// taken, no slot is claimed.
+		for(int i=0; i<100; i++) 
+		{
+		if(obj.ExponentialProducts[i,0]==false)
+		{
+		  obj.ExponentialProducts[i,0]=true;  
+										obj.ExponentialTrans[i,0]= MyTransform;
+										obj.ExponentialKillMe[i,0]=true;
+	break;
+	}
+	}
+   
+	StartCoroutine("Explode");
+	MyRecycle();
+		    } else {
+		        return;
+					}
+				 
+			
+	}
+	
+	/// <summary>
+	/// Clears IsDead and sets BoolIndex to 0 before returning the object to the pool.
+	/// </summary>
+	void MyRecycle() {
+		 
+		IsDead=false;	 
+		
+					BoolIndex=0;
+		Recycle();
+	
+	}
+}

@@ -1,0 +1,28 @@
+using UnityEngine; 
+
+public class LandBombPlaneA : TPPlane {
+
+public Transform MyTransform;
+public LandBombPlaneA MyScript;
+MeshRenderer MyRenderer;
+	
+	void OnEnable () {
+	
+	StartCoroutine("Func");
+	
+	}
+	
+	/// <summary>
+	/// MyRenderer is set only in Start, so an earlier disable skips it.
+	/// </summary>
+	void OnDisable () {
+	if(MyRenderer!=null)
+	MyRenderer.enabled=false;
+ 
+	}
+	
+	void Start () {
+	MyRenderer=GetComponent<MeshRenderer>();
+	}
+	
+	}

@@ -1,0 +1,25 @@
+using UnityEngine; 
+
+public class LandBombPlaneB : TPPlane {
+
+public Transform MyTransform;
+public LandBombPlaneB MyScript;
+MeshRenderer MyRenderer;
+		
+	void OnEnable () {
+	StartCoroutine("Func");
+	}
+	
+	/// <summary>
+	/// MyRenderer is set only in Start, so an earlier disable skips it.
+	/// </summary>
+	void OnDisable () {
+	if(MyRenderer!=null)
+	MyRenderer.enabled=false;
+ 
+	}
+	
+	void Start () {
+	MyRenderer=GetComponent<MeshRenderer>();
+	}
+	}

@@ -1,0 +1,151 @@
+using UnityEngine; 
+
+/// <summary>
+/// This class is named LandMineD, although the file is LandMine.cs.
+/// </summary>
+public class LandMineD : TPObject {
+
+public LandMineD LandMineDScript;
+public Transform MyTransform;
+public MeshRenderer MyRenderer1;
+public MeshRenderer MyRenderer2;
+
+float Bullety;
+float Bulletz;
+public int BoolIndex=9100;
+
+	
+	void OnEnable () {
+	 
+	InvokeRepeating("TouchWaitAndExplode",0,0.1f);
+	
+	MyRenderer1.enabled=true;
+	MyRenderer2.enabled=true;
+	}
+	
+	/// <summary>
+	/// Places up to four bombs at 0.4 scale, 8 units away along +x, -x, -z and +z. Each takes the
+	/// next free slot in pool column 12; when the pool is full, the rest are skipped.
+	/// </summary>
+	void SpawnLandBomb() {
+	
+		TPCode obj=GameObject.Find("TPCode").GetComponent<TPCode>();
+		for(int i=0; i<100; i++) 
+		{
+		if(obj.ExponentialProducts[i,12]==false)
+		{
+		obj.ExponentialProducts[i,12]=true;  
+										obj.ExponentialTrans[i,12].position= new Vector3(transform.position.x+8,
+																					 transform.position.y,
+																					 transform.position.z)
+																	; 
+										obj.ExponentialTrans[i,12].localScale= new Vector3(0.4f,
+																					 0.4f,
+																					 0.4f)
+																	; 
+										obj.ExponentialKillMe[i,12]=true;
+	break;
+	}
+	}
+	
+	for(int i=0; i<100; i++) 
+		{
+		if(obj.ExponentialProducts[i,12]==false)
+		{
+		obj.ExponentialProducts[i,12]=true;  
+										obj.ExponentialTrans[i,12].position= new Vector3(transform.position.x-8,
+																					 transform.position.y,
+																					 transform.position.z)
+																	; 
+										obj.ExponentialTrans[i,12].localScale= new Vector3(0.4f,
+																					 0.4f,
+																					 0.4f)
+																	; 
+										obj.ExponentialKillMe[i,12]=true;
+	break;
+	}
+	}
+	
+	for(int i=0; i<100; i++) 
+		{
+		if(obj.ExponentialProducts[i,12]==false)
+		{
+		obj.ExponentialProducts[i,12]=true;  
+										obj.ExponentialTrans[i,12].position= new Vector3(transform.position.x,
+																					 transform.position.y,
+																					 transform.position.z-8)
+																	; 
+										obj.ExponentialTrans[i,12].localScale= new Vector3(0.4f,
+																					 0.4f,
+																					 0.4f)
+																	; 
+										obj.ExponentialKillMe[i,12]=true;
+	break;
+	}
+	}
+	
+	for(int i=0; i<100; i++) 
+		{
+		if(obj.ExponentialProducts[i,12]==false)
+		{
+		obj.ExponentialProducts[i,12]=true;  
+										obj.ExponentialTrans[i,12].position= new Vector3(transform.position.x,
+																					 transform.position.y,
+																					 transform.position.z+8)
+																	; 
+										obj.ExponentialTrans[i,12].localScale= new Vector3(0.4f,
+																					 0.4f,
+																					 0.4f)
+																	; 
+										obj.ExponentialKillMe[i,12]=true;
+	break;
+	}
+	}
+	
+	}
+	
+	void Start () {
+	// Spawning starts after 1 s and repeats every 0.15 s, so up to about 26 bombs per second.
+	InvokeRepeating("SpawnLandBomb", 1.0f, 0.15f);
+	}
+	
+	void OnTriggerEnter (Collider col) {
+		if (col.tag == "Player"||col.tag == "Supply"||col.tag == "Enemy"||col.tag == "Temple") {
+		     // Every ParticleGun slot whose index equals BoolIndex (9100 by default) gets this
+		     // mine as its source.
+		     for(int i=0; i<100; i++) 
+		{
+		if( BoolIndex==ParticleGunScript.ExponentialIndex[i])
+		{
+		ParticleGunScript.ExponentialSources[i]=gameObject.transform;
+		ParticleGunScript.ExponentialProducts[i]=true;
+		
+
+		}
+		}
+		    } else {
+		        return;
+					}
+
+	}
+	/// <summary>
+	/// Runs every 0.1 s while enabled and starts Func each time.
+	/// </summary>
+	void TouchWaitAndExplode () {
+	
+	StartCoroutine("Func");
+
+	} 
+ 
+ 
+/// <summary>
+/// Hides both child renderers and this object's own mesh before recycling.
+/// </summary>
+void MyRecycle() {
+MyRenderer1.enabled=false;
+MyRenderer2.enabled=false;
+
+GetComponent<MeshRenderer>().enabled = false;
+			Recycle();
+}
+}

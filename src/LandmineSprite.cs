@@ -1,0 +1,7 @@
+using UnityEngine; 
+
+/// <summary>
+/// Adds no members; all behaviour comes from TPSprite.
+/// </summary>
+public class LandmineSprite : TPSprite {
+}

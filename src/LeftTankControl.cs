@@ -1,0 +1,81 @@
+using UnityEngine; 
+
+public class LeftTankControl : MonoBehaviour {
+
+public Transform MyTransform;
+
+	string move = "Center";
+ 
+    
+	 
+public Animation MyAnimation;
+public Transform ChaseCenter;
+
+
+	void OnEnable () {
+	
+	}
+
+	/// <summary>
+	/// Runs only when car 2 is selected.
+	/// </summary>
+	void Update () {
+	
+		 if(GameControlCenter.IsYourSelectCar==2)
+	  {
+	  
+    if (GameControlCenter.DragType == 0) 
+        {
+
+
+					MyAnimation["Run"].speed=3;
+				
+					MyAnimation.CrossFade("Run",0.5f);
+		
+					}	
+	else if(GameControlCenter.DragType==1)
+	{
+	
+	if (GameControlCenter.absolutePosX >= 50 && GameControlCenter.absolutePosX <= 50 + 350+64) 
+	{
+
+	 
+	     var difference = GameControlCenter.absolutePosY - (50 + (512 - 32 - 128));
+
+ 
+	  	var temp=100 * (difference / (50 + (512 - 32 - 128))) 
+           + 40 * (GameControlCenter.absolutePosX / (50 + (512 - 32 - 128))) - 60;		
+		
+ 	  // temp of -100 or less pitches to 60, above 0 to 0, otherwise to temp. Vector3.left.y is 0.
+ 	  if(temp<=-100)
+	{
+		ChaseCenter.transform.localRotation=Quaternion.Euler(60,Vector3.left.y,-270);
+	}
+	  else if(temp>0)
+	{
+		ChaseCenter.transform.localRotation=Quaternion.Euler(0,Vector3.left.y,-270);
+	}
+	  else
+	{
+		ChaseCenter.transform.localRotation=Quaternion.Euler(temp,Vector3.left.y,-270);
+	}
+	
+              MyAnimation.Play();
+              
+	 
+	   
+	        }
+	else {
+	
+	// Off the pad, the animation stops and ChaseCenter copies this object's rotation.
+	MyAnimation.Stop();
+			ChaseCenter.transform.localRotation=MyTransform.localRotation;
+}
+	
+		} 
+	  
+	  }
+	  
+	  
+	}
+}

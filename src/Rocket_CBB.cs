@@ -1,0 +1,118 @@
+using UnityEngine;
+
+public partial class Rocket_CBB : TPObject
+{
+	public SphereCollider MyCollider;
+	
+	public Transform MyTransform;
+	public Transform MyShadow;
+	
+	public Rocket_CBB RocketScript;
+	
+	public int BoolIndex;
+		
+	private bool IsChase;
+	
+	public MeshRenderer MyRenderer;
+	public MeshRenderer MyShadowRenderer;
+	
+	private int RandomSpeed;
+	
+	private float RandomRotate;
+	
+	public ParticleEmitter MyFireEmitter;
+	
+	private GameObject MonGObj;
+	private Transform TempTrans;
+	private GameObject TempGObj;
+	
+	void Start ()
+	{
+		
+	}
+	
+	void OnEnable ()
+	{
+		// The int overload gives 30 to 54 for rotate and 30 to 44 for speed.
+		RandomRotate = Random.Range(30,55);
+		RandomSpeed = Random.Range(30,45);
+		
+		IsChase = true;
+		
+		StartCoroutine(RotateDelegate());
+		StartCoroutine(ChaseDelegate());
+	}
+	
+	void OnDisable ()
+	{
+		StopCoroutine(RotateDelegate());
+		StopCoroutine(ChaseDelegate());
+	}
+	
+	void MyRecycle ()
+	{
+		// Only indices below 100 count toward the launcher's shared FireIndex.
+		if(BoolIndex < 100)
+		{
+			RocketLauncherControl.FireIndex -= 1;
+		}
+	}
+	
+	void OnTriggerEnter (Collider col)
+	{
+		if(col.gameObject.tag == "Monster")
+		{
+			col.gameObject.GetComponent<A_MonsterEvent>().lifeController.PlusDamage(ReadMonsterForce(10));
+			col.gameObject.BroadcastMessage("MonCheck");
+			// A BoolIndex of 1001 sends 1 to MonBoom, and every other index sends 0.
+			if(BoolIndex == 1001)
+			{
+				col.gameObject.BroadcastMessage("MonBoom",1);
+			}
+			else
+			{
+				col.gameObject.BroadcastMessage("MonBoom",0);
+			}
+			// The rocket is moved to y -100 and its mesh hidden, so it leaves play without being
+			// destroyed.
+			MyTransform.position = new Vector3(0,-100,0);
+			transform.localRotation = Quaternion.Euler(0,0,0);
+			MyCollider.isTrigger = true;
+			MyRenderer.enabled = false;
+			MyShadowRenderer.enabled = true;
+			
+			MyFireEmitter.enabled = false;
+			// Loads the FireRing prefab and spawns it where the rocket was, tilted 85 degrees.
+			MonGObj = (GameObject) Resources.Load("Boss01/Rocket/FireRing");
+			TempGObj = (GameObject) Instantiate(MonGObj,transform.position, Quaternion.identity);
+			
+			TempTrans = TempGObj.transform;
+			TempTrans.localRotation =  Quaternion.Euler(85f,0,0);
+			
+			gameObject.GetComponent<AudioSource>().Stop();
+		}
+		else if(col.gameObject.tag == "Captain")
+		{
+			// While the captain is immune the rocket passes through unchanged.
+			if(CaptainScript.HurtImune==false)
+			{
+				StartCoroutine(FireTraceCaptainHurt());
+				MyTransform.position = new Vector3(0,-100,0);
+				transform.localRotation = Quaternion.Euler(0,0,0);
+				MyCollider.isTrigger = true;
+				MyRenderer.enabled = false;
+				MyShadowRenderer.enabled = true;
+				
+				MyFireEmitter.enabled = false;
+				MonGObj = (GameObject) Resources.Load("Boss01/Rocket/FireRing");
+				TempGObj = (GameObject) Instantiate(MonGObj,transform.position, Quaternion.identity);
+				
+				TempTrans = TempGObj.transform;
+				TempTrans.localRotation =  Quaternion.Euler(85f,0,0);
+				
+				gameObject.GetComponent<AudioSource>().Stop();
+			}
+		}
+	}
+
+}
