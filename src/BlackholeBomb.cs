@@ -24,6 +24,8 @@ public class BlackholeBomb : TPObject {
 	float Bullety;
 	public AudioClip LandBomb_Explosion;
 	public AudioClip BlackholeBomb_Wind;
+	public GameObject Fire_Prefab;
+	public int MyObjectsIndex = TPNetwork.EMPTY;
 	
 	void Start(){
 	}
@@ -87,6 +89,7 @@ public class BlackholeBomb : TPObject {
 		MyExpParticle0.StartSetting(100);
 		MyExpParticle1.StartSetting(100);
 		MyExpParticle2.StartSetting(100);
+		ParticleManager.FireBlackholeBombExplosion(this.transform.position);
 
 		while(true){
 			MyTRanParticle0 = MyExpParticle0.Psmoke3.transform;
@@ -132,5 +135,19 @@ public class BlackholeBomb : TPObject {
 			Destroy(child.gameObject);
 			Blackhole_Manager.Index--;
 		}
+	}
+	
+	/// <summary>
+	/// Leaves a fire of the team's layer where the bomb is, held by Blackhole_Manager (which counts
+	/// it) and scaled up Scale times; a PERIOD fire burns out after LifeTime seconds.
+	/// </summary>
+	void TPInstantiate2(GameObject Prefab, Vector3 Position, Quaternion Rotation, int Team, Fire Kind, float LifeTime, float Scale)
+	{
+		GameObject obj = (GameObject)Instantiate(Prefab, Position, Rotation);
+		obj.layer = Team;
+		obj.transform.localScale = obj.transform.localScale * Scale;
+		obj.transform.parent = Blackhole_Manager.MyTransform;
+		Blackhole_Manager.Index++;
+		if(Kind == Fire.PERIOD) Destroy(obj, LifeTime);
 	}
 }

@@ -25,8 +25,18 @@ public class BlackholeBombDrop : TPObject {
 		}
 	}
 	
+	/// <summary>
+	/// The captain takes the bomb: one more black-hole bomb held, and the drop goes.
+	/// </summary>
 	void OnTriggerEnter(Collider col) {
+		if(!IsLife || col.tag != "Player") return;
+		IsLife = false;
+		Radar.IsRadar = false;
+		TPSetting.BHBomb++;
+		MyRecycle();
 	}
+
+	public int MyObjectsIndex = TPNetwork.EMPTY;
 	
 	/// <summary>
 	/// Frees the radar slot, unparents the object and returns it to BombStock. It stays inactive

@@ -22,7 +22,7 @@ public class Blood_MonsterA : MonoBehaviour {
 	/// </summary>
 	IEnumerator CR_AlphaChange()
 	{
-		yield return new WaitForSeconds(MyAnimator.colorAnimationCycle - 0.01f);
+		yield return new WaitForSeconds(MyAnimator.colorAnimation.Length - 0.01f);
 		MyEmitter.localVelocity = new Vector3(Random.Range(-2.0f, 2.0f), Random.Range(-1.0f, 3.0f), Random.Range(-2.0f, 2.0f));
 	}
 }

@@ -40,7 +40,9 @@ public partial class BombCaptainLife : TPObject {
 	public AudioClip CBB_Dead;
 
 	void Start(){
-		
+		Captain.IsCollDisable = false;
+		PlanetEnergy = GameObject.Find("PlanetEnergy").guiTexture;
+		RefreshPlanetEnergy();
 	}
 	
 	/// <summary>
@@ -81,6 +83,7 @@ public partial class BombCaptainLife : TPObject {
 	/// CaptainDamaged blocks further hits for 2.5 s.
 	/// </summary>
 	void OnTriggerEnter(Collider col) {
+		if(Captain.IsCollDisable) return;
 		if(col.gameObject.CompareTag("Planet") && !CaptainDamaged) {
 			float PlanetEnergy = 0.0f;
 			if(GameStatusData.PlayMode == GameModeData.Basic) PlanetEnergy = 30.0f;
@@ -100,6 +103,7 @@ public partial class BombCaptainLife : TPObject {
 				MyAnimation.enabled = false;
 				SpdMtrTrn.localPosition = Vector3.zero;
 				SpdMtrTrn.localRotation = Quaternion.identity;
+				Captain.IsCollDisable = true;
 				// Death runs 1.6 s later. The return skips the damage state, so CaptainDamaged
 				// stays false.
 				Invoke("CaptainDead", 1.6f);
@@ -114,8 +118,8 @@ public partial class BombCaptainLife : TPObject {
 			// to rest.
 			if(LeftJoystickScript.Dragging || RightJoystickScript.Dragging) {
 				if( false==InSceneMng.Multi ){
-					if(LeftJoystickScript.MyCoroutine) LeftJoystickScript.StopCoroutine(LeftJoystickScript.MyCoroutine);
-					if(RightJoystickScript.MyCoroutine) RightJoystickScript.StopCoroutine(RightJoystickScript.MyCoroutine);
+					if(LeftJoystickScript.MyCoroutine != null) LeftJoystickScript.StopCoroutine(LeftJoystickScript.MyCoroutine);
+					if(RightJoystickScript.MyCoroutine != null) RightJoystickScript.StopCoroutine(RightJoystickScript.MyCoroutine);
 				}
 				else{
 					LeftTankScript.StopAllCoroutines();
@@ -194,7 +198,7 @@ public partial class BombCaptainLife : TPObject {
 		yield return new WaitForSeconds(1.0f);
 		
 		// Android Amazon 
-			 if( UIRootA.StoreType == GOOGLE_PLAY) {
+			 if( UIRootA.StoreType == UIRootA.Store.GOOGLE_PLAY) {
 				 GoogleAndAmazon.UpdateAchievement( "GOOGLE_ACHIEVEMENT_ID_1", 100.0f );
 		 	if(InGameStage_MoveA.BackYN) GoogleAndAmazon.UpdateAchievement( "GOOGLE_ACHIEVEMENT_ID_2", 100.0f );
 		 	if(KillMobControl.NormalCountA >= 30) GoogleAndAmazon.UpdateAchievement( "GOOGLE_ACHIEVEMENT_ID_3", 100.0f );
@@ -204,7 +208,7 @@ public partial class BombCaptainLife : TPObject {
 		 	if(StatusA.PSAbarLvTen[0]) GoogleAndAmazon.UpdateAchievement( "GOOGLE_ACHIEVEMENT_ID_7", 100.0f );
 		 	if(Kill_MobControl.FBossAKillYN) GoogleAndAmazon.UpdateAchievement( "GOOGLE_ACHIEVEMENT_ID_8", 100.0f );
 			 	}
-			 	else if( UIRootA.StoreType == AMAZON_APPSTORE ) {
+			 	else if( UIRootA.StoreType == UIRootA.Store.AMAZON_APPSTORE ) {
 		 	if(InGameStage_MoveA.BackYN) GoogleAndAmazon.UpdateAchievement( 6 );
 		 	if(KillMobControl.NormalCountA >= 30) GoogleAndAmazon.UpdateAchievement( 7 );
 		 	if(ItemA.ItemGetTwenty[0]) GoogleAndAmazon.UpdateAchievement( 9 );
@@ -214,7 +218,7 @@ public partial class BombCaptainLife : TPObject {
 		 	if(Kill_MobControl.FBossAKillYN) GoogleAndAmazon.UpdateAchievement( 12 );
 		 
 		}
-		else if( UIRootA.StoreType == APP_STORE ) {
+		else if( UIRootA.StoreType == UIRootA.Store.APP_STORE ) {
 		 	GameCenter.UnlockAchievement("GAMECENTER_ACHIEVEMENT_ID_1");
 		 	if(InGameStage_MoveA.BackYN) GameCenter.UnlockAchievement("GAMECENTER_ACHIEVEMENT_ID_2");
 		 	if(KillMobControl.NormalCountA >= 30) GameCenter.UnlockAchievement("GAMECENTER_ACHIEVEMENT_ID_3");
@@ -233,8 +237,8 @@ public partial class BombCaptainLife : TPObject {
 	void CaptainDead() {
 		if(LeftJoystickScript.Dragging || RightJoystickScript.Dragging) {
 		if( false==InSceneMng.Multi ){
-				if(LeftJoystickScript.MyCoroutine) LeftJoystickScript.StopCoroutine(LeftJoystickScript.MyCoroutine);
-				if(RightJoystickScript.MyCoroutine) RightJoystickScript.StopCoroutine(RightJoystickScript.MyCoroutine);
+				if(LeftJoystickScript.MyCoroutine != null) LeftJoystickScript.StopCoroutine(LeftJoystickScript.MyCoroutine);
+				if(RightJoystickScript.MyCoroutine != null) RightJoystickScript.StopCoroutine(RightJoystickScript.MyCoroutine);
 			}
 			else{
 				LeftTankScript.StopAllCoroutines();
@@ -251,6 +255,7 @@ public partial class BombCaptainLife : TPObject {
 		}
 		TankScript.TankDead();
 		
+		CheckAchivement();
 		Achievement.Save();
 
 		CString tMsg2 = QuestCountMessage.INSTANCE.Msg(eQuestCount.IphoneMonsterKill);
@@ -354,6 +359,50 @@ public partial class BombCaptainLife : TPObject {
 	}
 
 	public static bool InBH = false;
+
+	bool Blackhole;
+
+	void OnApplicationQuit() {
+		SaveOnExit();
+	}
+
+	/// <summary>
+	/// Plays the hit sound once per hit, and the death sound when the energy runs out.
+	/// </summary>
+	IEnumerator PlSoundLoop() {
+		AudioSource s = GetComponent<AudioSource>();
+		while(true) {
+			yield return null;
+			if(TankLife.TankEnergy == 0.0f && TankLife.TriggerOnOff) {
+				s.PlayOneShot(CBB_Dead);
+				yield break;
+			}
+			if(CaptainDamaged) {
+				s.PlayOneShot(CBB_Hit);
+				while(CaptainDamaged) yield return null;
+			}
+		}
+	}
+
+	/// <summary>
+	/// Pops up a text: a copy of the prefab showing the message in the colour and size given, gone
+	/// after lifeTime seconds. The message is copied, so the caller may delete it at once.
+	/// </summary>
+	void TPInstantiate(GameObject prefab, Vector3 position, Quaternion rotation, int side, CString message, Color color, Color outline, float lifeTime, float size, int viewID) {
+		GameObject obj = (GameObject)Instantiate(prefab, position, rotation);
+		GUIText text = obj.GetComponent<GUIText>();
+		text.text = message.ToString();
+		text.material.color = color;
+		text.fontSize = (int)size;
+		Destroy(obj, lifeTime);
+	}
+
+	/// <summary>
+	/// Places an effect; it is gone delay + lifeTime seconds later.
+	/// </summary>
+	void TPInstantiate(GameObject prefab, Vector3 position, Quaternion rotation, int side, int mode, float delay, float lifeTime, int viewID) {
+		Destroy(Instantiate(prefab, position, rotation), delay + lifeTime);
+	}
 
 	public static Transform PauseTransform;
 }

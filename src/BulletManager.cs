@@ -56,6 +56,15 @@ public class BulletManager : MonoBehaviour {
 	public static Transform Fire_SatelliteA;
 
 	public static GameObject RocketGObj;
+
+	/// <summary>
+	/// The launch points the scene links; Start hands them to the statics above.
+	/// </summary>
+	public Transform Fire_RPub;
+	public Transform Fire_LPub;
+	public Transform Bumper_RPub;
+	public Transform Bumper_LPub;
+	public Transform BumperTransPub;
 	
 	// this.getComponent<..>() 실행시 Transform 구할때를 제외하면
 	// 스크립트 및 컴포넌트 추가가능성을 고려해서 되도록이면 변수화 하도록 유의.
@@ -131,6 +140,12 @@ public class BulletManager : MonoBehaviour {
 	/// Each pooled object is instantiated, named, parented here, cached and deactivated.
 	/// </summary>
 	void Start () {
+		Fire_R = Fire_RPub;
+		Fire_L = Fire_LPub;
+		Bumper_R = Bumper_RPub;
+		Bumper_L = Bumper_LPub;
+		BumperTrans = BumperTransPub;
+		
 		LandMineLeftGobj = new GameObject[8];
 		LandMineLeftTrans = new Transform[8];
 		LandMineLeftScripts = new testLandMine[8];
@@ -420,6 +435,14 @@ public class BulletManager : MonoBehaviour {
 		}
 	}
 	
+	/// <summary>
+	/// The black-hole bomb is this manager's: its fires are cleared when the game quits.
+	/// </summary>
 	public static void SaveOnExit() {
+		BlackholeBomb.SaveOnExit();
+	}
+	
+	void OnApplicationQuit() {
+		SaveOnExit();
 	}
 }

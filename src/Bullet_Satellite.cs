@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 using mset;
 
@@ -38,6 +39,7 @@ public partial class Bullet_Satellite : MonoBehaviour
 		RandomRange = Random.Range(0, 360);
 		
 		StartCoroutine(DestroyTime());
+		StartCoroutine("ExplosionLoop");
 		if(CaptainLife.CaptainInvisible) MyRecycle();
 
 		IsRef = false;
@@ -45,9 +47,41 @@ public partial class Bullet_Satellite : MonoBehaviour
 	}
 	
 	void OnDisable() {
+		MyEmitter1.emit = false;
+		MyEmitter2.emit = false;
+		ShieldEmitter.emit = false;
 	}
 	
 	void MyRecycle() {
+		StopCoroutine("ExplosionLoop");
+		gameObject.SetActive(false);
+	}
+
+	/// <summary>
+	/// The bullet flies off at its random heading, turning slowly, and sparks every half second
+	/// until it hits something.
+	/// </summary>
+	IEnumerator ExplosionLoop() {
+		thiscol.enabled = true;
+		MyRenderer.enabled = true;
+		MyTransform.rotation = Quaternion.Euler(0, RandomRange, 0);
+		while(true) {
+			for(ExpTime = 0; ExpTime < 0.5f; ExpTime += Time.deltaTime) {
+				MyTransform.Rotate(0, MyRotateFac * Time.deltaTime, 0);
+				MyTransform.position += MyTransform.forward * 5f * Time.deltaTime;
+				yield return null;
+			}
+			MyEmitter1.Emit();
+			MyEmitter2.Emit();
+		}
+	}
+
+	/// <summary>
+	/// A bullet that hits nothing is gone after 3 to 4 s.
+	/// </summary>
+	IEnumerator DestroyTime() {
+		yield return new WaitForSeconds(3.0f + RandomTime);
+		MyRecycle();
 	}
 	
 	/// <summary>

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 using mset;
 public partial class Bullet_SpdMtr : MonoBehaviour 
@@ -60,7 +61,13 @@ public partial class Bullet_SpdMtr : MonoBehaviour
 	void Start() {
 	}
 	
+	// 몬스터에 맞으면 터지고 풀로 돌아간다
 	void OnTriggerEnter(Collider col) {
+		entercolname = col.name;
+		if(col.gameObject.tag == "Monster") {
+			MyEmitter1.Emit();
+			MyRecycle();
+		}
 	}
 	
 	void OnDisable() {
@@ -79,6 +86,26 @@ public partial class Bullet_SpdMtr : MonoBehaviour
 		IsRef = false;
 	}
 	
+	// 높이를 고정한 뒤로는 쏜 높이를 지키며 날아간다
 	void Update() {
+		if(IsUpdate) MyTransform.position = new Vector3(MyTransform.position.x, Bullety, MyTransform.position.z);
+	}
+	
+	/// <summary>
+	/// After RandomTime the shot keeps its height and trails sparks every 0.1 s.
+	/// </summary>
+	IEnumerator ExplosionLoop() {
+		yield return new WaitForSeconds(RandomTime);
+		IsUpdate = true;
+		while(IsUpdate) {
+			MyEmitter2.Emit();
+			yield return new WaitForSeconds(0.1f);
+		}
+	}
+	
+	// ! 2초 뒤 풀로 돌아간다
+	IEnumerator DestroyTime() {
+		yield return new WaitForSeconds(2f);
+		MyRecycle();
 	}
 }

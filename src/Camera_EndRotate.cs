@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public partial class Camera_EndRotate : MonoBehaviour {
 	public Transform MyTransform;
@@ -31,5 +32,17 @@ public partial class Camera_EndRotate : MonoBehaviour {
 		MyTransform.position = new Vector3(CaptainPos.x - PlayerPos.x, MyTransform.position.y, CaptainPos.z - PlayerPos.z);
 	
 		StartCoroutine("RuinCamera");
+	}
+	
+	/// <summary>
+	/// Circles the camera round the captain at 20 degrees a second of game time, always looking at
+	/// him, until the scene ends.
+	/// </summary>
+	IEnumerator RuinCamera() {
+		while(true) {
+			MyTransform.RotateAround(MyCaptainTransform.position, Vector3.up, 20f * Time.deltaTime);
+			MyTransform.LookAt(MyCaptainTransform);
+			yield return null;
+		}
 	}
 }

@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 public partial class DrillLife : TPObject
@@ -99,10 +100,20 @@ public partial class DrillLife : TPObject
 
 	private void Start()
 	{
+		PlanetEnergyDrain = 2 + (int)GameControl.CurrentGameMode;
+		ItemSupplyDropTransform = DropManager.HeartTrans;
+		ItemSupplyDropScript = DropManager.HeartScript;
+		ItemBlackholeBomb = DropManager.BlackholeBombTrans;
+		MyBlackholeBombDrop = DropManager.BlackholeBombScript;
+		ItemStormBomb = DropManager.StormBombTrans;
+		MyStormBombDrop = DropManager.StormBombScript;
 	}
 
 	private void OnDisable()
 	{
+		MyDigEmitter.emit = false;
+		MonsterManager_Pre.DrillRadarOn[BoolIndex] = false;
+		MonsterManager_Pre.DrillSpawnPositionActive[SpawnPosIndex] = false;
 	}
 
 	private void OnEnable()
@@ -118,11 +129,101 @@ public partial class DrillLife : TPObject
 		 this.SetDefender();
 	}
 
+	/// <summary>
+	/// Each dig drains the planet energy by PlanetEnergyDrain and calls up one more guard at the
+	/// drill's defend spheres.
+	/// </summary>
 	private void SetDefender()
 	{
+		TankLife.TankEnergy -= PlanetEnergyDrain;
+		if (TankLife.TankEnergy < 0f) TankLife.TankEnergy = 0f;
+		BombCaptainLife.RefreshPlanetEnergy();
+
+		Transform[] spheres = { DefendSphere0, DefendSphere1, DefendSphere2 };
+		for (int i = 0; i < MonsterETrans.Length; i++)
+		{
+			if (MonsterETrans[i].gameObject.activeSelf) continue;
+			MonsterETrans[i].position = spheres[i % 3].position;
+			MonsterETrans[i].gameObject.SetActive(true);
+			return;
+		}
 	}
 
+	/// <summary>
+	/// A storm bomb takes a quarter of the drill's full life.
+	/// </summary>
 	public void StormBombAct()
 	{
+		Hit(MonsterManager_Pre.DrillDefaultLife / 4);
+	}
+
+	/// <summary>
+	/// Damage from fire (Drill_Boss passes on the laser hits) and bombs; the drill dies at zero.
+	/// </summary>
+	public void Hit(int damage)
+	{
+		if (IsDead) return;
+		MyLaserHitEmitter1.Emit();
+		MyLaserHitEmitter2.Emit();
+		MonsterManager_Pre.Drilllife[BoolIndex] -= damage;
+		if (MonsterManager_Pre.Drilllife[BoolIndex] <= 0) StartCoroutine(DrillDead());
+	}
+
+	/// <summary>
+	/// The drill digs in with full life and its radar on, then drains the planet every 2 s.
+	/// </summary>
+	private IEnumerator DigingEffect()
+	{
+		IsDead = false;
+		SpawnPosIndex = MonsterManager_Pre.DrillPosIndex[BoolIndex];
+		MonsterManager_Pre.Drilllife[BoolIndex] = MonsterManager_Pre.DrillDefaultLife;
+		MonsterManager_Pre.DrillRadarOn[BoolIndex] = true;
+		MyRadarScp = GetComponentInChildren<DrillRadar>();
+		MyRadarScp.IsActive = true;
+		MyRadarScp.enabled = true;
+		MyRadarScp.MySkinRenderer.enabled = true;
+		MyCollider.enabled = true;
+		MyShadowRenderer.enabled = true;
+		MyAnimation.Play(Drill);
+		MyDigEmitter.emit = true;
+		while (true)
+		{
+			yield return new WaitForSeconds(2f);
+			if (IsDead) yield break;
+			CheckPlanetEnergyLoss();
+		}
+	}
+
+	/// <summary>
+	/// The drill blows up, counts as the first boss kill and one more drill (saved), drops a
+	/// supply, a black-hole bomb and a storm bomb, and is gone a second later.
+	/// </summary>
+	private IEnumerator DrillDead()
+	{
+		IsDead = true;
+		MyCollider.enabled = false;
+		MyShadowRenderer.enabled = false;
+		MyDigEmitter.emit = false;
+		MyRadarScp.IsActive = false;
+		MyRadarScp.enabled = false;
+		MyRadarScp.MySkinRenderer.enabled = false;
+		MyExplosionTransform.position = MyTransform.position;
+		MyExplosionCollider.enabled = true;
+		MyFlashEmitter.Emit();
+		MyExplosionEmitter1.Emit();
+		MyExplosionEmitter2.Emit();
+		MyExplosionEmitter3.Emit();
+		MyReleaseEmitter.Emit();
+
+		Kill_MobControl.FBossAKillYN = true;
+		MonsterManager_Pre.DrillIndex++;
+		TPPlayerPrefs.SetInt("DrillCount", "Save", MonsterManager_Pre.DrillIndex);
+		DropManager.Drop(ItemSupplyDropTransform, MyTransform.position + new Vector3(-2f, 0f, 0f));
+		DropManager.Drop(ItemBlackholeBomb, MyTransform.position);
+		DropManager.Drop(ItemStormBomb, MyTransform.position + new Vector3(2f, 0f, 0f));
+
+		yield return new WaitForSeconds(1f);
+		MyExplosionCollider.enabled = false;
+		gameObject.SetActive(false);
 	}
 }

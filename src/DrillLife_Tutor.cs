@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public partial class DrillLife_Tutor : TPObject
 {
@@ -58,12 +59,66 @@ public partial class DrillLife_Tutor : TPObject
 	{
 	}
 
+	/// <summary>
+	/// Each laser hit flashes the drill and takes one life. The last one blows it up, and Mission3
+	/// clears and hands over.
+	/// </summary>
+	private void OnTriggerEnter(Collider col)
+	{
+		entercolname = col.gameObject.tag;
+		if (entercolname == "Laser_Effect" && IsDead == false)
+		{
+			OnLaser = true;
+			MyFlashEmitter.Emit();
+			MyLife--;
+			if (MyLife <= 0)
+			{
+				IsDead = true;
+				MyCollider.enabled = false;
+				MyRenderer.enabled = false;
+				MyShadowRenderer.enabled = false;
+				MyDigEmitter.emit = false;
+				MyExplosionEmitter1.emit = true;
+				MyExplosionEmitter2.emit = true;
+				MyExplosionEmitter3.emit = true;
+				Mis3Scp.ClearObject();
+			}
+		}
+	}
+
+	/// <summary>
+	/// While the drill lives it digs, and drains a unit of planet energy every second.
+	/// </summary>
+	private IEnumerator DigingEffect()
+	{
+		MyAnimation.Play(Drill);
+		MyDigEmitter.emit = true;
+		while (IsDead == false)
+		{
+			yield return new WaitForSeconds(1);
+			CheckPlanetEnergyLoss();
+		}
+	}
+
+	/// <summary>
+	/// Counts the drained energy, and the release effect puffs for half a second with it.
+	/// </summary>
+	private IEnumerator SetDefender()
+	{
+		PlanetEnergyDrain++;
+		MyReleaseEmitter.emit = true;
+		yield return new WaitForSeconds(0.5f);
+		MyReleaseEmitter.emit = false;
+	}
+
 	private void OnDisable()
 	{
 	}
 
 	private void OnEnable()
 	{
+		// Ten laser hits bring the tutorial drill down.
+		MyLife = 10;
 		 base.StartCoroutine(this.DigingEffect());
 	}
 

@@ -65,6 +65,8 @@ public partial class DrillRadar : MonoBehaviour
 
 	private void OnEnable()
 	{
+		CancelInvoke("SetRadarPos");
+		InvokeRepeating("SetRadarPos", 0f, 0.05f);
 	}
 
 	private void OnDisable()
@@ -85,7 +87,48 @@ public partial class DrillRadar : MonoBehaviour
 		 base.StartCoroutine(this.ShowRadar());
 	}
 
+	/// <summary>
+	/// The drill left the view, or is gone: its warning and ripple go; the edge marker takes over.
+	/// </summary>
+	private System.Collections.IEnumerator DisableRadar()
+	{
+		IsVisable = false;
+		MyWarning.enabled = false;
+		MyDrillRipple.enabled = false;
+		yield break;
+	}
+
+	/// <summary>
+	/// The drill is in view: the edge marker hides, and the warning and ripple show while it digs.
+	/// </summary>
+	private System.Collections.IEnumerator ShowRadar()
+	{
+		IsVisable = true;
+		MyRadar.enabled = false;
+		MyWarning.enabled = IsActive;
+		MyDrillRipple.enabled = IsActive;
+		yield break;
+	}
+
+	/// <summary>
+	/// While the digging drill is off screen, its marker sits on the screen's edge toward it, within
+	/// the RadarX and RadarY bounds (screen pixels), unless the radar is switched off.
+	/// </summary>
 	private void SetRadarPos()
 	{
+		if (!IsActive || IsVisable || GameControlCenter.RadarOff == 1)
+		{
+			MyRadar.enabled = false;
+			return;
+		}
+		Vector3 screen = Camera.main.WorldToScreenPoint(MyTransform.position);
+		// Behind the camera the projection is mirrored.
+		if (screen.z < 0f) screen = new Vector3(Screen.width - screen.x, Screen.height - screen.y, 0f);
+		RadarX = Mathf.Clamp(screen.x, RadarXMin, RadarXMax);
+		RadarY = Mathf.Clamp(screen.y, RadarYMin, RadarYMax);
+		Vector3 origin = MyRadar.transform.position;
+		Rect inset = MyRadar.pixelInset;
+		MyRadar.pixelInset = new Rect(RadarX - origin.x * Screen.width, RadarY - origin.y * Screen.height, inset.width, inset.height);
+		MyRadar.enabled = true;
 	}
 }

@@ -51,7 +51,18 @@ public partial class Drill_Boss : MonoBehaviour
 			{
 				return;
 			}
+			// Each laser hit costs the drill 1% of its full life.
+			SendMessage("Hit", MonsterManager_Pre.DrillDefaultLife / 100);
 		}
+	}
+
+	/// <summary>
+	/// The drill digs for a minute; if it is still there then, it has reached the planet.
+	/// </summary>
+	private System.Collections.IEnumerator DigingEffect()
+	{
+		yield return new WaitForSeconds(60f);
+		CheckPlanetEnergyLoss();
 	}
 
 	/// <summary>

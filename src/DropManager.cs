@@ -52,8 +52,72 @@ public class DropManager : MonoBehaviour
 
 	private static bool IsDrop;
 
+	/// <summary>
+	/// The chance in percent of the fixed-chance lightning carrier roll.
+	/// </summary>
+	public static float LightnDropChance = 10f;
+
+	/// <summary>
+	/// Builds the drop pools as BulletManager does: each drop is instantiated from its prefab,
+	/// parented here, cached, given its radar slot (BoolIndex) and left inactive until dropped.
+	/// </summary>
 	private void Start()
 	{
+		HeartGobj = Pool("Items/SupplyDrop", 3);
+		HeartTrans = Array.ConvertAll(HeartGobj, g => g.transform);
+		HeartScript = Array.ConvertAll(HeartGobj, g => g.GetComponent<ItemSupplyDrop>());
+		BlackholeBombGobj = Pool("Items/BlackholeBombDrop", 3);
+		BlackholeBombTrans = Array.ConvertAll(BlackholeBombGobj, g => g.transform);
+		BlackholeBombScript = Array.ConvertAll(BlackholeBombGobj, g => g.GetComponent<BlackholeBombDrop>());
+		StormBombGobj = Pool("Items/StormBombDrop", 3);
+		StormBombTrans = Array.ConvertAll(StormBombGobj, g => g.transform);
+		StormBombScript = Array.ConvertAll(StormBombGobj, g => g.GetComponent<StormBombDrop>());
+		RocketLauncherGobj = Pool("Items/RocketLauncherDrop", 2);
+		RocketLauncherTrans = Array.ConvertAll(RocketLauncherGobj, g => g.transform);
+		RocketLauncherScp = Array.ConvertAll(RocketLauncherGobj, g => g.GetComponent<RocketLauncherDrop>());
+		LightnCarrierGobj = Pool("Items/LightnCarrier", 2);
+		LightnCarrierTrans = Array.ConvertAll(LightnCarrierGobj, g => g.transform);
+		LightnCarrierScript = Array.ConvertAll(LightnCarrierGobj, g => g.GetComponent<LightnCarrier>());
+		for (int i = 0; i < 3; i++)
+		{
+			HeartScript[i].BoolIndex = i;
+			BlackholeBombScript[i].BoolIndex = 3 + i;
+			StormBombScript[i].BoolIndex = 6 + i;
+		}
+		for (int i = 0; i < 2; i++)
+		{
+			RocketLauncherScp[i].BoolIndex = 9 + i;
+			LightnCarrierScript[i].BoolIndex = 11 + i;
+		}
+	}
+
+	private GameObject[] Pool(string path, int count)
+	{
+		GameObject prefab = (GameObject)Resources.Load(path);
+		// A drop must not wake up (and start its life timers) before it is dropped.
+		prefab.SetActive(false);
+		GameObject[] pool = new GameObject[count];
+		for (int i = 0; i < count; i++)
+		{
+			pool[i] = (GameObject)Instantiate(prefab);
+			pool[i].transform.parent = transform;
+		}
+		return pool;
+	}
+
+	/// <summary>
+	/// Puts the first drop of the pool that is not out at the position and lets it out; when all
+	/// are out, nothing is dropped.
+	/// </summary>
+	public static void Drop(Transform[] pool, Vector3 position)
+	{
+		foreach (Transform drop in pool)
+		{
+			if (drop.gameObject.activeSelf) continue;
+			drop.position = position;
+			drop.gameObject.SetActive(true);
+			return;
+		}
 	}
 
 	public static void DropRocketLauncher(Vector3 DropPos, float DropChance)
@@ -61,11 +125,15 @@ public class DropManager : MonoBehaviour
 		// The roll is a percentage from 0 to 100, matching DropChance given in percent; a chance
 		// of 25 means rolls under 25.
 		float num = UnityEngine.Random.Range(0f, 100f);
+		RLIsDrop = num < DropChance;
+		if (RLIsDrop) Drop(RocketLauncherTrans, DropPos);
 	}
 
 	public static void RollForDropLightn(Vector3 DropPos, float DropChance)
 	{
 		float num = UnityEngine.Random.Range(0f, 100f);
+		IsDrop = num < DropChance;
+		if (IsDrop) DropLightn(DropPos);
 	}
 
 	/// <summary>
@@ -74,6 +142,23 @@ public class DropManager : MonoBehaviour
 	public static void RollForDropLightn(Vector3 DropPos)
 	{
 		float num = UnityEngine.Random.Range(0f, 100f);
+		IsDrop = num < LightnDropChance;
+		if (IsDrop) DropLightn(DropPos);
+	}
+
+	/// <summary>
+	/// The carriers take turns; a carrier still out is sent again from the new place. It counts as
+	/// on its way until it arrives.
+	/// </summary>
+	private static void DropLightn(Vector3 DropPos)
+	{
+		GameObject carrier = LightnCarrierGobj[LightnCarrierIndex];
+		LightnCarrierIndex = (LightnCarrierIndex + 1) % LightnCarrierGobj.Length;
+		SectionSpawn.LightSupplySpawnCount++;
+		LightnCarrier.RadarCount++;
+		carrier.transform.position = DropPos;
+		carrier.SetActive(false);
+		carrier.SetActive(true);
 	}
 
 	/// <summary>
@@ -86,5 +171,10 @@ public class DropManager : MonoBehaviour
 		TPSetting.SetBHBomb();
 		TPSetting.SetSBomb();
 		TPSetting.SetSupplyItem();
+	}
+
+	private void OnApplicationQuit()
+	{
+		SaveOnExit();
 	}
 }

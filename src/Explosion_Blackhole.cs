@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public partial class Explosion_Blackhole : MonoBehaviour
 {
@@ -29,5 +30,19 @@ public partial class Explosion_Blackhole : MonoBehaviour
 
 	private void OnDisable()
 	{
+	}
+
+	/// <summary>
+	/// The blast with its sound; its winds start on their own as the object comes on. The
+	/// emitters stop once the winds' trails are spent.
+	/// </summary>
+	private IEnumerator ExplosionEffect()
+	{
+		MyEmitter1.emit = true;
+		MyEmitter2.emit = true;
+		base.audio.PlayOneShot(BlackholeBomb_Explosion);
+		yield return new WaitForSeconds(MyWind1.TrailEnd);
+		MyEmitter1.emit = false;
+		MyEmitter2.emit = false;
 	}
 }

@@ -33,11 +33,26 @@ public class Explosion_Blackhole_Wind : MonoBehaviour
 	{
 	}
 
+	/// <summary>
+	/// Each enable sets the trail's length and starts the spiral from where the wind stands.
+	/// </summary>
 	private void OnEnable()
 	{
+		MyRenderer.time = TrailEnd;
+		Dis = Vector3.Distance(MyTransform.position, BHCenter.position);
+		IsRotate = true;
 	}
 
+	/// <summary>
+	/// The wind flies forward while it turns toward BHCenter, so it spirals in; it stops before it
+	/// would overshoot the centre.
+	/// </summary>
 	private void Update()
 	{
+		if (!IsRotate) return;
+		MyTransform.rotation = Quaternion.Slerp(MyTransform.rotation, Quaternion.LookRotation(BHCenter.position - MyTransform.position), RotateSpeed * Time.deltaTime);
+		MyTransform.position += MyTransform.forward * ForwardSpeed * Time.deltaTime;
+		Dis = Vector3.Distance(MyTransform.position, BHCenter.position);
+		IsRotate = Dis > ForwardSpeed * Time.deltaTime;
 	}
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public partial class Explosion_Rocket : MonoBehaviour
 {
@@ -16,5 +17,17 @@ public partial class Explosion_Rocket : MonoBehaviour
 	{
 		 // Each enable plays the explosion particles from the start, which suits pooled reuse.
 		 base.StartCoroutine(this.ExplosionEffect());
+	}
+
+	/// <summary>
+	/// Both emitters burst for half a second.
+	/// </summary>
+	private IEnumerator ExplosionEffect()
+	{
+		ExploEmitter1.emit = true;
+		ExploEmitter2.emit = true;
+		yield return new WaitForSeconds(0.5f);
+		ExploEmitter1.emit = false;
+		ExploEmitter2.emit = false;
 	}
 }

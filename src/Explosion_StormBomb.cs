@@ -21,7 +21,14 @@ public class Explosion_StormBomb : MonoBehaviour
 	{
 	}
 
+	/// <summary>
+	/// Each enable bursts the three emitters and plays the blast.
+	/// </summary>
 	private void OnEnable()
 	{
+		ExploEmitter1.Emit();
+		ExploEmitter2.Emit();
+		ExploEmitter3.Emit();
+		base.audio.PlayOneShot(SBomb_Explosion);
 	}
 }

@@ -103,7 +103,17 @@ public Texture Option_Home_down;
 	int TouchEnterIndex;
 	int TouchExitIndex;
 	public AudioClip ClickClip;
+	Texture[] Numbers;
+
+	/// <summary>
+	/// Each time the panel comes up, its toggles show the options as they stand.
+	/// </summary>
 	void OnEnable () {
+		MonsterRadarOff (); 
+		ItemRadarOff ();
+		ShowPad ();
+		ExpertUI ();
+		IsTouch = false;
 	}
 	
 	void Start () {
@@ -111,6 +121,13 @@ public Texture Option_Home_down;
 		ItemRadarOff ();
 		ShowPad ();
 		ExpertUI ();
+		Numbers = new Texture[] { mainMenu_number_0, mainMenu_number_1, mainMenu_number_2, mainMenu_number_3, mainMenu_number_4,
+			mainMenu_number_5, mainMenu_number_6, mainMenu_number_7, mainMenu_number_8, mainMenu_number_9 };
+		Option_SoundNumber.texture = Numbers[UI_StartMenu.MusicVolumnIndex];
+		Option_FlipScreenL.enabled = !MyFlip;
+		Option_FlipScreenR.enabled = MyFlip;
+		// The panel stays hidden until UI_Captain.PauseStart shows it.
+		OptionUI.gameObject.SetActive(false);
 	}
 	
 	/// <summary>
@@ -196,6 +213,48 @@ void Reset () {
 	transform.localPosition = new Vector3 (320f+64+128, 0, 80);
 }
 
+	/// <summary>
+	/// While the panel is up, a touch acts at once: Resume restores time and sound and hides the
+	/// panel, Exit goes to the menu, the toggles flip their option, and the bar sets the music
+	/// volume (0 to 9) from the finger's place along it.
+	/// </summary>
 	void Update () {
+		tcount = Input.touchCount;
+		if (!OptionUI.gameObject.activeSelf || tcount == 0) return;
+		touch = Input.GetTouch(0);
+		IsTouch = touch.phase == TouchPhase.Began;
+		if (!IsTouch) return;
+		Vector2 p = touch.position;
+		if (Option_Resume.HitTest(p)) {
+			OptionUI.gameObject.SetActive(false);
+			Time.timeScale = 1;
+			AudioListener.volume = 1;
+		} else if (Option_ExitGame.HitTest(p)) {
+			Time.timeScale = 1;
+			AudioListener.volume = 1;
+			Application.LoadLevel("menu");
+		} else if (Option_HidePad.HitTest(p) || Option_ShowPad.HitTest(p)) {
+			GameControlCenter.ShowPad = 1 - GameControlCenter.ShowPad;
+			ShowPad ();
+		} else if (Option_MonRadarOff.HitTest(p) || Option_MonRadarOn.HitTest(p)) {
+			GameControlCenter.RadarOff = 1 - GameControlCenter.RadarOff;
+			MonsterRadarOff ();
+		} else if (Option_ItemRadarOff.HitTest(p) || Option_ItemRadarOn.HitTest(p)) {
+			GameControlCenter.ItemRadarOff = 1 - GameControlCenter.ItemRadarOff;
+			ItemRadarOff ();
+		} else if (Option_ExpertUIOff.HitTest(p) || Option_ExpertUIOn.HitTest(p)) {
+			GameControlCenter.ExpertInGameUI = 1 - GameControlCenter.ExpertInGameUI;
+			ExpertUI ();
+		} else if (Option_FlipScreenL.HitTest(p) || Option_FlipScreenR.HitTest(p)) {
+			MyFlip = !MyFlip;
+			Option_FlipScreenL.enabled = !MyFlip;
+			Option_FlipScreenR.enabled = MyFlip;
+		} else if (Option_SoundBar.HitTest(p)) {
+			float left = Option_SoundBar.transform.position.x * Screen.width + Option_SoundBar.pixelInset.x;
+			UI_StartMenu.MusicVolumnIndex = (int)Mathf.Clamp((p.x - left) * 10 / Option_SoundBar.pixelInset.width, 0, 9);
+			Option_SoundNumber.texture = Numbers[UI_StartMenu.MusicVolumnIndex];
+			Music_InGame.ChageVolume(UI_StartMenu.MusicVolumnIndex / 9f);
+		} else return;
+		audio.PlayOneShot(ClickClip);
 	}	
 }

@@ -54,7 +54,19 @@ int time11;
 float ScoreMoveDis1;
 public AudioClip NewRecord_Sound;
 
+	/// <summary>
+	/// Linked in the scene: the best-times board, brought up with the table.
+	/// </summary>
+	public UITopScore TopScoreScript;
+
+	/// <summary>
+	/// The end of the game: the run's score is saved as the last score for LoadScore, the end music
+	/// plays and the best-times board comes up; the table stays hidden until ScoreANI.
+	/// </summary>
 	void OnEnable () {
+		PlayerPrefs.SetInt("Save_ScoreNow", SetState.Score);
+		Music_InGame.PlayBGM(4);
+		TopScoreScript.gameObject.SetActive(true);
 	
 		NewRecord.guiTexture.enabled=false;
  
@@ -93,14 +105,16 @@ public AudioClip NewRecord_Sound;
 		PlayerPrefs.SetInt("Save_ScoreNow", 0); 
 		
 
-		// Scores live in keys Save_HighScore_0 to Save_HighScore_9. A missing key reads as 0.
+		// Each mode's scores live in keys ScoreKey(mode)+0 to +9 (Save_HighScore_0 to 9 for easy). A
+		// missing key reads as 0.
 		ScoreArray=new int[10];
 		for(var i=0; i<10; ++i)
 		{
-		ScoreArray[i]=PlayerPrefs.GetInt("Save_HighScore_"+i, 0); 
+		ScoreArray[i]=PlayerPrefs.GetInt(ScoreKey(GameControl.CurrentGameMode)+i, 0); 
 		}
 	 
 	ScoreCompare();
+	ShowScoreText();
 			
 		GUIMove=new int[10];
 
@@ -403,7 +417,7 @@ public AudioClip NewRecord_Sound;
 	
 		yield return new WaitForSeconds(3.80f+2.5f);
 		
-	if(InGame_OpeningShow.IsFinalWin)
+	if(InGame_OpeningShow.IsFinalWin && ScoreRank==0)
 	audio.PlayOneShot(NewRecord_Sound);
 	
 		// Entries from ScoreRank to 7 shift down one slot, and the old slot-8 value is lost. Slot
@@ -416,7 +430,7 @@ public AudioClip NewRecord_Sound;
 		SaveScore();
 
 		 
-	 	if(InGame_OpeningShow.IsFinalWin)		
+	 	if(InGame_OpeningShow.IsFinalWin && ScoreRank==0)		
 		NewRecord.guiTexture.enabled=true;
 	 	
 		// Moves the banner by 16 units on x and y over 0.5 s.
@@ -441,7 +455,25 @@ public AudioClip NewRecord_Sound;
 	void SaveScore() { 
 	for(var index=0; index<10; ++index)//存檔
 	{
-	PlayerPrefs.SetInt("Save_HighScore_"+index, ScoreArray[index]); 
+	PlayerPrefs.SetInt(ScoreKey(GameControl.CurrentGameMode)+index, ScoreArray[index]); 
 	}
+	ShowScoreText();
  }
+
+	/// <summary>
+	/// The key prefix of a mode's ten scores: 0 easy, 1 hard, 2 super hard (the menu's B, H and S
+	/// boards).
+	/// </summary>
+	public static string ScoreKey(int mode) {
+		return mode == 1 ? "Save_HighScoreH_" : mode == 2 ? "Save_HighScoreS_" : "Save_HighScore_";
+	}
+
+	/// <summary>
+	/// Writes the first nine scores of the table into Score1 to Score9, best first.
+	/// </summary>
+	void ShowScoreText() {
+		GUIText[] texts = { Score1, Score2, Score3, Score4, Score5, Score6, Score7, Score8, Score9 };
+		for(var index=0; index<texts.Length; ++index)
+		texts[index].text = "" + ScoreArray[index];
+	}
 }

@@ -34,8 +34,16 @@ int tcount;
 	}
 		
 		
+		/// <summary>
+		/// The buttons come up with their up textures.
+		/// </summary>
 		void OnEnable () 
 	{
+		ButtonHome.texture = Option_Home_up;
+		ButtonRetry.texture = Option_Replay_up;
+		ButtonHome.enabled = true;
+		ButtonRetry.enabled = true;
+		TouchEnterIndex = 0;
 	}
 		
 		
@@ -67,7 +75,30 @@ void MyRecycle() {
 }		
 		
 	 
+	/// <summary>
+	/// A touch shows the button's down texture; releasing on the same button acts: Home starts
+	/// HomeExplode on the score table's script, which outlives this one, and Retry runs MyRecycle.
+	/// </summary>
 void Update () {
+	tcount = Input.touchCount;
+	if(tcount == 0) return;
+	touch = Input.GetTouch(0);
+	int index = ButtonHome.HitTest(touch.position) ? 1 : ButtonRetry.HitTest(touch.position) ? 2 : 0;
+	if(touch.phase == TouchPhase.Began)
+	{
+		TouchEnterIndex = index;
+		if(index == 1) ButtonHome.texture = Option_Home_down;
+		if(index == 2) ButtonRetry.texture = Option_Replay_down;
+	}
+	else if(touch.phase == TouchPhase.Ended && TouchEnterIndex != 0)
+	{
+		TouchExitIndex = index;
+		ButtonHome.texture = Option_Home_up;
+		ButtonRetry.texture = Option_Replay_up;
+		if(TouchExitIndex == 1 && TouchEnterIndex == 1) EndGameGUI.GetComponent<InGame_ShowAndUpdateScore>().StartCoroutine(HomeExplode());
+		else if(TouchExitIndex == 2 && TouchEnterIndex == 2) MyRecycle();
+		TouchEnterIndex = 0;
+	}
 	}
 	/// <summary>
 	/// Strips this script from both buttons and from itself before the slide, so further presses do
@@ -93,6 +124,7 @@ void Update () {
 	Destroy(EndGameGUI.gameObject);
 	GameControlCenter.WaveNumber=0;
 	Time.timeScale=1;
+	Application.LoadLevel("menu");
 	
 	}
 }

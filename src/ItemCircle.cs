@@ -20,4 +20,12 @@ public Transform MyTransform;
 	void OnEnable () {
 	GetComponent<MeshRenderer>().enabled=true;
 	}
+
+	/// <summary>
+	/// The circle switches itself off, and its mesh with it, after the delay.
+	/// </summary>
+	System.Collections.IEnumerator Deactivate (float delay) {
+	yield return new WaitForSeconds(delay);
+	enabled=false;
+	}
 }

@@ -1,4 +1,5 @@
 using UnityEngine; 
+using System.Collections.Generic;
 
 public class ItemRadar : MonoBehaviour {
 
@@ -59,5 +60,48 @@ void OnBecameVisible()
 IsVisable=true;
 
 }
+
+	/// <summary>
+	/// One flag per item drop slot (the drop's BoolIndex), set while the drop is out.
+	/// </summary>
+	public static bool[] BoolList = new bool[16];
+
+	public static bool MyRadared;
+
+	/// <summary>
+	/// The items the radar points at, the newest first.
+	/// </summary>
+	public static List<GameObject> RadarTargetLists = new List<GameObject>();
+
+	/// <summary>
+	/// Takes the marker off the screen until the item is enabled again.
+	/// </summary>
+	public void HideRadar()
+	{
+		CancelInvoke("Update2");
+		MyRadar.enabled = false;
+	}
+
+	/// <summary>
+	/// While the item is off screen, its marker sits on the screen's edge toward it, within the
+	/// RadarX and RadarY bounds (screen pixels), unless the item radar is switched off.
+	/// </summary>
+	void Update2()
+	{
+		if (IsVisable || GameControlCenter.ItemRadarOff == 1)
+		{
+			MyRadar.enabled = false;
+			return;
+		}
+		Vector3 screen = Camera.main.WorldToScreenPoint(MyTransform.position);
+		// Behind the camera the projection is mirrored.
+		if (screen.z < 0f) screen = new Vector3(Screen.width - screen.x, Screen.height - screen.y, 0f);
+		RadarX = Mathf.Clamp(screen.x, RadarXMin, RadarXMax);
+		RadarY = Mathf.Clamp(screen.y, RadarYMin, RadarYMax);
+		Vector3 origin = MyRadar.transform.position;
+		Rect inset = MyRadar.pixelInset;
+		MyRadar.pixelInset = new Rect(RadarX - origin.x * Screen.width, RadarY - origin.y * Screen.height, inset.width, inset.height);
+		MyRadar.enabled = true;
+	}
  
 }

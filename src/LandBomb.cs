@@ -1,4 +1,5 @@
 using UnityEngine; 
+using System.Collections;
 
 public class LandBomb : TPObject { 
 
@@ -73,5 +74,30 @@ public LandmineExplosion ExploScript;
 					BoolIndex=0;
 		Recycle();
 	
+	}
+
+	/// <summary>
+	/// Placed by BulletManager.FireLandBomb: the bomb comes out armed, its first emitter burning.
+	/// </summary>
+	public void MyFire() {
+		gameObject.SetActive(true);
+		MyEmitter1.emit=true;
+		MyEmitter2.emit=false;
+	}
+
+	/// <summary>
+	/// The blast goes off where the bomb lay, from ParticleManager's landmine explosions, before
+	/// MyRecycle takes the bomb away.
+	/// </summary>
+	IEnumerator Explode() {
+		ParticleManager.FireLandMinDExp(MyTransform.position);
+		yield break;
+	}
+
+	/// <summary>
+	/// Back to BulletManager's pool: the bomb goes inactive until it is placed again.
+	/// </summary>
+	void Recycle() {
+		gameObject.SetActive(false);
 	}
 }

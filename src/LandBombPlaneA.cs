@@ -1,4 +1,5 @@
 using UnityEngine; 
+using System.Collections;
 
 public class LandBombPlaneA : TPPlane {
 
@@ -25,4 +26,13 @@ MeshRenderer MyRenderer;
 	MyRenderer=GetComponent<MeshRenderer>();
 	}
 	
+	
+
+	/// <summary>
+	/// Shows the plane again each time it is enabled, once Start has found its renderer.
+	/// </summary>
+	IEnumerator Func () {
+	yield return null;
+	MyRenderer.enabled=true;
 	}
+}

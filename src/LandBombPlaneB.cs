@@ -1,4 +1,5 @@
 using UnityEngine; 
+using System.Collections;
 
 public class LandBombPlaneB : TPPlane {
 
@@ -22,4 +23,13 @@ MeshRenderer MyRenderer;
 	void Start () {
 	MyRenderer=GetComponent<MeshRenderer>();
 	}
+	
+
+	/// <summary>
+	/// Shows the plane again each time it is enabled, once Start has found its renderer.
+	/// </summary>
+	IEnumerator Func () {
+	yield return null;
+	MyRenderer.enabled=true;
 	}
+}

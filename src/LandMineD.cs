@@ -1,4 +1,5 @@
 using UnityEngine; 
+using System.Collections;
 
 /// <summary>
 /// This class is named LandMineD, although the file is LandMine.cs.
@@ -147,5 +148,29 @@ MyRenderer2.enabled=false;
 
 GetComponent<MeshRenderer>().enabled = false;
 			Recycle();
+}
+
+/// <summary>
+/// Dropped by BulletManager.FireLandmineD where the bumper is: its mesh shows again.
+/// </summary>
+public void MyFire() {
+GetComponent<MeshRenderer>().enabled = true;
+}
+
+/// <summary>
+/// Each Func started by TouchWaitAndExplode waits 3 s; the first to end blows the mine up through
+/// ParticleManager and recycles it, which stops the others.
+/// </summary>
+IEnumerator Func() {
+yield return new WaitForSeconds(3f);
+ParticleManager.FireLandMinDExp(MyTransform.position);
+MyRecycle();
+}
+
+/// <summary>
+/// Back to BulletManager's pool: the mine goes inactive until it is fired again.
+/// </summary>
+void Recycle() {
+gameObject.SetActive(false);
 }
 }

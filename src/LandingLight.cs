@@ -1,7 +1,9 @@
 using UnityEngine; 
 
 /// <summary>
-/// Holds configuration fields only. Its update methods are empty.
+/// The landing light: a line of zigs particles down from MyTransform, shaken by RandomVec when
+/// IsRandom. Each time it is turned on it grows by ParticleGrow a second to size RangeFactor,
+/// then shrinks by ParticleShrink a second and turns itself off.
 /// </summary>
 public class LandingLight : MonoBehaviour {
 
@@ -21,12 +23,28 @@ public LandingLight MyScript;
 
     public static float ParticleEnergy = 0;
 
+	bool IsShrink;
+
 	void Start () {
+		MyScript = this;
+		particles = new Particle[zigs];
 	}
 	
 	void OnEnable () {
+		ParticleSize = 0;
+		IsShrink = false;
 	}
 	
 	void LateUpdate () {
+		if(!IsShrink) IsShrink = (ParticleSize += ParticleGrow * Time.deltaTime) >= RangeFactor;
+		else if((ParticleSize -= ParticleShrink * Time.deltaTime) <= 0) gameObject.SetActive(false);
+		for (int i = 0; i < particles.Length; ++i)
+		{
+			particles[i].position = MyTransform.position + Vector3.down * i + (IsRandom ? Random.Range(-RandomVec, RandomVec) * Vector3.right : Vector3.zero);
+			particles[i].size = ParticleSize;
+			particles[i].energy = 1;
+		}
+		particleEmitter.particles = particles;
+		ParticleEnergy += ParticleSize * 0.0008f;
 	}
 }

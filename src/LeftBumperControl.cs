@@ -15,6 +15,18 @@ public Transform ChaseCenter;
 public static bool IsFire=false;
 
 	public static float RotFac=0;
+
+	// ! 캡틴이 맞아 끌기가 풀리면 범퍼는 가운데 자세로
+	public void AnotherCap () {
+		move = "Center";
+		MyTransform.localRotation = Quaternion.Euler(180, 180, -90);
+	}
+
+	// ! 캡틴이 쓰러지면 범퍼 조종도 끝
+	public void TankDead () {
+		AnotherCap();
+		enabled = false;
+	}
   
  
 	void OnEnable () {
@@ -41,6 +53,7 @@ public static bool IsFire=false;
 			GameObject.Find("SoundEffect").SendMessage("PlaySFX",0); 
 			
 			GameControlCenter.LBSpawnEnegyDelay=0;
+			BulletManager.FireLandmineD();
 										
 			GameControlCenter.ExponentialCoolDownTime[i,1]=1;  
 		 
@@ -58,6 +71,11 @@ public static bool IsFire=false;
 	
 	void Update () {
 	   
+		// 오른쪽 범퍼가 쏘면 이쪽도 쏜다
+		if(IsFire) {
+			IsFire = false;
+			Fire();
+		}
 	  
 	     if (GameControlCenter.DragType == 1)
     	 {

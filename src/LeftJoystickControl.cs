@@ -1,4 +1,5 @@
 using UnityEngine; 
+using System.Collections;
 
 public class LeftJoystickControl : TPObject {
 
@@ -193,4 +194,60 @@ MyRigidbody.velocity=Vector3.Lerp(MyRigidbody.velocity,new Vector3(0,0,0),0.5f);
 	   }
 	   
 	}//EndFunc
+
+	public GUITexture ContGuiobj;
+	public bool Dragging;
+	public Coroutine MyCoroutine;
+	public static bool JoyStickPressed=false;
+	public int MonIndex;
+
+	JoystickCode Pal { get { return MyRigidbody.gameObject.GetComponent("JoystickCode_Pal") as JoystickCode; } }
+
+	/// <summary>
+	/// The shadow stays under the running captain; once the finger is released (DragType 2) his
+	/// run stops.
+	/// </summary>
+	void LateUpdate () {
+		Dragging = GameControlCenter.DragType == 1;
+		if(IsRun) PlayerShadow.position = ChaseCenter.position + Vector3.down * 75;
+		if(GameControlCenter.DragType == 2 && Pal.enabled) StartCoroutine(StopMove());
+	}
+
+	/// <summary>
+	/// A finger held still on the pad (DragType 0): the captain runs on at his heading.
+	/// </summary>
+	IEnumerator RunTest () {
+		Pal.enabled = true;
+		IsRun = true;
+		yield break;
+	}
+
+	/// <summary>
+	/// A beat later the run goes at the pace SetAnimateSpeed set for the drag type, RunAnimateSpeed / 4
+	/// times the base speed (1.5 held still, 0.5 dragging).
+	/// </summary>
+	IEnumerator ZAxisSpedUpDelay () {
+		yield return new WaitForSeconds(0.1f);
+		Pal.SpeedUp = RunAnimateSpeed / 4;
+	}
+
+	/// <summary>
+	/// The captain turns to his new heading on the spot for a beat, then runs off at the drag pace.
+	/// </summary>
+	IEnumerator CaptainTurnDelay () {
+		Pal.SpeedUp = 0;
+		yield return new WaitForSeconds(0.1f);
+		Pal.SpeedUp = RunAnimateSpeed / 4;
+	}
+
+	/// <summary>
+	/// The finger left the pad: the captain's run is switched off (which stops his rigidbody) and
+	/// IsRun cleared, so the next touch starts him again.
+	/// </summary>
+	public static IEnumerator StopMove () {
+		JoystickCode run = FindObjectOfType(typeof(JoystickCode)) as JoystickCode;
+		if(run) run.enabled = false;
+		IsRun = false;
+		yield break;
+	}
 }

@@ -11,6 +11,9 @@ public Transform MyTransform;
 public Animation MyAnimation;
 public Transform ChaseCenter;
 
+	// 왼쪽 패드를 끄는 중
+	public bool Dragging { get { return GameControlCenter.DragType == 1; } }
+
 
 	void OnEnable () {
 	

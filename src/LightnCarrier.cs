@@ -16,6 +16,16 @@ public class LightnCarrier : TPObject
 	bool IsDead;
 	
 	public UI_Captain UI_CaptainScp;
+
+	/// <summary>
+	/// The blast shown when the carrier is taken.
+	/// </summary>
+	public GameObject contactPar;
+
+	/// <summary>
+	/// Carriers dropped and not yet arrived, as shown on the radar.
+	/// </summary>
+	public static int RadarCount;
 	
 	void Start()
 	{
@@ -95,5 +105,30 @@ public class LightnCarrier : TPObject
 	{
 		DB.LightCarrierSpawnIndex = false;
 		StartCoroutine(this.UI_CaptainScp.CaptainHelpInit());
+	}
+
+	void ContactSound()
+	{
+		GetComponent<AudioSource>().Play();
+	}
+
+	/// <summary>
+	/// The taken carrier blasts, leaves the radar, hands the help back to the captain and flies off
+	/// upward for 3 s before it is put away.
+	/// </summary>
+	IEnumerator FadeOut()
+	{
+		IsDead = true;
+		contactPar.SetActive(true);
+		MyCircleEmitter.emit = true;
+		MyRadarScp.HideRadar();
+		MyRecycle();
+		for(float t = 0; t < 3f; t += Time.deltaTime)
+		{
+			MyTransform.position += Vector3.up * 10f * Time.deltaTime;
+			yield return null;
+		}
+		contactPar.SetActive(false);
+		gameObject.SetActive(false);
 	}
 }

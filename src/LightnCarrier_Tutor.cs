@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public class LightnCarrier_Tutor : TPObject
 {
@@ -12,6 +13,11 @@ public class LightnCarrier_Tutor : TPObject
 	public GUITexture TankSelectGUI;
 	public ItemRadar MyRadarScp;
 	bool IsDead;
+	public GameObject contactPar;
+	// The carrier's lightning opens when it is picked up.
+	public bool IsLightnOpen;
+	// How many carriers have been picked up since the wave began.
+	public static int CurrentLightn;
 	
 	void Start()
 	{
@@ -65,6 +71,61 @@ public class LightnCarrier_Tutor : TPObject
 				FlightShip.SFXControl(1);
 			}
 		}
+	}
+	
+	/// <summary>
+	/// Readies the carrier for a new wave: closed, whole, seen and collectable again.
+	/// </summary>
+	public void ClearLightn()
+	{
+		IsDead = false;
+		IsLightnOpen = false;
+		contactPar.SetActive(false);
+		MyTransform.localScale = Vector3.one;
+		renderer.enabled = true;
+		collider.enabled = true;
+	}
+	
+	/// <summary>
+	/// The pickup, once: the carrier opens its lightning and counts, bursts, shrinks away over
+	/// 0.5 s, and recycles.
+	/// </summary>
+	IEnumerator FadeOut()
+	{
+		if(IsDead) yield break;
+		IsDead = true;
+		IsLightnOpen = true;
+		CurrentLightn++;
+		collider.enabled = false;
+		contactPar.SetActive(true);
+		MyCircleEmitter.emit = true;
+		for(float scale = 1; scale > 0; scale -= Time.deltaTime * 2)
+		{
+			MyTransform.localScale = Vector3.one * scale;
+			yield return null;
+		}
+		renderer.enabled = false;
+		MyCircleEmitter.emit = false;
+		MyRecycle();
+	}
+	
+	/// <summary>
+	/// From high up the carrier is first drawn down to the captain over 0.5 s, then fades as a
+	/// normal pickup.
+	/// </summary>
+	IEnumerator FadeOut_Chase()
+	{
+		for(float t = 0; t < 0.5f; t += Time.deltaTime)
+		{
+			MyTransform.position = Vector3.Lerp(MyTransform.position, MissionManager.PlayerTrans.position, t * 2);
+			yield return null;
+		}
+		yield return StartCoroutine(FadeOut());
+	}
+	
+	void ContactSound()
+	{
+		GameObject.Find("SoundEffect").SendMessage("PlayItemGet");
 	}
 	
 	/// <summary>

@@ -47,11 +47,13 @@ public class Mission1 : MonoBehaviour {
 	public static int MissionCount= 0;
 	public Animation CaptainAnimation;	
 	string idle;
+	public int NearIndex;
 	
 	void Start () {
 	
 		// Static counter shared by all instances, raised once per Start.
 		MissionCount ++;
+		GameManager.MyGameStage = GameStage.Mission1;
 
 		StartCoroutine(HelpAnimation());
 
@@ -129,6 +131,17 @@ public class Mission1 : MonoBehaviour {
 			iTween.MoveTo(ItemHeart1.gameObject,iTween.Hash("loopType", iTween.LoopType.pingPong, "x", this.transform.localPosition.x, "time", 4f));
 		}
 		}
+		
+		// Once shown, a touch on the Next button hands over to Mission2 (NextSetting takes
+		// TouchEnterIndex, so one touch starts it once).
+		tcount = Input.touchCount;
+		for (int i = 0; i < tcount; i++) {
+			touch = Input.GetTouch(i);
+			if (touch.phase == TouchPhase.Began && TouchEnterIndex == 0 && NextButton.enabled && NextButton.HitTest(touch.position)) {
+				NextButton.texture = help_next_down;
+				StartCoroutine(NextSetting());
+			}
+		}
 	}
 	
 	/// <summary>
@@ -193,6 +206,10 @@ public class Mission1 : MonoBehaviour {
 				Countdown1.enabled = false;
 				
 				DB.HelpStart= true;	
+				PlayerObject.meventidle = false;
+				
+				// The three hearts follow in turn; the third brings the Next button.
+				for (int i = 1; i <= 3; i++) yield return StartCoroutine(HeartControl(i));
 		}
 		
 		

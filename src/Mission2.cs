@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 
 /// <summary>
@@ -70,9 +71,21 @@ public class Mission2: MonoBehaviour {
 	string idle;
 
 	public static bool ThisMisOn = false;
+	public int NearIndex;
 	
 	
-	void Start () {
+	/// <summary>
+	/// Sets the stage up, then switches the player on once the countdown has walked in, and sends
+	/// the wave of tutorial monsters after him.
+	/// </summary>
+	IEnumerator Start () {
+		GameManager.MyGameStage = GameStage.Mission2;
+		NextButton = NextButtonTransform.gameObject.GetComponent<GUITexture>();
+		SetObject();
+		yield return new WaitForSeconds(2);
+		GameControl.IsOnPlayer = true;
+		MonAScpTutor = new MonsterAlife_Tutor[] { MonsterAS1, MonsterAS2, MonsterAS3, MonsterAS4, MonsterAS5, MonsterAS6, MonsterAS7, MonsterAS8 };
+		foreach (MonsterAlife_Tutor mon in MonAScpTutor) mon.gameObject.SetActive(true);
 	}
 	
 	void OnEnable() {
@@ -273,6 +286,24 @@ public class Mission2: MonoBehaviour {
 				// window.
 				if((1 < StaticValue.PlayTimer)	&& (StaticValue.PlayTimer < 2)) {
 					HelpTag.gameObject.transform.position =  new Vector3 (0.15f, 0.075f, 1);
+				}
+			}
+			
+			// Once every monster of the wave has recycled the stage ends, and a touch on the Next
+			// button hands over to Mission3.
+			if (MissionCount >= MonAScpTutor.Length) {
+				GameControl.IsEndStage = true;
+				NextButton.enabled = true;
+			}
+			tcount = Input.touchCount;
+			for (int i = 0; i < tcount; i++) {
+				touch = Input.GetTouch(i);
+				if (touch.phase == TouchPhase.Began && TouchEnterIndex == 0 && NextButton.enabled && NextButton.HitTest(touch.position)) {
+					TouchEnterIndex = i + 1;
+					Debug.Log ("Mission2 hands over to Mission3");
+					NextButton.enabled = false;
+					NextScript.enabled = true;
+					MyScript.enabled = false;
 				}
 			}
 		}

@@ -43,6 +43,7 @@ public partial class Mission3 : MonoBehaviour {
 	public Animation CaptainAnimation;
 	string idle;
 	public TempCamera MyCamera;
+	public int NearIndex;
 	
 	void OnEnable () {
 		HelpAnimation();
@@ -53,6 +54,20 @@ public partial class Mission3 : MonoBehaviour {
 	
 		
 		
+	/// <summary>
+	/// Mission3's intro: its tag and the drill warning show, the captain is surprised, and the
+	/// drill comes up and starts digging.
+	/// </summary>
+	void HelpAnimation()
+	{
+		GameManager.MyGameStage = GameStage.Mission3;
+		HelpTag.texture = MissionTag3;
+		HelpTag.enabled = true;
+		Warning.enabled = true;
+		CaptainAnimation.CrossFade("Captain_Surprise",0);
+		DrillTrans.gameObject.SetActive(true);
+	}
+	
 	/// <summary>
 	/// Shifts a GUITexture inset so its screen x moves to SetX times the screen width, minus 0.01
 	/// px. Example: width 1000, SetX 1, current x 0.3 of the screen: the inset moves by 1000 - 0.01
@@ -97,6 +112,7 @@ public partial class Mission3 : MonoBehaviour {
 		FireStance2.gameObject.SetActive(false);
 		FireStance3.gameObject.SetActive(false);
 		MyDrillScript.enabled = false;
+		Warning.enabled = false;
 		
 		StartCoroutine(this.TutorialDone());
 	}

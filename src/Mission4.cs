@@ -90,8 +90,15 @@ public class Mission4: MonoBehaviour {
 	public GUITexture GUI_TankSelect;
 	public Transform SatLitTrans1;
 	public Transform SatLitTrans2;
+	public int NearIndex;
 
+	/// <summary>
+	/// Once the stage is set the player is on at once: there is no countdown here.
+	/// </summary>
 	void Start () {
+		GameManager.MyGameStage = GameStage.Mission4;
+		NextButton = NextButtonTransform.gameObject.GetComponent<GUITexture>();
+		GameControl.IsOnPlayer = true;
 	}
 	
 	void OnEnable() {
@@ -216,6 +223,18 @@ public class Mission4: MonoBehaviour {
 	
 	// Update is called once per frame
 	void  Update () {		
+		// The Next button, shown after the last wave, opens the tank selection (TankSelect_Tutor
+		// on the banner's object), which ends the tutorial.
+		tcount = Input.touchCount;
+		for (int i = 0; i < tcount; i++) {
+			touch = Input.GetTouch(i);
+			if (touch.phase == TouchPhase.Began && TouchEnterIndex == 0 && NextButton.enabled && NextButton.HitTest(touch.position)) {
+				TouchEnterIndex = i + 1;
+				NextButton.enabled = false;
+				GUI_TankSelect.GetComponent<TankSelect_Tutor>().enabled = true;
+			}
+		}
+		
 		if (StaticValue.IsGamePlaying &&  GameControl.IsOnPlayer == true) {
 			StaticValue.IsPlayingMission4 = true;
 			StaticValue.PlayMode = 4;			
@@ -300,6 +319,8 @@ public class Mission4: MonoBehaviour {
 									MonAIndex = MonAIndex + 1;
 								}
 							}
+							// After the last wave the Next button shows.
+							else if (TouchEnterIndex == 0) NextButton.enabled = true;
 						}
 						
 						

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 	
 /// <summary>
 /// Tutorial monster A. It dies on its first laser hit, then plays its effects and recycles after
@@ -28,6 +29,12 @@ public class MonsterAlife_Tutor : TPObject {
 	public MonsterRadar MyRadarScp;
 
 	public Mission2 Mis2Scp;
+	public Collider MyCollider;
+	public ParticleEmitter MyRaserEmitter;
+	// Makes the monster's death effects and recycles it: the monster itself in the scene.
+	public MonsterAlife_Tutor MyCreateDieObject;
+	// Chase speed, taken when the monster is switched on (Mission4 sets it before).
+	public float Speed = 2.0f;
 
 	void Start () {
 		//몬스터의 속성을 초기화한다.
@@ -60,9 +67,20 @@ public class MonsterAlife_Tutor : TPObject {
 		}
 	}
 	void OnEnable () {
+		MyMoveSpeed = Speed;
 	}
 	
 	void OnDisable () {
+	}
+
+	/// <summary>
+	/// While play is on, a living monster faces the captain and runs at him.
+	/// </summary>
+	void Update () {
+		if (IsDead == false && GameControl.IsOnPlayer) {
+			MyTransform.LookAt(MissionManager.PlayerTrans);
+			MyTransform.position = Vector3.MoveTowards(MyTransform.position, MissionManager.PlayerTrans.position, MyMoveSpeed * Time.deltaTime);
+		}
 	}
 
 	/// <summary>
@@ -125,6 +143,23 @@ public class MonsterAlife_Tutor : TPObject {
 	void MyRecycle () {
 		LobbyBGMScp.IfVolume = false;
 		StageManager.StageIncreaser();
+	}
+
+	/// <summary>
+	/// Blood where the monster fell.
+	/// </summary>
+	public IEnumerator DieObjectEffect () {
+		ParticleManager.FireBloodMonsterA(MyTransform.position);
+		yield return null;
+	}
+
+	/// <summary>
+	/// After the delay the monster counts as recycled and leaves the field.
+	/// </summary>
+	public IEnumerator Recycle (float delay) {
+		yield return new WaitForSeconds(delay);
+		MyRecycle();
+		gameObject.SetActive(false);
 	}
 	
 }//Root

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 /// <summary>
 /// Monster B. It dies on a laser hit or a storm bomb and releases its talk slot when it dies.
@@ -44,6 +45,10 @@ public class MonsterBLife_Pre : TPObject {
 	GameObject MonGObj;
 	Transform TempTrans;
 	GameObject TempGObj;
+	public Collider MyCollider;
+	public ParticleEmitter MyRaserEmitter; //몬B가 레이저 외의 것에 죽을 때의 이펙트
+	public MonsterBLife_Pre MyCreateDieObject; //몬B의 폭사와 재생성을 맡는 스크립트
+	public MonsterManager_Pre MyGameManagerScript;
 	
 	void Start () {
 		//몬B의 속성을 초기화한다.
@@ -138,5 +143,37 @@ public class MonsterBLife_Pre : TPObject {
 	}
 	
 	void MyRecycle () {
+	}
+	
+	/// <summary>
+	/// B's death blast: its blood from ParticleManager's pool.
+	/// </summary>
+	public IEnumerator DieObjectEffect () {
+		ParticleManager.FireBloodMonsterB(MyTransform.position);
+		yield break;
+	}
+	
+	/// <summary>
+	/// Delay seconds after its death the kill counts (B's own count and the score), B is ready for
+	/// its next spawn and goes back to its pool slot; CheckOffB frees the slot.
+	/// </summary>
+	public IEnumerator Recycle (float Delay) {
+		yield return new WaitForSeconds(Delay);
+		MyGameManagerScript.DeadMonsterNum(2);
+		IsDead = false;
+		OnLaser = false;
+		MyCollider.enabled = true;
+		gameObject.SetActive(false);
+		MonsterManager_Pre.CheckOffB(System.Array.IndexOf(MonsterManager_Pre.MonsterBScripts, this));
+	}
+	
+	void MonCheck () {
+		//로켓이나 불고리에 맞으면 죽음 체크
+		CheckDeath();
+	}
+	
+	void MonBoom (int Index) {
+		if(Index == 1) ParticleManager.FireRocketCBBExplosion(MyTransform.position, TempCamera.MyTransform);
+		else Particle_SpawnManager.FireRocketExplosion(MyTransform.position);
 	}
 }

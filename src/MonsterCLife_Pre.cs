@@ -55,6 +55,16 @@ public class MonsterCLife_Pre : TPObject
 	
 	public TestRocketChase[] MyRocketScript;
 	
+	public MonsterManager_Pre MyGameManagerScript;
+	/// <summary>
+	/// The life the monster spawns with, and its state: MyState is Stop while it waits in the pool,
+	/// MyStateNum 5 while its hit animation plays.
+	/// </summary>
+	public int MyLife = 100;
+	public int MyState;
+	public int MyStateNum;
+	public int Stop = 0;
+	
 	void Start()
 	{
 		// If MonsterCScript is assigned, the pooled object is that script's GameObject rather than
@@ -63,6 +73,7 @@ public class MonsterCLife_Pre : TPObject
 			MonGObj = MonsterCScript.gameObject;
 		else
 			MonGObj = gameObject;
+		MyRadarScp = GetComponentInChildren<MonsterRadar>();
 
 	}
 	
@@ -215,7 +226,19 @@ public class MonsterCLife_Pre : TPObject
 		thismonsterlife = 100;
 		MonsterCScript.MyLife = 100;
 		MonsterCScript.MyState = MonsterCScript.Stop;
+		MonsterManager_Pre.CheckOffC(System.Array.IndexOf(MonsterManager_Pre.MonsterCScripts, this));
 		
 		
+	}
+	
+	void MonCheck()
+	{
+		CheckDeath();
+	}
+	
+	void MonBoom(int Index)
+	{
+		if(Index == 1) ParticleManager.FireRocketCBBExplosion(MyTransform.position, TempCamera.MyTransform);
+		else Particle_SpawnManager.FireRocketExplosion(MyTransform.position);
 	}
 }

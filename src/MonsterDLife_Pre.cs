@@ -43,6 +43,17 @@ public class MonsterDLife_Pre : TPObject
     private Transform TempTrans;
 	private GameObject TempGObj;
 	
+	public MonsterManager_Pre MyGameManagerScript;
+	/// <summary>
+	/// Life counted down by hits, the life it spawns with, and its state: MyState is Stop while it
+	/// waits in the pool, MyStateNum 5 while its hit animation plays.
+	/// </summary>
+	public int thismonsterlife = 120;
+	public int MyLife = 120;
+	public int MyState;
+	public int MyStateNum;
+	public int Stop = 0;
+	
 	void Start()
 	{	
 		// Jump tuning is set once here, not in OnEnable, so pooled respawns keep these values.
@@ -53,6 +64,7 @@ public class MonsterDLife_Pre : TPObject
 			MonGObj = MonsterDScript.gameObject;
 		else
 			MonGObj = gameObject;
+		MyRadarScp = GetComponentInChildren<MonsterRadar>();
 
 	}
 	
@@ -192,9 +204,21 @@ public class MonsterDLife_Pre : TPObject
 		thismonsterlife = 120;
 		MonsterDScript.MyLife = 120;
 		MonsterDScript.MyState = MonsterDScript.Stop;
+		MonsterManager_Pre.CheckOffD(System.Array.IndexOf(MonsterManager_Pre.MonsterDScripts, this));
 	}
 	
 	void Update()
 	{
+	}
+	
+	void MonCheck()
+	{
+		CheckDeath();
+	}
+	
+	void MonBoom(int Index)
+	{
+		if(Index == 1) ParticleManager.FireRocketCBBExplosion(MyTransform.position, TempCamera.MyTransform);
+		else Particle_SpawnManager.FireRocketExplosion(MyTransform.position);
 	}
 }

@@ -19,9 +19,16 @@ public class MonsterEGuardMode : MonoBehaviour
 		MyScript.enabled = false;
 	}
 		
+	/// <summary>
+	/// Guard: while E does not chase, it holds its guard post and faces TargetTransform.
+	/// </summary>
 	void Update()
 	{	
-		
-		
+		if(!MyMainScp.IsChase)
+		{
+			Smooth = Time.deltaTime * 2f;
+			MyTransform.position = Vector3.Lerp(MyTransform.position, MyMainScp.GuardCenter.position, Smooth);
+			MyTransform.LookAt(TargetTransform);
+		}
 	}	
 }

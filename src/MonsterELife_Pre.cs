@@ -56,6 +56,18 @@ public class MonsterELife_Pre : TPObject
 	private GameObject MonGObj;
     private Transform TempTrans;
 	private GameObject TempGObj;
+	
+	public MonsterManager_Pre MyGameManagerScript;
+	/// <summary>
+	/// Life counted down by hits, the life it spawns with, and its state (99 parked in the pool,
+	/// 5 in its hit animation, 6 dead). IsStop holds it in place until a landmine sets it chasing.
+	/// </summary>
+	public int thismonsterlife = 15;
+	public int MyLife = 15;
+	public int MyState;
+	public int MyStateNum;
+	public bool IsStop = true;
+	public string MyName { get { return name; } }
 
 	
 	void Start()
@@ -241,5 +253,16 @@ public class MonsterELife_Pre : TPObject
 		// respawn.
 		MyAnimation["GuardMode_AM"].layer = 1;
 		
+	}
+	
+	void MonCheck()
+	{
+		CheckDeath();
+	}
+	
+	void MonBoom(int Index)
+	{
+		if(Index == 1) ParticleManager.FireRocketCBBExplosion(MyTransform.position, TempCamera.MyTransform);
+		else Particle_SpawnManager.FireRocketExplosion(MyTransform.position);
 	}
 }

@@ -268,4 +268,78 @@ public partial class MonsterLife_Pre : TPObject
   private GameObject MonGObj;
   private Transform TempTrans;
   private GameObject TempGObj;
+
+  public MonsterManager_Pre MyGameManagerScript;
+
+  /// <summary>
+  /// Stands until RandomTime, then chases at a speed of 2 plus RandomSpeed.
+  /// </summary>
+  private IEnumerator Idle()
+  {
+    while (UnityEngine.Time.time < this.RandomTime)
+    {
+      yield return null;
+    }
+    this.MyMoveSpeed = 2f + this.RandomSpeed;
+    this.IsChase = true;
+    yield return this.StartCoroutine(this.Chase());
+  }
+
+  /// <summary>
+  /// From RandomTime on, runs at the target that SwitchTarget chose, MyMoveSpeed times ten units
+  /// a second, slowed by GamePlayMain's slow level.
+  /// </summary>
+  private IEnumerator Chase()
+  {
+    while (UnityEngine.Time.time < this.RandomTime)
+    {
+      yield return null;
+    }
+    while (this.IsChase)
+    {
+      Transform target = MonsterManager_Pre.TargetTransform;
+      this.MyTransform.LookAt(target);
+      this.MyTransform.position = UnityEngine.Vector3.MoveTowards(this.MyTransform.position, target.position, this.MyMoveSpeed * 10f / (1 + GamePlayMain.MonsterSlow) * UnityEngine.Time.deltaTime);
+      yield return null;
+    }
+  }
+
+  /// <summary>
+  /// The drill's laser: the monster flashes for 100 steps (20 s) before it dies.
+  /// </summary>
+  private IEnumerator CheckDeathX100()
+  {
+    return this.CheckDeath(100);
+  }
+
+  /// <summary>
+  /// Counts the kill with the manager (A's own count and the score), marks the monster dead and
+  /// puts it back in its pool slot; OnDisable then counts the total. The slot frees through
+  /// CheckOffA, which starts the next wave once every A is down.
+  /// </summary>
+  private IEnumerator Recycle()
+  {
+    this.MyGameManagerScript.DeadMonsterNum(1);
+    this.IsDead = true;
+    base.gameObject.SetActive(false);
+    MonsterManager_Pre.CheckOffA(Array.IndexOf(MonsterManager_Pre.MonsterAScripts, this));
+    yield break;
+  }
+
+  /// <summary>
+  /// A rocket or the speed motor's fire ring hit it: monster A dies to any hit.
+  /// </summary>
+  private void MonCheck()
+  {
+    this.SetDieInfo();
+  }
+
+  /// <summary>
+  /// The rocket's blast shows on the monster: the big one (1) from the CBB pool.
+  /// </summary>
+  private void MonBoom(int Index)
+  {
+    if (Index == 1) ParticleManager.FireRocketCBBExplosion(this.MyTransform.position, TempCamera.MyTransform);
+    else Particle_SpawnManager.FireRocketExplosion(this.MyTransform.position);
+  }
 }

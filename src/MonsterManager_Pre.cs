@@ -300,8 +300,121 @@ public class MonsterManager_Pre : MonoBehaviour
     Debug.Log(string.Concat("Monster Spawn Rate :: ", MonsterManager_Pre.ModeAMonCIdleFreqMax.ToString()));
   }
 
+  /// <summary>
+  /// Loads the monster prefabs and fills the pools (A 25, B 4, C 4, D 3, E 15) with inactive
+  /// monsters under this manager, each reporting its deaths here.
+  /// </summary>
   private void Start()
   {
+    MonsterManager_Pre.MonAGObj = (GameObject)Resources.Load("Monsters/MonsterA");
+    MonsterManager_Pre.MonBGObj = (GameObject)Resources.Load("Monsters/MonsterB");
+    MonsterManager_Pre.MonCGObj = (GameObject)Resources.Load("Monsters/MonsterC");
+    MonsterManager_Pre.MonDGObj = (GameObject)Resources.Load("Monsters/MonsterD");
+    MonsterManager_Pre.MonEGObj = (GameObject)Resources.Load("Monsters/MonsterE");
+    for (this.i = 0; this.i < MonAMax; this.i++)
+    {
+      MonsterManager_Pre.MonsterAScripts[this.i] = this.Pool<MonsterLife_Pre>(MonAGObj, MonsATrans);
+      MonsterManager_Pre.MonsterAScripts[this.i].MyGameManagerScript = this;
+    }
+    for (this.i = 0; this.i < MonsterBTrans.Length; this.i++)
+    {
+      MonsterManager_Pre.MonsterBScripts[this.i] = this.Pool<MonsterBLife_Pre>(MonBGObj, MonsterBTrans);
+      MonsterManager_Pre.MonsterBScripts[this.i].MyGameManagerScript = this;
+    }
+    for (this.i = 0; this.i < MonCMax; this.i++)
+    {
+      MonsterManager_Pre.MonsterCScripts[this.i] = this.Pool<MonsterCLife_Pre>(MonCGObj, MonsterCTrans);
+      MonsterManager_Pre.MonsterCScripts[this.i].MyGameManagerScript = this;
+    }
+    for (this.i = 0; this.i < MonDMax; this.i++)
+    {
+      MonsterManager_Pre.MonsterDScripts[this.i] = this.Pool<MonsterDLife_Pre>(MonDGObj, MonsterDTrans);
+      MonsterManager_Pre.MonsterDScripts[this.i].MyGameManagerScript = this;
+    }
+    for (this.i = 0; this.i < MonEMax; this.i++)
+    {
+      MonsterManager_Pre.MonsterEScripts[this.i] = this.Pool<MonsterELife_Pre>(MonEGObj, MonsterETrans);
+      MonsterManager_Pre.MonsterEScripts[this.i].MyGameManagerScript = this;
+    }
+  }
+
+  /// <summary>
+  /// One monster into slot i of a pool. The prefab is stored inactive, so the monster stays off
+  /// (and counts no kill) until it is spawned.
+  /// </summary>
+  private T Pool<T>(GameObject Prefab, Transform[] Trans) where T : Component
+  {
+    GameObject gobj = (GameObject)UnityEngine.Object.Instantiate(Prefab);
+    gobj.name = Prefab.name;
+    gobj.transform.parent = this.transform;
+    Trans[this.i] = gobj.transform;
+    return gobj.GetComponent<T>();
+  }
+
+  /// <summary>
+  /// Spawns every pooled monster that is not out, around the camera in the four quadrants in
+  /// turn, and counts the A to D spawned for the CheckOff counters. An A that died before starts
+  /// idling again (its Start ran in its first life).
+  /// </summary>
+  public void GenerateAllMon()
+  {
+    for (this.i = 0; this.i < MonAMax; this.i++)
+    {
+      if (!this.Spawn(MonsATrans[this.i])) continue;
+      MonsterManager_Pre.UseAArray[this.i] = 1;
+      MonsterManager_Pre.OnAIndex = MonsterManager_Pre.OnAIndex + 1;
+      if (MonsterManager_Pre.MonsterAScripts[this.i].IsDead)
+      {
+        MonsterManager_Pre.MonsterAScripts[this.i].IsDead = false;
+        MonsterManager_Pre.MonsterAScripts[this.i].StartCoroutine("Idle");
+      }
+    }
+    for (this.i = 0; this.i < MonsterBTrans.Length; this.i++)
+      if (this.Spawn(MonsterBTrans[this.i])) MonsterManager_Pre.OnBIndex = MonsterManager_Pre.OnBIndex + 1;
+    for (this.i = 0; this.i < MonCMax; this.i++)
+      if (this.Spawn(MonsterCTrans[this.i])) MonsterManager_Pre.OnCIndex = MonsterManager_Pre.OnCIndex + 1;
+    for (this.i = 0; this.i < MonDMax; this.i++)
+      if (this.Spawn(MonsterDTrans[this.i])) MonsterManager_Pre.OnDIndex = MonsterManager_Pre.OnDIndex + 1;
+    for (this.i = 0; this.i < MonEMax; this.i++)
+      this.Spawn(MonsterETrans[this.i]);
+  }
+
+  /// <summary>
+  /// Turns the monster on (its OnEnable moves it to the origin) and then places it; false when it
+  /// was already out.
+  /// </summary>
+  private bool Spawn(Transform Trans)
+  {
+    if (Trans.gameObject.activeSelf) return false;
+    Trans.gameObject.SetActive(true);
+    this.SetMonsPos(Trans, this.i % 4);
+    return true;
+  }
+
+  /// <summary>
+  /// The CheckOff broadcast that a wave is down: the next one spawns once CheckOff has reset its
+  /// counters.
+  /// </summary>
+  private void C_MonsterAActiveOff()
+  {
+    this.Invoke("GenerateAllMon", 0f);
+  }
+
+  /// <summary>
+  /// A monster of kind Index (1 A to 5 E) died: its own count rises and the score gains its
+  /// default life. B to E also count toward the total and switch the target here (A does both in
+  /// its OnDisable).
+  /// </summary>
+  public void DeadMonsterNum(int Index)
+  {
+    MonsterManager_Pre.KillCount[Index] = MonsterManager_Pre.KillCount[Index] + 1;
+    UI_Captain.TotalScore = UI_Captain.TotalScore + new int[] { 0, MonsterADefaultLife, MonsterBDefaultLife, MonsterCDefaultLife, MonsterDDefaultLife, MonsterEDefaultLife }[Index];
+    UI_Captain.SetTotalScore();
+    if (Index > 1)
+    {
+      MonsterManager_Pre.KillCountAdd();
+      MonsterManager_Pre.SwitchTarget(0);
+    }
   }
 
   /// <summary>
@@ -521,7 +634,26 @@ public class MonsterManager_Pre : MonoBehaviour
     }
   }
 
+  /// <summary>
+  /// Saves the counts that Awake loads: the kills of each kind, the accumulated ones and the
+  /// drill count.
+  /// </summary>
   public static void SaveOnExit()
   {
+    TPPlayerPrefs.SetInt("BossKillCount", "Save", MonsterManager_Pre.KillCount[0]);
+    TPPlayerPrefs.SetInt("A_1", "Save", MonsterManager_Pre.KillCount[1]);
+    TPPlayerPrefs.SetInt("B_Bumper", "Save", MonsterManager_Pre.KillCount[2]);
+    TPPlayerPrefs.SetInt("C_Tank", "Save", MonsterManager_Pre.KillCount[3]);
+    TPPlayerPrefs.SetInt("D_Crow", "Save", MonsterManager_Pre.KillCount[4]);
+    TPPlayerPrefs.SetInt("E_3", "Save", MonsterManager_Pre.KillCount[5]);
+    TPPlayerPrefs.SetInt("A_Acc", "Save", MonsterManager_Pre.KillCountAc[0]);
+    TPPlayerPrefs.SetInt("B_AccBumper", "Save", MonsterManager_Pre.KillCountAc[1]);
+    TPPlayerPrefs.SetInt("C_AccTank", "Save", MonsterManager_Pre.KillCountAc[2]);
+    TPPlayerPrefs.SetInt("DrillCount", "Save", MonsterManager_Pre.DrillIndex);
+  }
+
+  private void OnApplicationQuit()
+  {
+    MonsterManager_Pre.SaveOnExit();
   }
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 /// <summary>
 /// Ties a monster to a GUITexture marker, limited to the RadarX and RadarY min and max bounds.
@@ -32,12 +33,48 @@ public class MonsterRadar : MonoBehaviour
   public float RadarYMax;
   public float RadarYMin;
 
+  /// <summary>
+  /// The radar's target is its monster, and the marker's transform its icon. The monster's death
+  /// takes both down.
+  /// </summary>
+  public Transform CurrentTarget;
+  public Transform IconTransform;
+
   private void Start()
   {
+    this.CurrentTarget = this.MyTransform;
+    this.IconTransform = this.MyRadar.transform;
   }
 
   private void OnEnable()
   {
+    this.IsVisable = false;
+    StartCoroutine(this.SetRadarPos());
+  }
+
+  /// <summary>
+  /// Every 0.05 s: while the monster is off screen and the monster radar is on, its marker sits on
+  /// the screen's edge toward it, within the RadarX and RadarY bounds (screen pixels).
+  /// </summary>
+  private IEnumerator SetRadarPos()
+  {
+    while (true)
+    {
+      this.IsActive = !this.IsVisable && GameControlCenter.RadarOff == 1;
+      if (this.IsActive)
+      {
+        Vector3 screen = Camera.main.WorldToScreenPoint(this.MyTransform.position);
+        // Behind the camera the projection is mirrored.
+        if (screen.z < 0f) screen = new Vector3(Screen.width - screen.x, Screen.height - screen.y, 0f);
+        this.RadarX = Mathf.Clamp(screen.x, this.RadarXMin, this.RadarXMax);
+        this.RadarY = Mathf.Clamp(screen.y, this.RadarYMin, this.RadarYMax);
+        Vector3 origin = this.MyRadar.transform.position;
+        Rect inset = this.MyRadar.pixelInset;
+        this.MyRadar.pixelInset = new Rect(this.RadarX - origin.x * Screen.width, this.RadarY - origin.y * Screen.height, inset.width, inset.height);
+      }
+      this.MyRadar.enabled = this.IsActive;
+      yield return new WaitForSeconds(0.05f);
+    }
   }
 
   private void OnDisable()
@@ -50,9 +87,11 @@ public class MonsterRadar : MonoBehaviour
 
   private void OnBecameInvisible()
   {
+    this.IsVisable = false;
   }
 
   private void OnBecameVisible()
   {
+    this.IsVisable = true;
   }
 }

@@ -80,7 +80,7 @@ public class Particle_Laser_Dec : MonoBehaviour
 				// a range of 0 to 19.
 				ParticleRange = Random.Range(0,particleEmitter.particleCount * RangeFactor);
 				ParticleWait = Random.Range(TimeMin,TimeMax);
-				particles[i].angle = 90;
+				particles[i].rotation = 90;
 				particles[i].angularVelocity = 10;
 				particles[i].size = ParticleSize;
 				particles[i].energy = ParticleEnergy;

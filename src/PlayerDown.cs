@@ -42,6 +42,8 @@ public class PlayerDown : TPObject
 		yield return new WaitForSeconds(0.3f);
 		PauseButton.localPosition = new Vector3(PauseButton.localPosition.x,PauseButton.localPosition.y,0);
 		PlayerShadow.enabled = true;
+		GameLevelData.PlayStart = true;
+		GlobalValue.StartTime = Time.time;
 	}
 	
 

@@ -13,6 +13,7 @@ public class RightBumperControl : TPObject
 	private float rot;
 	
 	public AudioClip CBB_Shoot;
+	public GUITexture FirePad;				// 오른쪽 패드
 	
 	void OnEnable ()
 	{
@@ -29,6 +30,42 @@ public class RightBumperControl : TPObject
 		gameObject.GetComponent<AudioSource>().PlayOneShot(CBB_Shoot);
 		rot = 45;
 		StartCoroutine(RightBumperFireDelegate());
+	}
+	
+	/// <summary>
+	/// Pressing the right pad fires the bumper bullet and the left bumper's landmine; the next shot
+	/// waits until the recoil has cleared IsFire.
+	/// </summary>
+	IEnumerator GimmickBtn ()
+	{
+		while(true)
+		{
+			yield return TPScript.MouseDown(FirePad);
+			if(!IsFire)
+			{
+				IsFire = true;
+				LeftBumperControl.IsFire = true;
+				Fire();
+				BulletManager.FireBumperBullet();
+			}
+			yield return null;
+		}
+	}
+	
+	// ! 캡틴이 맞아 끌기가 풀리면 반동을 거둔다
+	public void AnotherCap ()
+	{
+		rot = 0;
+		RightFireRotX = 0;
+		BumperTrans.localRotation = Quaternion.identity;
+	}
+	
+	// ! 캡틴이 쓰러지면 더 쏘지 않는다
+	public void TankDead ()
+	{
+		StopAllCoroutines();
+		IsFire = false;
+		AnotherCap();
 	}
 	
 	/// <summary>

@@ -53,14 +53,14 @@ public class RightJoystickControl : TPObject
 		yield return TPScript.Run(JoystickDelegate());
 		yield return TPScript.MouseDown(RightAttackModeBtn);
 		RunEmitter.localVelocity = new Vector3(0,1,-1);
-		RunEmitter.localRotation = Quaternion.Euler(90f,0,0);
+		RunEmitter.transform.localRotation = Quaternion.Euler(90f,0,0);
 		while(TPInput.GetMouseButton(0))
 		{
 			yield return null;	
 		}
 		yield return TPScript.MouseUp();
 		RunEmitter.localVelocity = new Vector3(0,2,-1);
-		RunEmitter.localRotation = Quaternion.Euler(45f,0,0);
+		RunEmitter.transform.localRotation = Quaternion.Euler(45f,0,0);
 		StartCoroutine(RightAttackModeBtnDelegate());	
 	}	
 	
@@ -205,5 +205,78 @@ public class RightJoystickControl : TPObject
 			CaptainAnimation.Play( "CaptainAction01");	
 		}
 		yield return null;	
+	}
+	
+	/// <summary>
+	/// The stance the pad fires in (1 to 3, UI_Captain's stance buttons set it); 0 closes the pad.
+	/// </summary>
+	public static int AttackMode = 1;
+	public static bool JoyStickPressed = false;
+	
+	public GUITexture RightAttackModeBtn;
+	public GUITexture RightAutoAttackModeBtn;
+	public GUITexture ControllerModeBackBtn;
+	public GUITexture RightActiveJoystick;
+	public GUITexture MachineGunScrollView;
+	public GUITexture ContGuiobj;
+	public Transform WarpBtn;
+	public Transform[] ModeSetting;
+	public RightFireModeControl MyScrollBar;
+	
+	public bool Dragging;
+	public bool IsWarp;
+	public bool WarpCD;
+	public Coroutine MyCoroutine;
+	private int GestureCount;
+	
+	/// <summary>
+	/// One gesture on the pad: Dragging from the finger going down on it until it lifts.
+	/// </summary>
+	IEnumerator JoystickDelegate ()
+	{
+		yield return TPScript.MouseDown(ContGuiobj);
+		Dragging = true;
+		GestureCount++;
+		while(TPInput.GetMouseButton(0))
+		{
+			yield return null;
+		}
+		KillGesture();
+	}
+	
+	/// <summary>
+	/// The warp of the teleport stance: once TeleportShoot raises IsWarp, a D landmine drops, the
+	/// warp cools down for a second and IsWarp is cleared.
+	/// </summary>
+	IEnumerator GimmickBtn ()
+	{
+		while(true)
+		{
+			yield return TPScript.Until(()=> IsWarp);
+			BulletManager.FireLandmineD();
+			WarpCD = true;
+			IsWarp = false;
+			yield return new WaitForSeconds(1f);
+			WarpCD = false;
+		}
+	}
+	
+	/// <summary>
+	/// Closes the pad: no stance is open (RightFireDelegate waits for one) and no gesture runs.
+	/// </summary>
+	void CloseRightJoystick ()
+	{
+		TempMode = 0;
+		Dragging = false;
+	}
+	
+	void ClearGestureCount ()
+	{
+		GestureCount = 0;
+	}
+	
+	void KillGesture ()
+	{
+		Dragging = false;
 	}
 }

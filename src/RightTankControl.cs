@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public partial class RightTankControl : MonoBehaviour
 {
@@ -34,9 +35,14 @@ public partial class RightTankControl : MonoBehaviour
 	
 	public GUITexture LaserEnergyBar;
 	
+	public GUITexture FirePad;				// 오른쪽 패드
+	public bool Dragging;					// 오른쪽 패드를 누르는 중
+	
+	// 레이저는 꺼진 채로, 에너지(laserx, 0..1)는 가득 찬 채로
 	void Start ()
 	{
-		
+		laserx = 1;
+		MyLaserCollider.enabled = false;
 	}
 	
 	void OnEnable ()
@@ -47,10 +53,51 @@ public partial class RightTankControl : MonoBehaviour
 	
 	void OnDisable ()
 	{
-		
+		Dragging = false;
+		Laser(false);
 	}
 	
+	/// <summary>
+	/// The laser energy drains while it fires and refills while it rests; run dry, the laser stops
+	/// and fires again only once full. The bar's width is the energy (100 px full).
+	/// </summary>
 	void Update ()
 	{
+		laserx = Mathf.Clamp01(laserx + (IsLaser ? -0.25f : 0.1f) * Time.deltaTime);
+		if(laserx == 0)
+		{
+			LaserRestore = true;
+			Laser(false);
+		}
+		else if(laserx == 1) LaserRestore = false;
+		Rect inset = LaserEnergyBar.pixelInset;
+		LaserEnergyBar.pixelInset = new Rect(inset.x, inset.y, laserx * 100, inset.height);
+	}
+	
+	/// <summary>
+	/// Holding the right pad fires the tank's laser until the finger is lifted.
+	/// </summary>
+	IEnumerator RightFireBtnDelegate ()
+	{
+		while(true)
+		{
+			yield return TPScript.MouseDown(FirePad);
+			Dragging = true;
+			if(!LaserRestore) Laser(true);
+			while(TPInput.GetMouseButton(0)) yield return null;
+			Dragging = false;
+			Laser(false);
+		}
+	}
+	
+	void Laser (bool on)
+	{
+		if(IsLaser == on) return;
+		IsLaser = on;
+		MyLaserCollider.enabled = on;
+		MyLaserFlash.emit = on;
+		MyLaserChargeFlash1.emit = on;
+		MyLaserChargeFlash2.emit = on;
+		GameObject.Find("SoundManager").audio.PlayOneShot(on ? Tank_PowerUp : Tank_PowerDown);
 	}
 }

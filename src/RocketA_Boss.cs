@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public partial class RocketA_Boss : TPObject
 {
@@ -17,6 +18,9 @@ public partial class RocketA_Boss : TPObject
 	public Material MarkMaterial;
 	
 	public ParticleEmitter MyFireEmitter;
+
+	public Transform EffectBoss01Trans;
+	public Transform EffectBoss02Trans;
 	 
 	void Start ()
 	{
@@ -58,7 +62,55 @@ public partial class RocketA_Boss : TPObject
 
 	void MyRecycle ()
 	{
-		
+		TargetMarkRenderer.enabled = false;
+		MyFireEmitter.emit = false;
+		gameObject.SetActive(false);
+	}
+
+	/// <summary>
+	/// Turns toward the captain, off by up to BossLife.Inaccuracy degrees.
+	/// </summary>
+	IEnumerator RotateDelegate ()
+	{
+		while(true)
+		{
+			Quaternion aim = Quaternion.LookRotation(BombCaptainLife.MyTransform.position - MyTransform.position);
+			aim = aim * Quaternion.Euler(0, Random.Range(-BossLife.Inaccuracy, BossLife.Inaccuracy), 0);
+			MyTransform.rotation = Quaternion.Slerp(MyTransform.rotation, aim, 2f * Time.deltaTime);
+			yield return null;
+		}
+	}
+
+	/// <summary>
+	/// Flies for 5 s with its target mark on the ground under the captain, then blows up.
+	/// </summary>
+	IEnumerator ChaseDelegate ()
+	{
+		MyRenderer.enabled = true;
+		TargetMarkRenderer.enabled = true;
+		TargetMarkRenderer.material = MarkMaterial;
+		MyFireEmitter.emit = true;
+		for(InterTime = 0; InterTime < 5f; InterTime += Time.deltaTime)
+		{
+			MyTransform.position += MyTransform.forward * 10f * Time.deltaTime;
+			Vector3 target = BombCaptainLife.MyTransform.position;
+			TargetMarkTrans.position = new Vector3(target.x, TargetMarkTrans.position.y, target.z);
+			yield return null;
+		}
+		Explode();
+	}
+
+	/// <summary>
+	/// A hit takes 10 planet energy and makes the captain immune for a while; the rocket blows up.
+	/// </summary>
+	IEnumerator CaptainHurt ()
+	{
+		CaptainScript.LastHurt = Time.time;
+		TankLife.TankEnergy -= 10f;
+		if(TankLife.TankEnergy < 0f) TankLife.TankEnergy = 0f;
+		BombCaptainLife.RefreshPlanetEnergy();
+		Explode();
+		yield break;
 	}
 	
 	void OnTriggerEnter (Collider col)

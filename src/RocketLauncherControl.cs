@@ -1,4 +1,6 @@
 using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
 
 public partial class RocketLauncherControl : TPObject
 {
@@ -39,6 +41,16 @@ public partial class RocketLauncherControl : TPObject
 	public Transform BtnStormBomb;
 	
 	private float WalkLoopSpeed;
+
+	/// <summary>
+	/// The launcher's rocket pickups lying on the ground (0 and 1, the DropScp slots), oldest first.
+	/// </summary>
+	public static List<int> DropRocketList = new List<int>();
+
+	/// <summary>
+	/// Rockets lying in those pickups.
+	/// </summary>
+	public static int TempRocketAmount;
 	
 	void Start ()
 	{
@@ -105,6 +117,80 @@ public partial class RocketLauncherControl : TPObject
 	{
 		DropRocketList.Clear();
 		TempRocketAmount = 0;
+	}
+
+	void OnApplicationQuit ()
+	{
+		SaveOnExit();
+	}
+
+	/// <summary>
+	/// The launcher counts as dropped while any of its pickups lies on the ground.
+	/// </summary>
+	void CheckOnDropCount ()
+	{
+		IsDrop = DropRocketList.Count > 0;
+	}
+
+	/// <summary>
+	/// The launcher looks dropped until every pickup it let go of is taken back.
+	/// </summary>
+	IEnumerator DropDelegate ()
+	{
+		while(DropRocketList.Count > 0) yield return null;
+		IsDrop = false;
+		MyRenderer.material = HoldMaterial;
+	}
+
+	/// <summary>
+	/// While the fire pad is held and rockets are left, a rocket goes every half second.
+	/// </summary>
+	IEnumerator DropBtnDelegate ()
+	{
+		while(true)
+		{
+			if(RightJoystickControl.JoyStickPressed && RocketAmount > 0 && !IsFire) FireRocket();
+			yield return null;
+		}
+	}
+
+	/// <summary>
+	/// The launcher rides on the captain's back, turning with him.
+	/// </summary>
+	IEnumerator RotateDelegate ()
+	{
+		while(true)
+		{
+			MyTransform.position = AttchTrans.position;
+			MyTransform.rotation = AttchTrans.rotation;
+			yield return null;
+		}
+	}
+
+	/// <summary>
+	/// A rocket of the pool that is not flying leaves the fire point (FireIndex counts those in the
+	/// air); the launcher reloads for half a second. The last rocket leaves the launcher smoking.
+	/// </summary>
+	IEnumerator FireDelegate ()
+	{
+		IsFire = true;
+		foreach(Transform rocket in MyRocketTrans)
+		{
+			if(rocket.gameObject.activeSelf) continue;
+			FireIndex += 1;
+			rocket.position = FirePoint.position;
+			rocket.rotation = FirePoint.rotation;
+			rocket.gameObject.SetActive(true);
+			break;
+		}
+		RunEmitter.Emit();
+		if(RocketAmount <= 0)
+		{
+			RunOutEmitter1.emit = true;
+			RunOutEmitter2.emit = true;
+		}
+		yield return new WaitForSeconds(0.5f);
+		IsFire = false;
 	}
 
 }

@@ -1,4 +1,6 @@
 using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
 
 public partial class RocketLauncherDrop : TPObject
 {
@@ -68,6 +70,40 @@ public partial class RocketLauncherDrop : TPObject
 	
 	void MyRecycle ()
 	{
-		
+		MyRadarScp.HideRadar();
+		MyCircleEmitter.emit = false;
+		gameObject.SetActive(false);
+	}
+
+	static List<int> DropRocketList
+	{
+		get { return RocketLauncherControl.DropRocketList; }
+	}
+
+	/// <summary>
+	/// The captain takes the rockets of the pickup and his launcher starts; a pickup that his own
+	/// launcher had let go of is off the ground again.
+	/// </summary>
+	void EarnRocket ()
+	{
+		IsLife = false;
+		if(DropRocketList.Remove(BoolIndex)) RocketLauncherControl.TempRocketAmount -= 1;
+		RocketLauncherControl.RocketAmount += RocketAmount;
+		LauncherScript.enabled = true;
+		MyCircleEmitter.emit = true;
+		MyRecycle();
+	}
+
+	/// <summary>
+	/// A pickup left alone for 10 s goes.
+	/// </summary>
+	IEnumerator EarnRocketDelegate ()
+	{
+		yield return new WaitForSeconds(10f);
+		if(IsLife)
+		{
+			IsLife = false;
+			MyRecycle();
+		}
 	}
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public partial class Rocket_CBB : TPObject
 {
@@ -113,6 +114,71 @@ public partial class Rocket_CBB : TPObject
 				gameObject.GetComponent<AudioSource>().Stop();
 			}
 		}
+	}
+
+	/// <summary>
+	/// Turns toward the nearest monster A, at RandomRotate degrees per second.
+	/// </summary>
+	IEnumerator RotateDelegate ()
+	{
+		while(IsChase)
+		{
+			Transform target = null;
+			float best = float.MaxValue;
+			foreach(Transform mon in MonsterManager_Pre.MonsATrans)
+			{
+				if(!mon || !mon.gameObject.activeInHierarchy) continue;
+				float dis = (mon.position - MyTransform.position).sqrMagnitude;
+				if(dis < best) { best = dis; target = mon; }
+			}
+			if(target)
+			{
+				Quaternion aim = Quaternion.LookRotation(target.position - MyTransform.position);
+				MyTransform.rotation = Quaternion.Slerp(MyTransform.rotation, aim, RandomRotate * Mathf.Deg2Rad * Time.deltaTime);
+			}
+			yield return null;
+		}
+	}
+
+	/// <summary>
+	/// Flies at RandomSpeed for 5 s with its shadow under it, then is recycled.
+	/// </summary>
+	IEnumerator ChaseDelegate ()
+	{
+		MyRenderer.enabled = true;
+		MyFireEmitter.enabled = true;
+		for(float t = 0; t < 5f && IsChase; t += Time.deltaTime)
+		{
+			MyTransform.position += MyTransform.forward * RandomSpeed * Time.deltaTime;
+			MyShadow.position = new Vector3(MyTransform.position.x, MyShadow.position.y, MyTransform.position.z);
+			yield return null;
+		}
+		IsChase = false;
+		MyRecycle();
+		gameObject.SetActive(false);
+	}
+
+	/// <summary>
+	/// The burning trace hurts the captain three times, 5 planet energy every half second.
+	/// </summary>
+	IEnumerator FireTraceCaptainHurt ()
+	{
+		CaptainScript.LastHurt = Time.time;
+		for(int i = 0; i < 3; i++)
+		{
+			TankLife.TankEnergy -= 5f;
+			if(TankLife.TankEnergy < 0f) TankLife.TankEnergy = 0f;
+			BombCaptainLife.RefreshPlanetEnergy();
+			yield return new WaitForSeconds(0.5f);
+		}
+	}
+
+	/// <summary>
+	/// The rocket's force grows with the kill bonus (BonusRate).
+	/// </summary>
+	int ReadMonsterForce (int force)
+	{
+		return (int)(force * MonsterManager_Pre.BonusRate[0]);
 	}
 
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public partial class SatelliteALife : TPObject
 {
@@ -36,6 +37,12 @@ public partial class SatelliteALife : TPObject
 	public LandingLight LandLightScp;
 	
 	public UI_Captain UI_CaptainScp;
+
+	public float Speed;
+	public float SpdModu;
+
+	public bool IsMonHurt;
+	public Material MatOfMonHurt2;
 	
 	
 	void Start ()
@@ -57,7 +64,46 @@ public partial class SatelliteALife : TPObject
 	
 	void LateUpdate ()
 	{
-		
+		MyShadowTrans.position = new Vector3(MyTransform.position.x, MyShadowTrans.position.y, MyTransform.position.z);
+	}
+
+	/// <summary>
+	/// While IsRotate is set the satellite spins, SpdModu giving speed and direction.
+	/// </summary>
+	IEnumerator RotateDelegate ()
+	{
+		while(true)
+		{
+			if(IsRotate) MyTransform.Rotate(0, SpdModu * 36f * Time.deltaTime, 0);
+			yield return null;
+		}
+	}
+
+	/// <summary>
+	/// Closes in on its target along the ground at Speed.
+	/// </summary>
+	IEnumerator ChaseDelegate ()
+	{
+		while(true)
+		{
+			Vector3 to = TargetTransform.position - MyTransform.position;
+			to.y = 0;
+			MyTransform.position += to.normalized * Speed * Time.deltaTime;
+			yield return null;
+		}
+	}
+
+	/// <summary>
+	/// A hit takes 10 planet energy and makes the captain immune for a while.
+	/// </summary>
+	IEnumerator CaptainHurt ()
+	{
+		CaptainScript.LastHurt = Time.time;
+		TankLife.TankEnergy -= 10f;
+		if(TankLife.TankEnergy < 0f) TankLife.TankEnergy = 0f;
+		BombCaptainLife.RefreshPlanetEnergy();
+		MyEmitter.Emit();
+		yield break;
 	}
 	
 	void OnTriggerEnter (Collider col)

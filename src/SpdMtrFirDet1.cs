@@ -31,8 +31,10 @@ public class SpdMtrFirDet1 : MonoBehaviour
 		}
 	}
 	
+	// 나간 몬스터는 센 수에서 뺀다
 	void OnTriggerExit (Collider col)
 	{
+		if(col.gameObject.tag == "Monster") ColCnt = ColCnt - 1;
 	}
 
 }

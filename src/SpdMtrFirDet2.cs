@@ -31,7 +31,9 @@ public class SpdMtrFirDet2 : MonoBehaviour
 		}
 	}
 	
+	// 나간 몬스터는 센 수에서 뺀다
 	void OnTriggerExit (Collider col)
 	{
+		if(col.gameObject.tag == "Monster") ColCnt = ColCnt - 1;
 	}
 }

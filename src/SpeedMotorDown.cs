@@ -9,6 +9,8 @@ public class SpeedMotorDown : TPObject{
 	public Transform MyTransform;
 	public SpeedMotorDown MyScript;
 	public Transform BumperMover;
+	// 켜 두면 착륙할 때 호출 버튼을 모두 다시 켠다
+	public static bool IsEffect = false;
 
 	void Start ()
 	{

@@ -77,6 +77,10 @@ public class SpeedMotorLife : TPObject{
 	
 	public RocketLauncherControl RktCtlScp;
 	
+	public Animation anim;
+	
+	Col4Mgr_Script col4Manager { get { return Col4Mgr_Script.Instance; } }
+	
 	void OnEnable()
 	{
 		// 사운드 연주
@@ -101,6 +105,7 @@ public class SpeedMotorLife : TPObject{
 		
 		// 나의 트랜스폼
 		MyTransform = transform;
+		MyAnimation = anim;
 		
 		SaveOnExit();
 		
@@ -192,6 +197,8 @@ public class SpeedMotorLife : TPObject{
 		
 		// Colliders that reach this line are expected to carry an integer from the sixth character
 		// on.
+		int parsed;
+		if(col.name.Length < 6 || !int.TryParse(col.name.Substring(5), out parsed)) return;	// 번호 없는 컬라이더(몬스터, 캡틴 ...)
 		int buttoncheck = int.Parse(col.name.Substring(5));		/// 터치했을때 맞는 건지 확인
 		
 		for(int i = 0; i < 6; ++i)
@@ -252,7 +259,10 @@ public class SpeedMotorLife : TPObject{
 		}
 	}
 	
+	// ! 스피드모터의 킬 수를 저장
 	public static void SaveOnExit()
 	{
+		TPPlayerPrefs.SetInt("B_Bumper", "Save", MonsterManager_Pre.KillCount[2]);
+		TPPlayerPrefs.SetInt("B_AccBumper", "Save", MonsterManager_Pre.KillCountAc[1]);
 	}
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 /// <summary>
 /// Moves a GUITexture marker so it follows the bike's world position on the radar.
 /// </summary>
-public class SpeedMotorRadar : MonoBehaviour{
+public class SpeedMotorRadar : TPObject{
 	public Transform MyTransform;
 	public SkinnedMeshRenderer MyRenderer;
 	
@@ -80,6 +80,8 @@ public class SpeedMotorRadar : MonoBehaviour{
 
 		RadarX = (float)System.Math.Round(PosX*1.64f, 3);
 		RadarY = (float)System.Math.Round(PosY*1.46f, 3);
+		// The marker hides while the bike is on screen or the radar is off in the options.
+		MyRadar.enabled = !MyRenderer.isVisible && GameControlCenter.RadarOff == 1;
 		
 			
 		tmprect = new Rect(RadarX, RadarY, 24f, 25f);
@@ -112,10 +114,11 @@ public class SpeedMotorRadar : MonoBehaviour{
 	
 	void OnDisable()
 	{
+		MyRadar.enabled = false;
 		// In Special mode, disabling clears item slot 9 on the Speeder.
 		if(BattleOptionManager.Mode == "Special")
 		{
-			GameObject.Find("-----!!Speeder!!-----").GetComponent<Speeder>().IsItemRun[9] = 0;
+			Speeder.IsItemRun[9] = 0;
 		}
 	}
 }

@@ -75,4 +75,24 @@ public class StormBomb : TPObject{
 		}
 
 	}
+	
+	public int Level;
+	public int TimerMax;
+	
+	/// <summary>
+	/// A frame after it is thrown (Start has set TimerMax by then) the bomb lands and goes off:
+	/// its explosion shows and every monster takes the storm (StormBombAct). TimerMax seconds
+	/// later the bomb is spent and back in BulletManager's pool.
+	/// </summary>
+	IEnumerator Timer ()
+	{
+		yield return null;
+		MyLand = true;
+		MyExplo1.gameObject.SetActive(true);
+		foreach(GameObject mon in GameObject.FindGameObjectsWithTag("Monster"))
+			mon.BroadcastMessage("StormBombAct", SendMessageOptions.DontRequireReceiver);
+		yield return new WaitForSeconds(TimerMax);
+		MyExplo1.gameObject.SetActive(false);
+		gameObject.SetActive(false);
+	}
 }

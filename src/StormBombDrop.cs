@@ -37,6 +37,7 @@ public class StormBombDrop : TPObject{
 			col.name == "-----NormalMotorService-----")
 		{
 			Speeder.IsItemRun[9] = 1;
+			TPSetting.SBomb++;
 			MyRecycle();
 			
 			// 아이템 획득시 사운드 재생

@@ -1,11 +1,12 @@
 using UnityEngine;
+using System.Collections;
 
 
 /// <summary>
 /// Drives one scripted object through its accessor; while enabled it stays in the accessor's code
 /// list.
 /// </summary>
-public class TPCode
+public class TPCode : MonoBehaviour
 {
     public delegate bool CollideCallback( TPCode t , ref TPObjectCell2 cell2 );///<碰撞回掉 - 回掉定义
 
@@ -21,6 +22,88 @@ public class TPCode
 
     bool bTimeRemain = false;
     bool _bExec;
+
+    MonoBehaviour owner;
+    Coroutine routine;
+
+    /// <summary>
+    /// The scene's pool of requests, column by column (0: a land bomb that went off, 12: a land
+    /// bomb to spawn at its slot transform); a slot is taken while its product flag is set.
+    /// </summary>
+    public bool[,] ExponentialProducts;
+    public bool[,] ExponentialKillMe;
+    public Transform[,] ExponentialTrans;
+
+    public TPCode()
+    {
+    }
+
+    /// <summary>
+    /// Runs f once on the owner's coroutines after that many frames (at least one).
+    /// </summary>
+    public TPCode(System.Action<TPCode> f, int frames, MonoBehaviour owner) : this(f, frames, owner, false)
+    {
+    }
+
+    /// <summary>
+    /// With now set and no frames to wait, f runs at once, before the constructor returns.
+    /// </summary>
+    public TPCode(System.Action<TPCode> f, int frames, MonoBehaviour owner, bool now)
+    {
+        this.owner = owner;
+        if (now && frames == 0) f(this);
+        else routine = owner.StartCoroutine(RunAfter(f, frames));
+    }
+
+    IEnumerator RunAfter(System.Action<TPCode> f, int frames)
+    {
+        do yield return null; while (--frames > 0);
+        f(this);
+    }
+
+    /// <summary>
+    /// Stops a run that is still pending.
+    /// </summary>
+    public void Cancel()
+    {
+        if (routine != null) owner.StopCoroutine(routine);
+    }
+
+    public static float WhatTimeIsNow()
+    {
+        return Time.time;
+    }
+
+    void Awake()
+    {
+        ExponentialProducts = new bool[100, 13];
+        ExponentialKillMe = new bool[100, 13];
+        ExponentialTrans = new Transform[100, 13];
+        for (int i = 0; i < 100; i++)
+        {
+            ExponentialTrans[i, 12] = new GameObject("LandBombSlot").transform;
+            ExponentialTrans[i, 12].parent = transform;
+        }
+    }
+
+    /// <summary>
+    /// Serves the requests taken since the last frame: a column 12 slot spawns a land bomb where
+    /// and as large as its transform was set; a slot marked KillMe is then freed.
+    /// </summary>
+    void Update()
+    {
+        for (int i = 0; i < 100; i++)
+            for (int j = 0; j < 13; j++)
+            {
+                if (!ExponentialProducts[i, j]) continue;
+                if (j == 12)
+                {
+                    BulletManager.LandBombTrans[BulletManager.LandBombIndex].localScale = ExponentialTrans[i, j].localScale;
+                    BulletManager.FireLandBomb(ExponentialTrans[i, j].position);
+                }
+                if (ExponentialKillMe[i, j]) ExponentialProducts[i, j] = ExponentialKillMe[i, j] = false;
+            }
+    }
 
     /// <summary>
     /// The time fields start at zero, and then the code time is taken from the accessor's clock.

@@ -8,6 +8,8 @@ public class TankDown : TPObject{
 	public LandingLight MyLandingLight;
 	public Transform MyTransform;
 	public TankDown MyScript;
+	// 켜 두면 착륙할 때 호출 버튼을 모두 다시 켠다
+	public static bool IsEffect = false;
 	
 	void Start ()
 	{

@@ -48,6 +48,16 @@ public class TankLife : TPObject{
 	
 	public RocketLauncherControl RktCtlScp;
 	
+	// 행성 에너지: 가득 100 (GameLevelData.EnergyMax 1), 행성이 맞으면 준다
+	public static float TankEnergy = 100;
+	// 행성 에너지가 다 되면 켜진다
+	public static bool TriggerOnOff = false;
+	public static string idle = "Cul_idle";			// 기본모션
+	// 다음 착륙에 엔진 이펙트 (TankDown이 한 번 쓰고 끈다)
+	public static bool IsEffect = false;
+	
+	Col4Mgr_Script col4Manager { get { return Col4Mgr_Script.Instance; } }
+	
 	void Start ()
 	{
 		// Sets the shared transform and turns the shield off before ModelStart runs at 0.12
@@ -146,6 +156,8 @@ public class TankLife : TPObject{
 		
 		
 		// ! 터치 컬라이더 체크하기
+		int parsed;
+		if(col.name.Length < 6 || !int.TryParse(col.name.Substring(5), out parsed)) return;	// 번호 없는 컬라이더(몬스터, 캡틴 ...)
 		int buttoncheck = int.Parse(col.name.Substring(5));
 		
 		// Unlike the bike, the dash here also fires when the trigger's own tag is hit.
@@ -206,7 +218,30 @@ public class TankLife : TPObject{
 		}
 	}
 	
+	/// <summary>
+	/// The tank goes down once: its wreck flies, the explosion sounds, the pads give the captain
+	/// back, and a second later the tank is gone (its call button comes back on).
+	/// </summary>
+	public void TankDead()
+	{
+		if(!DownOnce) return;
+		DownOnce = false;
+		TankExplosion1.Emit();
+		TankExplosion2.Emit();
+		TankExplosion3.Emit();
+		GameObject.Find("SoundManager").audio.PlayOneShot(Tank_Explosion);
+		TankSelect.IsTank = false;
+		GameControlCenter.IsYourSelectCar = 1;
+		StartCoroutine(this.TPWaitForTime(1f, delegate(TPCode t)
+		{
+			gameObject.SetActive(false);
+		}));
+	}
+	
+	// ! 탱크의 킬 수를 저장
 	public static void SaveOnExit()
 	{
+		TPPlayerPrefs.SetInt("C_Tank", "Save", MonsterManager_Pre.KillCount[3]);
+		TPPlayerPrefs.SetInt("C_AccTank", "Save", MonsterManager_Pre.KillCountAc[2]);
 	}
 }

@@ -1,5 +1,5 @@
 using UnityEngine;
-public class TankLight : MonoBehaviour{
+public class TankLight : TPObject{
 	public int zigs = 30;
 	public Transform MyTransform;
 	public float RandomVec;
@@ -41,14 +41,27 @@ public class TankLight : MonoBehaviour{
 	
 	
 	
-	// 업데이트 이후
+	/// <summary>
+	/// The light's zigs particles run from here to MyTransform, shaken by RandomVec when IsRandom;
+	/// the light grows one size a frame up to RangeFactor.
+	/// </summary>
 	void LateUpdate()
 	{
+		for (int i = 0; i < particles.Length; ++i)
+		{
+			particles[i].position = Vector3.Lerp(transform.position, MyTransform.position, (float)i / zigs) + (IsRandom ? Random.Range(-RandomVec, RandomVec) * Vector3.right : Vector3.zero);
+			particles[i].size = ParticleSize;
+			particles[i].energy = 1;
+		}
+		particleEmitter.particles = particles;
+		if(ParticleSize < RangeFactor) ++ParticleSize;
+		ParticleEnergy += ParticleSize * 0.0008f;
 	}
 	
-	
+	// 꺼지면 빛을 거두고, 다음에 다시 0부터 자란다
 	void OnDisable()
 	{
-		
+		ParticleSize = 0;
+		particleEmitter.ClearParticles();
 	}
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 /// <summary>
 /// Radar marker for the tank. It uses the same clamp as the bike but different scales.
 /// </summary>
-public class TankRadar : MonoBehaviour{
+public class TankRadar : TPObject{
 	public Transform MyTransform;
 	public SkinnedMeshRenderer MyRenderer;
 	
@@ -57,6 +57,7 @@ public class TankRadar : MonoBehaviour{
 	
 	void OnDisable()
 	{
+		MyRadar.enabled = false;
 	}
 	
 	
@@ -79,6 +80,8 @@ public class TankRadar : MonoBehaviour{
 
 		RadarX = PosX*1.65f;
 		RadarY = PosY*1.48f;
+		// The marker hides while the tank is on screen or the radar is off in the options.
+		MyRadar.enabled = !MyRenderer.isVisible && GameControlCenter.RadarOff == 1;
 		
 		tmprect = new Rect(RadarX, RadarY, 24f, 25f);
 		

@@ -1,5 +1,6 @@
 using UnityEngine;
-public partial class TankSelect : MonoBehaviour{
+using System.Collections;
+public partial class TankSelect : TPObject{
 	/// <summary>
 	/// Select and continue screen. It handles touch buttons while paused, retries and the start
 	/// guide.
@@ -21,6 +22,12 @@ public partial class TankSelect : MonoBehaviour{
 	
 	public static bool IsTank = false;
 	public static bool IsSpdMtr = false;
+	// UI_Captain이 선택창을 띄울 때 켠다: 그동안 배틀이 멈춘다
+	public static bool ShowTankSelect = false;
+	
+	// 호출해서 내릴 탱크와 스피드모터
+	public TankSpawn TankSpawnScp;
+	public SpeedMotorDown SpdMtrDownScp;
 	
 	private Touch touch;
 	
@@ -43,6 +50,9 @@ public partial class TankSelect : MonoBehaviour{
 	{
 		IsTank = true;
 		IsTouch = false;
+		// 새 게임: 행성 에너지는 가득
+		TankLife.TankEnergy = 100;
+		TankLife.TriggerOnOff = false;
 		
 		// A zero-second wait, then 0.1 seconds more, passes before IsStart is set. Until then,
 		// Update skips the stopped-battle branch.
@@ -75,6 +85,121 @@ public partial class TankSelect : MonoBehaviour{
 	
 	void OnEnable()
 	{
+		MyScript = this;
+		TankSelectGUI.gameObject.SetActive(true);
+	}
+	
+	void OnApplicationQuit()
+	{
+		TankLife.SaveOnExit();
+		SpeedMotorLife.SaveOnExit();
+	}
+	
+	TotalGame dataStage { get { return TotalGame.MyScript; } }
+	
+	/// <summary>
+	/// A call button lands its vehicle 3 to the captain's right: the tank (through TankSpawn's
+	/// stored place) or the speed motor, sending the other one away, or both satellites on either
+	/// side. The button stays off until the vehicle is gone (ModelEffectCreate.AllButtonOn). A call
+	/// made on the select screen also closes it and the game goes on.
+	/// </summary>
+	void TouchEvent(string name)
+	{
+		Vector3 side = BombCaptainLife.MyTransform.position + Vector3.right * 3;
+		if(name == GUISeigeTank.name)
+		{
+			IsTank = true;
+			IsSpdMtr = false;
+			SpdMtrDownScp.gameObject.SetActive(false);
+			TankSpawnScp._POSX_ = side.x;
+			TankSpawnScp._POSY_ = side.y;
+			TankSpawnScp._POSZ_ = side.z;
+			TankLife.IsEffect = true;
+			GameControlCenter.IsYourSelectCar = 2;
+			GUISeigeTank.enabled = false;
+			TankSpawnScp.gameObject.SetActive(true);
+		}
+		else if(name == GUIBumper.name)
+		{
+			IsSpdMtr = true;
+			IsTank = false;
+			TankSpawnScp.gameObject.SetActive(false);
+			SpdMtrDownScp.transform.position = side;
+			GameControlCenter.IsYourSelectCar = 3;
+			GUIBumper.enabled = false;
+			SpdMtrDownScp.gameObject.SetActive(true);
+		}
+		else if(name == GUISatellite.name)
+		{
+			SatLitScpA.transform.position = side;
+			SatLitScpB.transform.position = side - Vector3.right * 6;
+			TotalGame.MyScript.SatLitManagerScp.enabled = true;
+			TotalGame.MyScript.SatLitManagerScp.SatLitScpARot.enabled = true;
+			TotalGame.MyScript.SatLitManagerScp.SatLitScpBRot.enabled = true;
+			GUISatellite.enabled = false;
+			SatLitScpA.gameObject.SetActive(true);
+			SatLitScpB.gameObject.SetActive(true);
+		}
+		else return;
+		
+		if(ShowTankSelect)
+		{
+			ShowTankSelect = false;
+			Time.timeScale = 1;
+			AudioListener.volume = 1;
+		}
+	}
+	
+	// ! 버튼을 누르는 동안 그 버튼의 툴팁
+	void TouchToolTipHolds(int buttoncheck)
+	{
+		ToolTip.MyScript.StartCoroutine("ToolTipLostTimer");
+		ToolTip.MyScript.StartCoroutine(ToolTip.MyScript.ToolTiper(TPCode.WhatTimeIsNow(), buttoncheck));
+	}
+	
+	// ! 스타트 가이드 터치: 터치 이펙트, 가이드 컬라이더를 치우고 UI를 제자리로
+	void StartBeforeMotion(Vector3 point)
+	{
+		EffectSystem.CreateEffect(171, point, Quaternion.identity);
+		ColAwayCol.enabled = false;
+		UIEnd();
+	}
+	
+	void MenuExit()
+	{
+		Time.timeScale = 1;
+		Application.LoadLevel("menu");
+	}
+	
+	// ! 하이퍼 동안 1초마다 내구도 1 회복 (5까지)
+	IEnumerator HyperRecovery()
+	{
+		while(TankInfo.IsHyper)
+		{
+			if(GuideSkip.TankHP < 5) ++GuideSkip.TankHP;
+			yield return new WaitForSeconds(1f);
+		}
+	}
+	
+	// ! 투명: 3초
+	IEnumerator CInvisible()
+	{
+		TankInfo.IsInvisible = true;
+		yield return new WaitForSeconds(3f);
+		EffectSystem.DestroyEffect("Missile_Demage_P");
+		TankInfo.IsInvisible = false;
+	}
+	
+	// ! 무적: 3초 동안 쉴드, 반투명
+	IEnumerator CImmortal()
+	{
+		TankInfo.IsImmortal = true;
+		Tank_Bullet.SetOrnamentsAndTentacleAlpha(false);
+		TankLife.MyTransform.GetComponent<TankHandler>().OnOffHandler_Shield(1);
+		yield return new WaitForSeconds(3f);
+		TankInfo.IsImmortal = false;
+		Tank_Bullet.SetOrnamentsAndTentacleAlpha(true);
+		TankLife.MyTransform.GetComponent<TankHandler>().OnOffHandler_Shield(0);
 	}
 	
 	// FindOBJ
@@ -223,6 +348,12 @@ public partial class TankSelect : MonoBehaviour{
 			
 		//버튼 클릭시
 		tcount = Input.touchCount;
+		
+		// ! 호출 버튼
+		for (int i = 0; i < tcount; ++i)
+			if (Input.GetTouch(i).phase == TouchPhase.Began)
+				foreach (GUITexture btn in new GUITexture[] { GUISeigeTank, GUIBumper, GUISatellite })
+					if (btn.HitTest(Input.GetTouch(i).position)) TouchEvent(btn.name);
 		
 		// 컨티뉴창에서의 터치입력
 		if (Input.GetMouseButton(0))

@@ -118,8 +118,31 @@ public class TankSelect_Tutor : MonoBehaviour
 		}
 	}
 	
+	/// <summary>
+	/// Called by the fade as it runs: the seige tank button takes its colour.
+	/// </summary>
+	void SetGUITankColor(Color color)
+	{
+		GUISeigeTank.color = color;
+	}
+	
+	/// <summary>
+	/// A touch on the seige tank button selects it and ends the screen; one elsewhere on the
+	/// selection GUI ends it without a tank.
+	/// </summary>
 	void Update ()
 	{
-		
+		tcount = Input.touchCount;
+		for(int i = 0; i < tcount; i++)
+		{
+			touch = Input.GetTouch(i);
+			if(touch.phase == TouchPhase.Began && IsTouch == false && (GUISeigeTank.HitTest(touch.position) || TankSelectGUI.HitTest(touch.position)))
+			{
+				IsTouch = true;
+				TouchEnterIndex = i + 1;
+				IsSelect = GUISeigeTank.HitTest(touch.position);
+				Resualt();
+			}
+		}
 	}
 }

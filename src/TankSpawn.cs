@@ -5,6 +5,10 @@ public class TankSpawn : TPObject {
 	public Transform MyTransform;
 	public TrailRenderer MyTrailRenderer;
 	public TankSpawn MyScript;
+	// 내려앉을 자리 (TankSelect가 캡틴 옆으로 정한다)
+	public float _POSX_;
+	public float _POSY_;
+	public float _POSZ_;
 	void Start () {
 		MyScript = GetComponent("TankSpawn") as TankSpawn;
 	}

@@ -15,6 +15,11 @@ public class TempCamera : MonoBehaviour {
 	public static float CameraMoveY = 0f;
 	public static float CameraMoveZ = 0f;
 	
+	/// <summary>
+	/// The camera's own walk-in animation (PlayerWalk), played by PlayerDown before the follow starts.
+	/// </summary>
+	public Animation CameraAnimation;
+	
 	public static Camera MyCamera;
 	public static Camera MyCameraPub;
 	private static float TankCameraY = 0f;

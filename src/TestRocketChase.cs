@@ -2,6 +2,8 @@ using UnityEngine;
 
 public class TestRocketChase : TPObject
 {
+	const int CHASE_START_FRAME_COUNT = 15;
+	
 	public Transform MyTransform;
 	public Transform MyShadow;
 	public TestRocketChase RocketScript;

@@ -203,12 +203,242 @@ public partial class UI_Captain : TPObject
 	public AudioClip CBB_Switch_LB;
 	public static AudioClip Tank_DownComp;
 	
+	//Score, GUI scale (reference screen 2048x1536)
+	public static int TotalScore;
+	public static float GUIFacX = Screen.width / 2048f;
+	public static float GUIFacY = Screen.height / 1536f;
+	
+	//Stance, bombs held, charge and friends
+	int ModeIndex;
+	int AttackMode = 1;
+	float ChargeCountdown;
+	bool ChargeCountStart;
+	bool CSpeedMotorStart;
+	public bool deployBlackHoleBomb;
+	public bool deployGravityStrom;
+	int GBlackholeBombCount;
+	GUIText GBlackholeBombText;
+	int GStormBombCount;
+	GUIText GStormBombText;
+	bool PickupShipBool;
+	bool ShowFriend;
+	int SpeedMotorDeg;
+	bool TKMisantCarry;
+	bool TKMisPickUp;
+	
+	//The virtual buttons, and the fire stance they switch
+	Scripting.Pad __input = new Scripting.Pad();
+	RightJoystickControl RightJoystickScp;
+	
+	/// <summary>
+	/// Sets the HUD up (Reset), clears the score and the bomb cooldowns a past game may have left,
+	/// shows stance 1 and the bombs held, and binds the virtual buttons to their GUITextures: FIRE
+	/// the three stance buttons, NORMALFIRE the normal switch, TANKBLACKHOLE and TANKSPEED the
+	/// black-hole and storm bomb buttons. MENU has no button on the touch screen.
+	/// </summary>
 	void Start()
 	{
+		Reset();
+		TotalScore = 0;
+		SetTotalScore();
+		foreach(Root.ExData bomb in Root.Instance.infoManager.exdatas) bomb.cd = 0;
+		SwitchAttackTexture(AttackMode);
+		SetBHBombGUI();
+		SetSMBombGUI();
+		GBlackholeBombText.text = "" + GBlackholeBombCount;
+		GStormBombText.text = "" + GStormBombCount;
+		__input.Bind(Buttons.FIRE, FireStance1, FireStance2, FireStance3);
+		__input.Bind(Buttons.NORMALFIRE, NormalSwitch);
+		__input.Bind(Buttons.TANKBLACKHOLE, btnBHBomb);
+		__input.Bind(Buttons.TANKSPEED, btnSMBomb);
+		RightJoystickScp = (RightJoystickControl)FindObjectOfType(typeof(RightJoystickControl));
 	}
 	
+	/// <summary>
+	/// The shared HUD textures load by name from Resources/Textures.
+	/// </summary>
 	void OnEnable()
 	{
+		LifeFull = Root.Instance.mgr.Load("LifeFull");
+		EnergyCount_0 = Root.Instance.mgr.Load("EnergyCount_0");
+		EnergyCount_1 = Root.Instance.mgr.Load("EnergyCount_1");
+		EnergyCount_2 = Root.Instance.mgr.Load("EnergyCount_2");
+		EnergyCount_3 = Root.Instance.mgr.Load("EnergyCount_3");
+		EnergyCount_4 = Root.Instance.mgr.Load("EnergyCount_4");
+		EnergyCount_5 = Root.Instance.mgr.Load("EnergyCount_5");
+		EnergyCount_6 = Root.Instance.mgr.Load("EnergyCount_6");
+		EnergyCount_7 = Root.Instance.mgr.Load("EnergyCount_7");
+		EnergyCount_8 = Root.Instance.mgr.Load("EnergyCount_8");
+		EnergyCount_9 = Root.Instance.mgr.Load("EnergyCount_9");
+	}
+	
+	/// <summary>
+	/// Routes the touches: the pause button pauses, the call button (TankSelect) opens the tank
+	/// select screen, and a finger that comes down on the left pad drives GameControlCenter's touch
+	/// state until it lifts (DragType 0 down, 1 dragging, 2 released; HOMING while it is off the
+	/// pad), when the captain stops.
+	/// </summary>
+	void RouteTouches()
+	{
+		for(int i = 0; i < Input.touchCount; i++)
+		{
+			touch = Input.GetTouch(i);
+			if(touch.phase == TouchPhase.Began)
+			{
+				if(PauseButton && PauseButton.HitTest(touch.position)) PauseStart();
+				else if(TankSelectGUI && TankSelectGUI.HitTest(touch.position) && !TankSelect.ShowTankSelect) CheckShowTankSelect();
+				else if(LeftlastFingerId == -1 && LeftGUI.HitTest(touch.position))
+				{
+					LeftlastFingerId = touch.fingerId;
+					LeftGUICircle.enabled = true;
+					LeftJoystickControl.JoyStickPressed = true;
+				}
+			}
+			if(touch.fingerId != LeftlastFingerId) continue;
+			GameControlCenter.absolutePosX = touch.position.x;
+			GameControlCenter.absolutePosY = touch.position.y;
+			GameControlCenter.MyTouchType = LeftGUI.HitTest(touch.position) ? GameControlCenter.enumTouch.JOYSTICK : GameControlCenter.enumTouch.HOMING;
+			if(touch.phase == TouchPhase.Began) GameControlCenter.DragType = 0;
+			else if(touch.phase == TouchPhase.Moved) GameControlCenter.DragType = 1;
+			else if(touch.phase == TouchPhase.Ended)
+			{
+				GameControlCenter.DragType = 2;
+				LeftGUI.pixelInset = LeftDefaultRect;
+				LeftGUICircle.enabled = false;
+				LeftJoystickControl.JoyStickPressed = false;
+				StartCoroutine(LeftJoystickControl.StopMove());
+				ResetLeft();
+			}
+		}
+	}
+	
+	/// <summary>
+	/// The stance chosen with FIRE becomes the fire stance of the captain's right pad.
+	/// </summary>
+	void MainShootMode(int mode)
+	{
+		RightJoystickControl.AttackMode = mode;
+		RightJoystickControl.TempMode = mode;
+	}
+	
+	/// <summary>
+	/// NORMALFIRE pressed: the right pad leaves its stance (AttackMode 0) for normal fire.
+	/// </summary>
+	void Stance0()
+	{
+		RightJoystickControl.AttackMode = 0;
+	}
+	
+	/// <summary>
+	/// Without NORMALFIRE the right pad is back in the chosen stance.
+	/// </summary>
+	void Stance1()
+	{
+		if(RightJoystickControl.AttackMode == 0) RightJoystickControl.AttackMode = AttackMode;
+	}
+	
+	/// <summary>
+	/// NORMALFIRE released: the stance's shot loop stops.
+	/// </summary>
+	void StanceStop()
+	{
+		RightJoystickScp.ShootLoop.Stop();
+	}
+	
+	/// <summary>
+	/// NORMALFIRE outside stance 3 throws a black-hole bomb when one is held.
+	/// </summary>
+	void BlackHoleBomb()
+	{
+		OnTank();
+	}
+	
+	/// <summary>
+	/// The black-hole bomb button: fires one while bombs are held and the button is not cooling.
+	/// </summary>
+	void OnTank()
+	{
+		if(GBlackholeBombCount > 0 && Root.Instance.infoManager.exdatas[0].cd <= 0) StartCoroutine(BlackHoleBomb2());
+	}
+	
+	/// <summary>
+	/// The storm bomb button: fires one while bombs are held and the button is not cooling.
+	/// </summary>
+	void OnBumper()
+	{
+		if(GStormBombCount > 0 && Root.Instance.infoManager.exdatas[1].cd <= 0) StartCoroutine(OnSpeedMotor());
+	}
+	
+	IEnumerator BlackHoleBomb2()
+	{
+		GBlackholeBombCount--;
+		GBlackholeBombText.text = "" + GBlackholeBombCount;
+		BulletManager.FireBlackholeBomb();
+		yield return StartCoroutine(BombCoolDown(0));
+	}
+	
+	IEnumerator OnSpeedMotor()
+	{
+		GStormBombCount--;
+		GStormBombText.text = "" + GStormBombCount;
+		BulletManager.FireStormBomb();
+		yield return StartCoroutine(BombCoolDown(1));
+	}
+	
+	/// <summary>
+	/// Bomb i's button shows its cooling icon for ConstMgr.BombCoolDown seconds of game time.
+	/// </summary>
+	IEnumerator BombCoolDown(int i)
+	{
+		Root.Instance.infoManager.exdatas[i].cd = ConstMgr.BombCoolDown;
+		BlackholeBombCDBool = Root.Instance.infoManager.exdatas[0].cd > 0;
+		StormBombCDBool = Root.Instance.infoManager.exdatas[1].cd > 0;
+		SetBHBombGUI();
+		SetSMBombGUI();
+		yield return new WaitForSeconds(ConstMgr.BombCoolDown);
+		Root.Instance.infoManager.exdatas[i].cd = 0;
+		BlackholeBombCDBool = Root.Instance.infoManager.exdatas[0].cd > 0;
+		StormBombCDBool = Root.Instance.infoManager.exdatas[1].cd > 0;
+		SetBHBombGUI();
+		SetSMBombGUI();
+	}
+	
+	/// <summary>
+	/// Scales the play UI to the screen, then a frame later, once every lookup is done, sets the
+	/// tank and bumper gauges full.
+	/// </summary>
+	IEnumerator SetPlayUIPos()
+	{
+		GUIFacX = Screen.width / 2048f;
+		GUIFacY = Screen.height / 1536f;
+		yield return null;
+		SetTankEnergy();
+		SetBumperEnergy();
+		ResetTankEnergy();
+		ResetBumperEnergy();
+	}
+	
+	/// <summary>
+	/// Logs a transform's position with a label when asked to.
+	/// </summary>
+	void OnScreenLog(string label, Transform target, bool show)
+	{
+		if(show) Debug.Log(label + " " + target.position);
+	}
+	
+	/// <summary>
+	/// The captain's help bubble: the talk panel zooms in (TalkPanelAni1) and closes after 3 s, when
+	/// the panel index reaches 5.
+	/// </summary>
+	public IEnumerator CaptainHelpInit()
+	{
+		TalkPanel = GUITextureCount.FindGUIT(TalkPanel, "TalkPanel");
+		PanelIndex = 0;
+		ModifyFactor = TalkPanelZoomFac;
+		TalkPanel.enabled = true;
+		StartCoroutine(TalkPanelAni1());
+		yield return StartCoroutine(SwitchPanelIndex_5(3));
+		TalkPanel.enabled = false;
 	}
 
 	/// <summary>
@@ -426,6 +656,7 @@ public partial class UI_Captain : TPObject
 			TankSelectGUI.enabled = true;
 		}	
 		
+		OptionScript.OptionUI.gameObject.SetActive(true);
 	}
 	
 	void SwitchAttackTexture(int AttackMode){
@@ -454,6 +685,7 @@ public partial class UI_Captain : TPObject
 		OnScreenLog("GUI Pos. (Cap)", GUI_Captain, false);
 
 		PauseButton = GUITextureCount.FindGUIT(PauseButton, "PauseButton");
+		RouteTouches();
 				
 		switch(ModeIndex)
 		{

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 using Object = UnityEngine.Object;
@@ -29,6 +30,37 @@ public partial class UI_StartMenuFadIn : MonoBehaviour
 		this.AllInit();
 		this.StartCoroutine("S_WaitAbit");
 		return;
+	}
+
+	/// <summary>
+	/// Back to the start of the fade: the dark background up, the menu and the camera sway held
+	/// until it clears. Coming to the menu ends any play that had started.
+	/// </summary>
+	private void AllInit()
+	{
+		GameLevelData.PlayStart = false;
+		this.FadInBackGround.enabled = true;
+		this.FadInBackGround.color = new Color(0f, 0f, 0f, 0.5f);
+		this.MainMenuScp.enabled = false;
+		this.CameraScp.enabled = false;
+		this.CameraScp.StopAllCoroutines();
+	}
+
+	/// <summary>
+	/// Waits half a second, fades the background out over 20 frames, then hands over to the menu
+	/// and the camera.
+	/// </summary>
+	private IEnumerator S_WaitAbit()
+	{
+		yield return new WaitForSeconds(0.5f);
+		for (float alpha = 0.5f; alpha > 0f; alpha -= 0.025f)
+		{
+			this.FadInBackGround.color = new Color(0f, 0f, 0f, alpha);
+			yield return null;
+		}
+		this.FadInBackGround.enabled = false;
+		this.MainMenuScp.enabled = true;
+		this.CameraScp.enabled = true;
 	}
 
 }

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Collections;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 using Object = UnityEngine.Object;
@@ -36,7 +37,7 @@ public partial class UI_Story : MonoBehaviour
 		// Start and OnEnable both run on first activation, so a page-scroll coroutine may be
 		// started twice.
 		this.GUISetting();
-		this.StartCoroutine("S_PageSCroll");
+		this.StartCoroutine("S_PageScroll");
 		return;
 	}
 	
@@ -69,6 +70,60 @@ public partial class UI_Story : MonoBehaviour
 			}
 		}
 		return;
+	}
+
+	/// <summary>
+	/// Sets up the story: a page twice the screen's height across the whole width, its top at the
+	/// screen's top, with the follow camera, the pause button and the captain's shadow held back until
+	/// the landing.
+	/// </summary>
+	private void GUISetting()
+	{
+		this.PageWidth = Screen.width;
+		this.PageHeight = Screen.height * 2;
+		this.PageX = -Screen.width / 2;
+		this.PageY = Screen.height / 2 - this.PageHeight;
+		this.StoryPage.pixelInset = new Rect(this.PageX, this.PageY, this.PageWidth, this.PageHeight);
+		this.StoryPage.color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
+		this.StoryPage.enabled = true;
+		this.CameraScript.enabled = false;
+		this.PauseButton.localPosition = new Vector3(this.PauseButton.localPosition.x, this.PauseButton.localPosition.y, -10);
+		this.PlayerShadow.enabled = false;
+		this.audio.PlayOneShot(this.Story_Begin);
+	}
+
+	/// <summary>
+	/// Scrolls the page up 2 px a frame until its bottom reaches the screen's bottom.
+	/// </summary>
+	private IEnumerator S_PageScroll()
+	{
+		while (this.PageY < -Screen.height / 2)
+		{
+			this.PageY += 2;
+			this.StoryPage.pixelInset = new Rect(this.PageX, this.PageY, this.PageWidth, this.PageHeight);
+			yield return null;
+		}
+	}
+
+	/// <summary>
+	/// Drops the page 20 px a frame while it fades out over 20 frames, then starts the landing:
+	/// the landing circle and light come on and PlayerDown takes over.
+	/// </summary>
+	private IEnumerator S_PageDownAndFadeOut()
+	{
+		this.StopCoroutine("S_PageScroll");
+		for (int i = 20; i > 0; i--)
+		{
+			this.PageY -= 20;
+			this.StoryPage.pixelInset = new Rect(this.PageX, this.PageY, this.PageWidth, this.PageHeight);
+			this.StoryPage.color = new Color(0.5f, 0.5f, 0.5f, 0.025f * i);
+			yield return null;
+		}
+		this.StoryPage.enabled = false;
+		this.LandingCircle.emit = true;
+		this.MyLight.enabled = true;
+		this.PlayerDownScript.enabled = true;
+		this.MyScript.enabled = false;
 	}
 
 }

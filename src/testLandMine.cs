@@ -63,5 +63,25 @@ public class testLandMine : MonoBehaviour
 		this.LandMineScript.enabled = false;
 		return;
 	}
-
+	
+	/// <summary>
+	/// Fired by BulletManager.FireLandmine from a bumper: the mine flies along its plane's forward
+	/// at MySpeed for RandomChaseTime seconds, then goes back to the pool. The script itself stays
+	/// disabled (disabling it destroys the mine), so the flight runs as a coroutine.
+	/// </summary>
+	public void MyFire()
+	{
+		this.ExpTime = Time.time + this.RandomChaseTime;
+		this.StartCoroutine(this.Fly());
+	}
+	
+	private System.Collections.IEnumerator Fly()
+	{
+		while (Time.time < this.ExpTime)
+		{
+			this.MyTransform.position += this.MyPlane.forward * this.MySpeed * Time.deltaTime;
+			yield return null;
+		}
+		this.gameObject.SetActive(false);
+	}
 }

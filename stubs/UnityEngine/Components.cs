@@ -139,7 +139,7 @@ namespace UnityEngine
 
 		public void AddClip(AnimationClip c, string name)
 		{
-			if (this[name] != null) return;
+			if (states.Any(x => x.name == name)) return;
 			states.Add(new AnimationState { owner = this, clip = new AnimationClip(name, c.length) });
 			if (clip == null) clip = c;
 		}

@@ -380,7 +380,7 @@ namespace UnityEngine
 				IEnumerator top = c.stack.Peek();
 				bool more;
 				try { more = top.MoveNext(); }
-				catch (Exception e) { LogException(e); more = false; c.stack.Clear(); }
+				catch (Exception e) { LogException(e); break; }
 				if (c.done) return;
 				if (!more) { c.stack.Pop(); continue; }
 				object y = top.Current;

@@ -38,13 +38,11 @@ namespace UnityEngine
 		public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Clone(original, null, null); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Engine.Clone(original, position, rotation); }
 
-		public static Object FindObjectOfType(Type type)
+		public static Object FindObjectOfType(Type type) { return FindObjectsOfType(type).FirstOrDefault(); }
+		public static Object[] FindObjectsOfType(Type type)
 		{
-			foreach (GameObject go in Engine.SceneObjects())
-				if (go.activeInHierarchy)
-					foreach (Component c in go.components)
-						if (type.IsInstanceOfType(c) && !(c is Behaviour && !((Behaviour)c).enabled)) return c;
-			return null;
+			return Engine.SceneObjects().Where(go => go.activeInHierarchy).SelectMany(go => go.components)
+				.Where(c => type.IsInstanceOfType(c)).ToArray<Object>();
 		}
 	}
 

@@ -1,0 +1,7 @@
+/// <summary>
+/// The quests of Quest.QuestList; QA counts the monsters killed.
+/// </summary>
+public enum QuestType
+{
+	QA
+}

@@ -1,0 +1,3 @@
+public static class SCP_NoticeControl {
+	public static int missionNo;
+}

@@ -1,0 +1,3 @@
+public static class SkillButton_control {
+	public static int Blackhole_Index;
+}

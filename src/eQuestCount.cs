@@ -1,0 +1,7 @@
+/// <summary>
+/// The quest-count messages of QuestCountMessage.
+/// </summary>
+public enum eQuestCount
+{
+	IphoneMonsterKill
+}
