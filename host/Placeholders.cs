@@ -36,7 +36,7 @@ public static class Placeholders
 	static object Make(Type type, string name, GameObject owner)
 	{
 		if (type == typeof(string)) return "";
-		if (type.IsArray) return Array.CreateInstance(type.GetElementType(), 0);
+		if (type.IsArray) return Array.CreateInstance(type.GetElementType(), new int[type.GetArrayRank()]);
 		if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(type);
 		if (type == typeof(Texture)) return Scenes.Tex(name);
 		if (type == typeof(AudioClip)) return new AudioClip(name);

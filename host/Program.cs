@@ -59,7 +59,7 @@ public static class Program
 			case "release": Input.ReleaseTouch(id); Frames(1); break;
 			case "tap": Input.SetTouch(id, F(c[at]), F(c[at + 1])); Frames(1); Input.ReleaseTouch(id); Frames(1); break;
 			case "screen": Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "screen at {0:0.00} s", Time.time)); Console.Write(Engine.DumpScreen()); break;
-			case "show": Console.Write(Engine.Show(c[1])); break;
+			case "show": Console.Write(Engine.Show(string.Join(" ", c, 1, c.Length - 1))); break;
 			case "prefs": Console.Write(PlayerPrefs.Dump()); break;
 			case "load": Engine.LoadScene(c[1]); break;
 			case "quit": return false;

@@ -83,7 +83,33 @@ public static partial class Scenes
 		return cam;
 	}
 
-	static void Menu() { MainCamera(0, 5, -10); }
-	static void Tutorial() { MainCamera(0, 20, -10); }
-	static void GameMain() { MainCamera(0, 20, -10); }
+	/// <summary>Any object built so far, active or not.</summary>
+	static GameObject Named(string name) { return UnityEngine.Engine.SceneObjects().FirstOrDefault(g => g.name == name); }
+
+	/// <summary>The first script or component of a type built so far, active or not.</summary>
+	static T One<T>() where T : Component
+	{
+		return UnityEngine.Engine.SceneObjects().Select(g => g.GetComponent<T>()).FirstOrDefault(c => c != null);
+	}
+
+	// Each scene, or part of one, is built in its own file; gamemain's parts are built in this
+	// order, then linked to each other in the same order.
+	static partial void MenuScene();
+	static partial void TutorialScene();
+	static partial void GameCore();
+	static partial void GameMonsters();
+	static partial void GameDrillItems();
+	static partial void GameTank();
+	static partial void GameCoreLink();
+	static partial void GameMonstersLink();
+	static partial void GameDrillItemsLink();
+	static partial void GameTankLink();
+
+	static void Menu() { MenuScene(); }
+	static void Tutorial() { TutorialScene(); }
+	static void GameMain()
+	{
+		GameCore(); GameMonsters(); GameDrillItems(); GameTank();
+		GameCoreLink(); GameMonstersLink(); GameDrillItemsLink(); GameTankLink();
+	}
 }

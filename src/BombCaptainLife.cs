@@ -40,7 +40,6 @@ public partial class BombCaptainLife : TPObject {
 	public AudioClip CBB_Dead;
 
 	void Start(){
-		Captain.IsCollDisable = false;
 		PlanetEnergy = GameObject.Find("PlanetEnergy").guiTexture;
 		RefreshPlanetEnergy();
 	}
@@ -83,7 +82,6 @@ public partial class BombCaptainLife : TPObject {
 	/// CaptainDamaged blocks further hits for 2.5 s.
 	/// </summary>
 	void OnTriggerEnter(Collider col) {
-		if(Captain.IsCollDisable) return;
 		if(col.gameObject.CompareTag("Planet") && !CaptainDamaged) {
 			float PlanetEnergy = 0.0f;
 			if(GameStatusData.PlayMode == GameModeData.Basic) PlanetEnergy = 30.0f;
@@ -103,7 +101,6 @@ public partial class BombCaptainLife : TPObject {
 				MyAnimation.enabled = false;
 				SpdMtrTrn.localPosition = Vector3.zero;
 				SpdMtrTrn.localRotation = Quaternion.identity;
-				Captain.IsCollDisable = true;
 				// Death runs 1.6 s later. The return skips the damage state, so CaptainDamaged
 				// stays false.
 				Invoke("CaptainDead", 1.6f);

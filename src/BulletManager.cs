@@ -69,7 +69,8 @@ public class BulletManager : MonoBehaviour {
 	// this.getComponent<..>() 실행시 Transform 구할때를 제외하면
 	// 스크립트 및 컴포넌트 추가가능성을 고려해서 되도록이면 변수화 하도록 유의.
 	void OnEnable() {
-		// Expects the static pool arrays to be filled already.
+		// The pools are filled in Start, after the first enable.
+		if(LandMineLeftGobj == null) return;
 		for(int i = 0; i < 8; i++) {
 			LandMineLeftTrans[i].gameObject.SetActive(true);
 			LandMineRightTrans[i].gameObject.SetActive(true);

@@ -107,6 +107,8 @@ public partial class DrillLife : TPObject
 		MyBlackholeBombDrop = DropManager.BlackholeBombScript;
 		ItemStormBomb = DropManager.StormBombTrans;
 		MyStormBombDrop = DropManager.StormBombScript;
+		MonsterETrans = MonsterManager_Pre.MonsterETrans;
+		MonsterEScripts = MonsterManager_Pre.MonsterEScripts;
 	}
 
 	private void OnDisable()
@@ -130,8 +132,8 @@ public partial class DrillLife : TPObject
 	}
 
 	/// <summary>
-	/// Each dig drains the planet energy by PlanetEnergyDrain and calls up one more guard at the
-	/// drill's defend spheres.
+	/// Each dig drains the planet energy by PlanetEnergyDrain and calls up one more guard (a monster
+	/// E of the manager's pool that is not out) at the drill's defend spheres.
 	/// </summary>
 	private void SetDefender()
 	{

@@ -116,7 +116,7 @@ public partial class DrillRadar : MonoBehaviour
 	/// </summary>
 	private void SetRadarPos()
 	{
-		if (!IsActive || IsVisable || GameControlCenter.RadarOff == 1)
+		if (!IsActive || IsVisable || GameControlCenter.RadarOff != 1)
 		{
 			MyRadar.enabled = false;
 			return;

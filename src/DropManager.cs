@@ -106,15 +106,15 @@ public class DropManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Puts the first drop of the pool that is not out at the position and lets it out; when all
-	/// are out, nothing is dropped.
+	/// Puts the first drop of the pool that is not out on the ground under the position and lets
+	/// it out; when all are out, nothing is dropped.
 	/// </summary>
 	public static void Drop(Transform[] pool, Vector3 position)
 	{
 		foreach (Transform drop in pool)
 		{
 			if (drop.gameObject.activeSelf) continue;
-			drop.position = position;
+			drop.position = new Vector3(position.x, 0f, position.z);
 			drop.gameObject.SetActive(true);
 			return;
 		}
@@ -147,8 +147,23 @@ public class DropManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The carriers take turns; a carrier still out is sent again from the new place. It counts as
-	/// on its way until it arrives.
+	/// The chance in percent that a killed monster leaves a supply or a bomb.
+	/// </summary>
+	public static float ItemDropChance = 15f;
+
+	/// <summary>
+	/// One roll for a killed monster's supply, black-hole bomb or storm bomb, a third of the
+	/// chance each.
+	/// </summary>
+	public static void RollForDropItem(Vector3 DropPos)
+	{
+		float num = UnityEngine.Random.Range(0f, 100f) * 3f / ItemDropChance;
+		if (num < 3f) Drop(num < 1f ? HeartTrans : num < 2f ? BlackholeBombTrans : StormBombTrans, DropPos);
+	}
+
+	/// <summary>
+	/// The carriers take turns, landing under the drop place; a carrier still out is sent again.
+	/// It counts as on its way until it arrives.
 	/// </summary>
 	private static void DropLightn(Vector3 DropPos)
 	{
@@ -156,7 +171,7 @@ public class DropManager : MonoBehaviour
 		LightnCarrierIndex = (LightnCarrierIndex + 1) % LightnCarrierGobj.Length;
 		SectionSpawn.LightSupplySpawnCount++;
 		LightnCarrier.RadarCount++;
-		carrier.transform.position = DropPos;
+		carrier.transform.position = new Vector3(DropPos.x, 0f, DropPos.z);
 		carrier.SetActive(false);
 		carrier.SetActive(true);
 	}

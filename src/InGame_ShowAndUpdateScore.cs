@@ -186,6 +186,8 @@ public AudioClip NewRecord_Sound;
 		yield return new WaitForSeconds(2.0f); 
 		
  	ScoreTitle.guiTexture.enabled=true;
+	foreach(GUITexture panel in new GUITexture[] { ScorePanel1, ScorePanel2, ScorePanel3, ScorePanel4, ScorePanel5, ScorePanel6, ScorePanel7, ScorePanel8, ScorePanel9 })
+	panel.enabled=true;
 	// Row y = 512-32-128-64*k+4-32. For panel 1 (k=5) that gives 4, and each later panel sits 64
 	// px higher. Odd panels start at -ScorePanelX and even ones at +ScorePanelX, so they slide in
 	// from alternating sides.

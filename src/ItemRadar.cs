@@ -88,7 +88,7 @@ IsVisable=true;
 	/// </summary>
 	void Update2()
 	{
-		if (IsVisable || GameControlCenter.ItemRadarOff == 1)
+		if (IsVisable || GameControlCenter.ItemRadarOff != 1)
 		{
 			MyRadar.enabled = false;
 			return;

@@ -204,17 +204,15 @@ MyRigidbody.velocity=Vector3.Lerp(MyRigidbody.velocity,new Vector3(0,0,0),0.5f);
 	JoystickCode Pal { get { return MyRigidbody.gameObject.GetComponent("JoystickCode_Pal") as JoystickCode; } }
 
 	/// <summary>
-	/// The shadow stays under the running captain; once the finger is released (DragType 2) his
-	/// run stops.
+	/// Dragging follows the pad, and the shadow stays under the running captain.
 	/// </summary>
 	void LateUpdate () {
 		Dragging = GameControlCenter.DragType == 1;
 		if(IsRun) PlayerShadow.position = ChaseCenter.position + Vector3.down * 75;
-		if(GameControlCenter.DragType == 2 && Pal.enabled) StartCoroutine(StopMove());
 	}
 
 	/// <summary>
-	/// A finger held still on the pad (DragType 0): the captain runs on at his heading.
+	/// A finger down on the pad (DragType 0): the captain runs on at his heading.
 	/// </summary>
 	IEnumerator RunTest () {
 		Pal.enabled = true;
@@ -224,7 +222,7 @@ MyRigidbody.velocity=Vector3.Lerp(MyRigidbody.velocity,new Vector3(0,0,0),0.5f);
 
 	/// <summary>
 	/// A beat later the run goes at the pace SetAnimateSpeed set for the drag type, RunAnimateSpeed / 4
-	/// times the base speed (1.5 held still, 0.5 dragging).
+	/// times the base speed (1.5 finger down, 0.5 dragging).
 	/// </summary>
 	IEnumerator ZAxisSpedUpDelay () {
 		yield return new WaitForSeconds(0.1f);
@@ -236,8 +234,7 @@ MyRigidbody.velocity=Vector3.Lerp(MyRigidbody.velocity,new Vector3(0,0,0),0.5f);
 	/// </summary>
 	IEnumerator CaptainTurnDelay () {
 		Pal.SpeedUp = 0;
-		yield return new WaitForSeconds(0.1f);
-		Pal.SpeedUp = RunAnimateSpeed / 4;
+		return ZAxisSpedUpDelay();
 	}
 
 	/// <summary>

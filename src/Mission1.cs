@@ -208,8 +208,9 @@ public class Mission1 : MonoBehaviour {
 				DB.HelpStart= true;	
 				PlayerObject.meventidle = false;
 				
-				// The three hearts follow in turn; the third brings the Next button.
-				for (int i = 1; i <= 3; i++) yield return StartCoroutine(HeartControl(i));
+				// Nothing tells when a heart is taken, so the three reactions start together; the
+				// third brings the Next button 16 s on.
+				for (int i = 1; i <= 3; i++) StartCoroutine(HeartControl(i));
 		}
 		
 		

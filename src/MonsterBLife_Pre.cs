@@ -160,6 +160,7 @@ public class MonsterBLife_Pre : TPObject {
 	public IEnumerator Recycle (float Delay) {
 		yield return new WaitForSeconds(Delay);
 		MyGameManagerScript.DeadMonsterNum(2);
+		MonsterManager_Pre.RollForDrops(MyTransform.position);
 		IsDead = false;
 		OnLaser = false;
 		MyCollider.enabled = true;
@@ -168,12 +169,11 @@ public class MonsterBLife_Pre : TPObject {
 	}
 	
 	void MonCheck () {
-		//로켓이나 불고리에 맞으면 죽음 체크
+		//몬B가 로켓이나 불의 고리에 맞으면 죽음을 체크한다.
 		CheckDeath();
 	}
 	
 	void MonBoom (int Index) {
-		if(Index == 1) ParticleManager.FireRocketCBBExplosion(MyTransform.position, TempCamera.MyTransform);
-		else Particle_SpawnManager.FireRocketExplosion(MyTransform.position);
+		Particle_SpawnManager.FireRocketExplosion(MyTransform.position, Index);
 	}
 }

@@ -143,6 +143,8 @@ public class MonsterCLife_Pre : TPObject
 		{	
 			
 			MyGameManagerScript.DeadMonsterNum(BoolIndex);
+			ParticleManager.FireBloodMonsterC(MyTransform.position);
+			MonsterManager_Pre.RollForDrops(MyTransform.position);
 			
 			IsDead = true;
 			MyTransform.root.GetChild(2).gameObject.SetActive(false);
@@ -238,7 +240,6 @@ public class MonsterCLife_Pre : TPObject
 	
 	void MonBoom(int Index)
 	{
-		if(Index == 1) ParticleManager.FireRocketCBBExplosion(MyTransform.position, TempCamera.MyTransform);
-		else Particle_SpawnManager.FireRocketExplosion(MyTransform.position);
+		Particle_SpawnManager.FireRocketExplosion(MyTransform.position, Index);
 	}
 }

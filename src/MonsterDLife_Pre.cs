@@ -149,6 +149,7 @@ public class MonsterDLife_Pre : TPObject
 		if(thismonsterlife<1 && IsDead==false)
 		{			
 			MyGameManagerScript.DeadMonsterNum(BoolIndex);
+			MonsterManager_Pre.RollForDrops(MyTransform.position);
 			IsDead = true;			
 			MyTransform.root.GetChild(2).gameObject.SetActive(false);
 			
@@ -218,7 +219,6 @@ public class MonsterDLife_Pre : TPObject
 	
 	void MonBoom(int Index)
 	{
-		if(Index == 1) ParticleManager.FireRocketCBBExplosion(MyTransform.position, TempCamera.MyTransform);
-		else Particle_SpawnManager.FireRocketExplosion(MyTransform.position);
+		Particle_SpawnManager.FireRocketExplosion(MyTransform.position, Index);
 	}
 }

@@ -165,6 +165,7 @@ public class MonsterELife_Pre : TPObject
 			print("MyName : "+MyName);
 			
 			MyGameManagerScript.DeadMonsterNum(BoolIndex);
+			MonsterManager_Pre.RollForDrops(MyTransform.position);
 			IsDead = true;			
 			// Unlike the other two types, this calls SetDieInfo directly, in the same frame the
 			// death is detected.
@@ -255,6 +256,15 @@ public class MonsterELife_Pre : TPObject
 		
 	}
 	
+	/// <summary>
+	/// E is in attack mode while it chases and in guard mode otherwise. The mode scripts switch
+	/// themselves off, so E runs the one it is in.
+	/// </summary>
+	void Update()
+	{
+		if(!IsDead) (IsChase ? (Component)MyAttackScript : MyGuardScript).SendMessage("Update");
+	}
+	
 	void MonCheck()
 	{
 		CheckDeath();
@@ -262,7 +272,6 @@ public class MonsterELife_Pre : TPObject
 	
 	void MonBoom(int Index)
 	{
-		if(Index == 1) ParticleManager.FireRocketCBBExplosion(MyTransform.position, TempCamera.MyTransform);
-		else Particle_SpawnManager.FireRocketExplosion(MyTransform.position);
+		Particle_SpawnManager.FireRocketExplosion(MyTransform.position, Index);
 	}
 }

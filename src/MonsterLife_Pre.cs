@@ -272,17 +272,13 @@ public partial class MonsterLife_Pre : TPObject
   public MonsterManager_Pre MyGameManagerScript;
 
   /// <summary>
-  /// Stands until RandomTime, then chases at a speed of 2 plus RandomSpeed.
+  /// Stands until RandomTime (Chase waits for it), then chases at a speed of 2 plus RandomSpeed.
   /// </summary>
   private IEnumerator Idle()
   {
-    while (UnityEngine.Time.time < this.RandomTime)
-    {
-      yield return null;
-    }
     this.MyMoveSpeed = 2f + this.RandomSpeed;
     this.IsChase = true;
-    yield return this.StartCoroutine(this.Chase());
+    return this.Chase();
   }
 
   /// <summary>
@@ -320,6 +316,7 @@ public partial class MonsterLife_Pre : TPObject
   private IEnumerator Recycle()
   {
     this.MyGameManagerScript.DeadMonsterNum(1);
+    MonsterManager_Pre.RollForDrops(this.MyTransform.position);
     this.IsDead = true;
     base.gameObject.SetActive(false);
     MonsterManager_Pre.CheckOffA(Array.IndexOf(MonsterManager_Pre.MonsterAScripts, this));
@@ -339,7 +336,6 @@ public partial class MonsterLife_Pre : TPObject
   /// </summary>
   private void MonBoom(int Index)
   {
-    if (Index == 1) ParticleManager.FireRocketCBBExplosion(this.MyTransform.position, TempCamera.MyTransform);
-    else Particle_SpawnManager.FireRocketExplosion(this.MyTransform.position);
+    Particle_SpawnManager.FireRocketExplosion(this.MyTransform.position, Index);
   }
 }

@@ -302,7 +302,7 @@ public class MonsterManager_Pre : MonoBehaviour
 
   /// <summary>
   /// Loads the monster prefabs and fills the pools (A 25, B 4, C 4, D 3, E 15) with inactive
-  /// monsters under this manager, each reporting its deaths here.
+  /// monsters, each reporting its deaths here.
   /// </summary>
   private void Start()
   {
@@ -340,13 +340,13 @@ public class MonsterManager_Pre : MonoBehaviour
 
   /// <summary>
   /// One monster into slot i of a pool. The prefab is stored inactive, so the monster stays off
-  /// (and counts no kill) until it is spawned.
+  /// (and counts no kill) until it is spawned. Each monster is a root of its own (C to E reach
+  /// their parts through MyTransform.root).
   /// </summary>
   private T Pool<T>(GameObject Prefab, Transform[] Trans) where T : Component
   {
     GameObject gobj = (GameObject)UnityEngine.Object.Instantiate(Prefab);
     gobj.name = Prefab.name;
-    gobj.transform.parent = this.transform;
     Trans[this.i] = gobj.transform;
     return gobj.GetComponent<T>();
   }
@@ -415,6 +415,22 @@ public class MonsterManager_Pre : MonoBehaviour
       MonsterManager_Pre.KillCountAdd();
       MonsterManager_Pre.SwitchTarget(0);
     }
+  }
+
+  /// <summary>
+  /// The chance in percent that a killed monster leaves a rocket launcher.
+  /// </summary>
+  public static float RocketLauncherDropChance = 5f;
+
+  /// <summary>
+  /// A killed monster may leave items where it fell: a rocket launcher, a lightning carrier and a
+  /// supply or bomb, each by its own roll (DropManager).
+  /// </summary>
+  public static void RollForDrops(Vector3 DropPos)
+  {
+    DropManager.DropRocketLauncher(DropPos, RocketLauncherDropChance);
+    DropManager.RollForDropLightn(DropPos);
+    DropManager.RollForDropItem(DropPos);
   }
 
   /// <summary>

@@ -35,7 +35,7 @@ public class MonsterRadar : MonoBehaviour
 
   /// <summary>
   /// The radar's target is its monster, and the marker's transform its icon. The monster's death
-  /// takes both down.
+  /// takes both down. The marker lives on the screen, so it leaves the moving monster.
   /// </summary>
   public Transform CurrentTarget;
   public Transform IconTransform;
@@ -44,6 +44,7 @@ public class MonsterRadar : MonoBehaviour
   {
     this.CurrentTarget = this.MyTransform;
     this.IconTransform = this.MyRadar.transform;
+    this.IconTransform.parent = null;
   }
 
   private void OnEnable()
@@ -54,7 +55,7 @@ public class MonsterRadar : MonoBehaviour
 
   /// <summary>
   /// Every 0.05 s: while the monster is off screen and the monster radar is on, its marker sits on
-  /// the screen's edge toward it, within the RadarX and RadarY bounds (screen pixels).
+  /// the screen's edge toward it, centred within the RadarX and RadarY bounds (screen pixels).
   /// </summary>
   private IEnumerator SetRadarPos()
   {
@@ -70,7 +71,7 @@ public class MonsterRadar : MonoBehaviour
         this.RadarY = Mathf.Clamp(screen.y, this.RadarYMin, this.RadarYMax);
         Vector3 origin = this.MyRadar.transform.position;
         Rect inset = this.MyRadar.pixelInset;
-        this.MyRadar.pixelInset = new Rect(this.RadarX - origin.x * Screen.width, this.RadarY - origin.y * Screen.height, inset.width, inset.height);
+        this.MyRadar.pixelInset = new Rect(this.RadarX - origin.x * Screen.width - inset.width / 2, this.RadarY - origin.y * Screen.height - inset.height / 2, inset.width, inset.height);
       }
       this.MyRadar.enabled = this.IsActive;
       yield return new WaitForSeconds(0.05f);

@@ -37,6 +37,8 @@ public class Particle_Laser_Dec : MonoBehaviour
 	
 	void OnEnable ()
 	{
+		// OnEnable runs before Start, so the delegate's first pass needs the particles read here.
+		particles = particleEmitter.particles;
 		StartCoroutine(LaserDecDelegate());
 	}
 	

@@ -203,6 +203,7 @@ public class RightJoystickControl : TPObject
 			ShootLoop.Play();
 			MyFireLightRenderer3.enabled = true;
 			CaptainAnimation.Play( "CaptainAction01");	
+			yield return TPScript.MouseUp();
 		}
 		yield return null;	
 	}
@@ -267,7 +268,7 @@ public class RightJoystickControl : TPObject
 	void CloseRightJoystick ()
 	{
 		TempMode = 0;
-		Dragging = false;
+		KillGesture();
 	}
 	
 	void ClearGestureCount ()

@@ -197,8 +197,6 @@ public class SpeedMotorLife : TPObject{
 		
 		// Colliders that reach this line are expected to carry an integer from the sixth character
 		// on.
-		int parsed;
-		if(col.name.Length < 6 || !int.TryParse(col.name.Substring(5), out parsed)) return;	// 번호 없는 컬라이더(몬스터, 캡틴 ...)
 		int buttoncheck = int.Parse(col.name.Substring(5));		/// 터치했을때 맞는 건지 확인
 		
 		for(int i = 0; i < 6; ++i)

@@ -38,6 +38,7 @@ public class StormBombDrop : TPObject{
 		{
 			Speeder.IsItemRun[9] = 1;
 			TPSetting.SBomb++;
+			UI_Captain.SetSMBombGUI();
 			MyRecycle();
 			
 			// 아이템 획득시 사운드 재생

@@ -156,8 +156,6 @@ public class TankLife : TPObject{
 		
 		
 		// ! 터치 컬라이더 체크하기
-		int parsed;
-		if(col.name.Length < 6 || !int.TryParse(col.name.Substring(5), out parsed)) return;	// 번호 없는 컬라이더(몬스터, 캡틴 ...)
 		int buttoncheck = int.Parse(col.name.Substring(5));
 		
 		// Unlike the bike, the dash here also fires when the trigger's own tag is hit.

@@ -46,13 +46,17 @@ public partial class TankSelect : TPObject{
 	public Transform ColAwayTrn;
 	public SphereCollider ColAwayCol;
 	
+	// 새 게임(다시하기 포함): 행성 에너지는 가득, 어느 Start보다 먼저
+	void Awake ()
+	{
+		TankLife.TankEnergy = 100;
+		TankLife.TriggerOnOff = false;
+	}
+	
 	void Start ()
 	{
 		IsTank = true;
 		IsTouch = false;
-		// 새 게임: 행성 에너지는 가득
-		TankLife.TankEnergy = 100;
-		TankLife.TriggerOnOff = false;
 		
 		// A zero-second wait, then 0.1 seconds more, passes before IsStart is set. Until then,
 		// Update skips the stopped-battle branch.
@@ -293,6 +297,11 @@ public partial class TankSelect : TPObject{
 	
 	void Update ()
 	{
+		// ! 호출 버튼 (선택창에서 누르면 선택창도 닫는다)
+		for (int i = 0; i < Input.touchCount; ++i)
+			if (Input.GetTouch(i).phase == TouchPhase.Began)
+				foreach (GUITexture btn in new GUITexture[] { GUISeigeTank, GUIBumper, GUISatellite })
+					if (btn.HitTest(Input.GetTouch(i).position)) TouchEvent(btn.name);
 		
 		if(IsStart == true)
 		{
@@ -348,12 +357,6 @@ public partial class TankSelect : TPObject{
 			
 		//버튼 클릭시
 		tcount = Input.touchCount;
-		
-		// ! 호출 버튼
-		for (int i = 0; i < tcount; ++i)
-			if (Input.GetTouch(i).phase == TouchPhase.Began)
-				foreach (GUITexture btn in new GUITexture[] { GUISeigeTank, GUIBumper, GUISatellite })
-					if (btn.HitTest(Input.GetTouch(i).position)) TouchEvent(btn.name);
 		
 		// 컨티뉴창에서의 터치입력
 		if (Input.GetMouseButton(0))

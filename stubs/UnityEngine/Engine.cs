@@ -139,6 +139,9 @@ namespace UnityEngine
 						StopCoroutines(b, c => true);
 					}
 				}
+				if (!now)
+					foreach (Renderer r in go.components.OfType<Renderer>())
+						if (visible.Remove(r)) SendTo(go, "OnBecameInvisible", null);
 			}
 		}
 
@@ -317,12 +320,13 @@ namespace UnityEngine
 			return got;
 		}
 
-		internal static IEnumerator CallForEnumerator(MonoBehaviour b, string name, object arg)
+		/// <summary>As Unity does for a coroutine started by name: a method that is not a coroutine just runs.</summary>
+		internal static IEnumerator CallForEnumerator(MonoBehaviour b, string name, object arg, out bool found)
 		{
 			MethodInfo m = FindMethod(b.GetType(), name);
-			if (m == null || !typeof(IEnumerator).IsAssignableFrom(m.ReturnType)) return null;
+			found = m != null;
 			bool ok;
-			return Invoke(m, b, arg, out ok) as IEnumerator;
+			return found && b.go.activeInHierarchy ? Invoke(m, b, arg, out ok) as IEnumerator : null;
 		}
 
 		static IEnumerable<MonoBehaviour> Behaviours()
@@ -561,7 +565,7 @@ namespace UnityEngine
 		public static string Show(string name)
 		{
 			GameObject go = objects.FirstOrDefault(g => g.name == name && g.activeInHierarchy) ?? objects.FirstOrDefault(g => g.name == name);
-			if (go == null) return "  no object " + name;
+			if (go == null) return "  no object " + name + "\n";
 			Transform t = go.transform;
 			StringBuilder sb = new StringBuilder();
 			sb.AppendLine("  " + go.name + (go.activeInHierarchy ? " active" : " inactive") + " tag=" + go.tag

@@ -39,13 +39,10 @@ namespace UnityEngine
 		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
 		public Coroutine StartCoroutine(string methodName, object value)
 		{
-			IEnumerator e = Engine.CallForEnumerator(this, methodName, value);
-			if (e == null)
-			{
-				Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
-				return null;
-			}
-			return Engine.StartCoroutine(this, e, methodName);
+			bool found;
+			IEnumerator e = Engine.CallForEnumerator(this, methodName, value, out found);
+			if (!found) Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
+			return e == null ? null : Engine.StartCoroutine(this, e, methodName);
 		}
 		public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, c => c.methodName == methodName); }
 		public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutines(this, c => c.root == routine); }

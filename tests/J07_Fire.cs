@@ -1,0 +1,28 @@
+using Xunit;
+
+/// <summary>J7: holding the right pad fires the stance's shots; the stance buttons switch stance.</summary>
+public class J07_Fire
+{
+	[Fact]
+	public void HoldingTheRightPadPutsLandminesInFlightAndAStanceButtonSwitches()
+	{
+		string[] s = Host.Play("gamemain", J06_Move.Landed + "show landmine_left\ntouch 2 " + J06_Move.At("RightPad") + "\nwait 1\nshow landmine_left\nshow landmine_right\n"
+			+ "release 2\ntap " + J06_Move.At("CaptainSwitch2") + "\nscreen\n").Split("> show");
+		Assert.Contains("landmine_left inactive", s[1]);
+		Assert.Contains("landmine_left active tag=Laser", s[2]);
+		Assert.True(J06_Move.Pos(s[2], "landmine_left")[0][1] > 0, "the mine flies on from the bumper");
+		Assert.Contains("landmine_right active", s[3]);
+		Assert.Contains("[CaptainSwitch1] Shoot_Cross ", s[3]);
+		Assert.Contains("[CaptainSwitch2] Shoot_Down_On ", s[3]);
+	}
+
+	[Fact]
+	public void EachStanceFiresItsShot()
+	{
+		string[] s = Host.Play("gamemain", J06_Move.Landed + "tap " + J06_Move.At("CaptainSwitch2") + "\ntouch 2 " + J06_Move.At("RightPad") + "\nwait 1\nshow d_landmine\nrelease 2\nwait 0.5\n"
+			+ "tap " + J06_Move.At("CaptainSwitch2") + "\ntouch 2 " + J06_Move.At("RightPad") + "\nwait 1\nshow spdmtr_landmine_left\nshow landmine_left\n").Split("> show");
+		Assert.Contains("d_landmine active", s[1]);
+		Assert.Contains("spdmtr_landmine_left active", s[2]);
+		Assert.Contains("landmine_left inactive", s[3]);
+	}
+}

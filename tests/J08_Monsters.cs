@@ -1,0 +1,29 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+/// <summary>J8: monsters spawn and chase the captain; landmines kill them: blood, kill count, score.</summary>
+public class J08_Monsters
+{
+	[Fact]
+	public void LandminesKillTheMonstersThatReachTheCaptain()
+	{
+		string o = Host.Play("gamemain", J06_Move.Landed + "show MonsterA\nwait 21\ntouch 2 " + J06_Move.At("RightPad") + "\nwait 1\nrelease 2\nwait 2\nshow Blood_MonsterA\nprefs\nscreen\n");
+		Assert.Matches(@"MonsterA active tag=Monster pos=\([-\d.]+, 2\d\d\.\d\d,", o);
+		Assert.Contains("Blood_MonsterA active", o);
+		int kills = int.Parse(Regex.Match(o, @"Save_BossKillCount\s+int\s+(\d+)").Groups[1].Value);
+		Assert.InRange(kills, 1, 25);
+		Assert.Contains("[ScoreBoard] \"" + 55 * kills + "\"", o);
+		Assert.DoesNotContain("Exception", o);
+	}
+
+	[Fact]
+	public void ANewWaveFollowsWhenEveryAIsDownAndTheCountIsKept()
+	{
+		string prefs = Host.TempPrefs();
+		string o = Host.Play("gamemain", J06_Move.Landed + "tap " + J06_Move.At("GravityStormGBtn") + "\nwait 2\nshow MonsterA\n", prefs);
+		Assert.Matches(@"MonsterA active tag=Monster pos=\([-\d.]+, 2[0-3]\d\.\d+,", o);
+		o = Host.Play("gamemain", "frames 1\nquit\n", prefs);
+		Assert.Matches(@"Save_A_1\s+int\s+25", System.IO.File.ReadAllText(prefs));
+		Assert.Matches(@"Save_BossKillCount\s+int\s+3[3-9]", System.IO.File.ReadAllText(prefs));
+	}
+}

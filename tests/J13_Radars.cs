@@ -1,0 +1,29 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+/// <summary>J13: monsters and items off screen show markers on the screen's edge toward them; a
+/// marker hides while its target is on screen.</summary>
+public class J13_Radars
+{
+	[Fact]
+	public void MonsterMarkersSitOnTheEdgesUntilTheMonstersComeOnScreen()
+	{
+		string[] s = Host.Play("gamemain", J06_Move.Landed + "wait 1\nscreen\nwait 20\nscreen\n").Split("> screen");
+		Assert.Contains("[MonsterARadar] MonsterARadar (x:0,", s[1]);
+		Assert.Contains("[MonsterARadar] MonsterARadar (x:992,", s[1]);
+		Assert.True(Regex.Matches(s[2], @"\[MonsterARadar\]").Count * 2 < Regex.Matches(s[1], @"\[MonsterARadar\]").Count, "the markers of the monsters that came on screen stay");
+	}
+
+	[Fact]
+	public void AnItemMarkerGoesToTheEdgeTowardItAndHidesWhileItIsOnScreen()
+	{
+		// Seed 8: the landmines' kills leave a lightning carrier by the captain. He runs east (it
+		// goes off to the left), then west (it comes on screen, then goes off to the right).
+		string pad = J06_Move.At("LeftPad");
+		string[] s = Host.Play("gamemain", J06_Move.Landed + "wait 21\ntouch 2 " + J06_Move.At("RightPad") + "\nwait 1\nrelease 2\nwait 2\n"
+			+ "touch 1 " + pad + "\ndrag 1 460 100\nwait 18\nscreen\ndrag 1 60 200\nwait 2\nscreen\nwait 11\nscreen\n", seed: 8).Split("> screen");
+		Assert.Contains("[LightnCarrierMark] LightnCarrierMark (x:0,", s[1]);
+		Assert.DoesNotContain("[LightnCarrierMark]", s[2]);
+		Assert.Contains("[LightnCarrierMark] LightnCarrierMark (x:960,", s[3]);
+	}
+}

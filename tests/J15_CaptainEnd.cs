@@ -1,0 +1,47 @@
+using Xunit;
+
+/// <summary>J15: planet hits drain the planet energy and kill the captain; the services hear the
+/// score and the achievements, the score table shows, then Home and Retry.</summary>
+public class J15_CaptainEnd
+{
+	// Land, then run down the row of planets (left pad pushed right), 30 energy a hit in easy mode.
+	static readonly string Run = J06_Move.Landed + "touch " + J06_Move.At("LeftPad") + "\ndrag 400 200\nwait 2\nscreen\nwait 12\nrelease\nscreen\nwait 3\nscreen\n";
+
+	static string[] Play(string after) { return Host.Play("gamemain", Run + after).Split("> screen"); }
+
+	[Fact]
+	public void PlanetHitsKillTheCaptainThenHomeGoesToTheMenu()
+	{
+		string[] s = Play("tap 400 100\nwait 2\nshow ButtonPlay\n");
+		Assert.Contains("[PlanetEnergy] PlanetEnergy (x:51, y:729, w:140,", s[1]);
+		Assert.Contains("[StageTime]", s[1]);
+		Assert.Contains("GameCenter: score 0 sent to LEADERBOARD_ID", s[1]);
+		Assert.Contains("GameCenter: achievement GAMECENTER_ACHIEVEMENT_ID_1", s[1]);
+		Assert.Contains("[PlanetEnergy] PlanetEnergy (x:51, y:729, w:0,", s[2]);
+		Assert.DoesNotContain("[StageTime]", s[2]);
+		Assert.Contains("[ScorePanel1]", s[2]);
+		Assert.DoesNotContain("[ButtonHome]", s[2]);
+		Assert.Contains("[ButtonHome] Option_Home_up", s[3]);
+		Assert.Contains("[ButtonRetry] Option_Replay_up", s[3]);
+		Assert.Contains("[PopUpText] \"Achievements 0/7\"", s[3]);
+		Assert.Contains("ButtonPlay active", s[3]);
+		Assert.DoesNotContain("Exception", string.Join("", s));
+	}
+
+	[Fact]
+	public void RetryStartsAFreshGame()
+	{
+		string[] s = Play("tap 624 100\nwait 1\nscreen\n");
+		Assert.Contains("[StoryPage]", s[4]);
+		Assert.Contains("[PlanetEnergy] PlanetEnergy (x:51, y:729, w:200,", s[4]);
+		Assert.DoesNotContain("[ButtonRetry]", s[4]);
+	}
+
+	[Fact]
+	public void AHitInHardModeCostsTwenty()
+	{
+		string o = Host.Play("menu", "wait 1.5\ntap 512 460\ntap 512 460\nwait 0.5\ntap 512 370\nframes 3\n" + J06_Move.Landed + "touch " + J06_Move.At("LeftPad") + "\ndrag 400 200\nwait 2\nscreen\n");
+		Assert.Contains("Game Mode :: B", o);
+		Assert.Contains("[PlanetEnergy] PlanetEnergy (x:51, y:729, w:160,", o);
+	}
+}

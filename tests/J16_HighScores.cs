@@ -1,0 +1,38 @@
+using System.IO;
+using Xunit;
+
+/// <summary>J16: at the end the run's score is ranked into the ten saved ones and saved, a new top
+/// score shows its banner, and the best-times board ranks the run's time.</summary>
+public class J16_HighScores
+{
+	// Land, fire at the monsters, then run into the planets; the table comes up 1.5 s after the death.
+	const string Game = "tap 500 400\nwait 21\ntouch 2 760 200\nwait 8\nrelease 2\ntouch 1 257 200\ndrag 1 400 200\nwait 14\nrelease 1\nwait 5.7\nscreen\nshow EndGameGUI\nwait 1\nscreen\nprefs\n";
+
+	[Fact]
+	public void AScoreBetweenTwoIsSavedInItsRankWithoutBanner()
+	{
+		string prefs = Host.TempPrefs();
+		File.WriteAllText(prefs, "Save_HighScore_0\tint\t100000\nSave_HighScore_1\tint\t5\nSave_HighScore_2\tint\t3\nscore11d\tint\t30\nscore22d\tint\t50\n");
+		string[] s = Host.Play("gamemain", Game, prefs).Split("> screen");
+		string score = System.Text.RegularExpressions.Regex.Match(s[0], "GameCenter: score ([1-9][0-9]*) sent").Groups[1].Value;
+		Assert.NotEqual("", score);
+		Assert.DoesNotContain("[NewRecord]", s[1]);
+		Assert.DoesNotContain("lastOneShot=NewRecord_Sound", s[1]);
+		Assert.Contains("[Score2] \"" + score + "\"", s[2]);
+		Assert.Contains("[Score3] \"5\"", s[2]);
+		Assert.Contains("Save_HighScore_0\tint\t100000\nSave_HighScore_1\tint\t" + score + "\nSave_HighScore_2\tint\t5\nSave_HighScore_3\tint\t3\n", s[2]);
+		// The best times: 30 s stays first, the run's 39 s comes second, 50 s third.
+		Assert.Contains("[Score2] \"#2:0M39S\"", s[2]);
+		Assert.Contains("score11d\tint\t30\nscore22d\tint\t39\nscore33d\tint\t50\n", s[2]);
+	}
+
+	[Fact]
+	public void ANewTopScoreShowsTheBanner()
+	{
+		string[] s = Host.Play("gamemain", Game).Split("> screen");
+		Assert.Contains("[NewRecord]", s[1]);
+		Assert.Contains("lastOneShot=NewRecord_Sound", s[1]);
+		Assert.DoesNotContain("[NewRecord]", s[2]);
+		Assert.Contains("[Score1] \"#1:0M39S\"", s[2]);
+	}
+}
