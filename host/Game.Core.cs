@@ -39,7 +39,7 @@ public static partial class Scenes
 		endCam.enabled = false;
 		endCam.MyTransform = cam.transform;
 		endCam.MyCamera = cam;
-		Add<Camera>(Obj("SubCamera", null, 0, 0, -0.5f));
+		Add<Camera>(Obj("SubCamera", null, 0, 0, -0.5f)).enabled = false;
 
 		GameObject cap = Obj("Captain_Captain", null, 0, 0, 0, "Player");
 		Add<SphereCollider>(cap); Add<Rigidbody>(cap); Add<Animation>(cap); Add<AudioSource>(cap);

@@ -37,6 +37,7 @@ public static partial class Scenes
 		go.SetActive(false);
 		Animation anim = Add<Animation>(go);
 		Add<AudioSource>(go);
+		Add<A_MonsterEvent>(go);
 		GameObject body = Obj("Body", go.transform);
 		MeshRenderer shadow = Add<MeshRenderer>(Obj("Shadow", go.transform));
 		Obj("Caption", go.transform);

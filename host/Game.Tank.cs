@@ -58,6 +58,7 @@ public static partial class Scenes
 		GameObject tl = Obj("TankLight", tank.transform);
 		Add<ParticleEmitter>(tl); Add<TankLight>(tl);
 		radar.MyRadar = RadarMarker("TankRadarIcon");
+		Add<SphereCollider>(Obj("-----FrontTankLife-----", tank.transform)).radius = 2;
 
 		// The speed motor: lands (SpeedMotorDown), radar marker, bumper pads, fire detectors.
 		GameObject motor = Obj("SpeedMotor");
@@ -80,6 +81,7 @@ public static partial class Scenes
 		Add<SpdMtrFirDet1>(d1).FireR = Add<FireRing>(Obj("FireRing", d1.transform)).transform;
 		Add<SpdMtrFirDet2>(d2).FireR = Add<FireRing>(Obj("FireRing", d2.transform)).transform;
 		mradar.MyRadar = RadarMarker("SpeedMotorRadarIcon");
+		Add<SphereCollider>(Obj("-----SpeedMotorLife-----", motor.transform)).radius = 2;
 
 		// The satellites, turned by the satellite manager (TotalGame).
 		TotalGame total = Add<TotalGame>(Obj("TotalGame"));

@@ -33,6 +33,7 @@ public class BlackholeBombDrop : TPObject {
 		IsLife = false;
 		Radar.IsRadar = false;
 		TPSetting.BHBomb++;
+		UI_Captain.GBlackholeBombCount++;
 		UI_Captain.SetBHBombGUI();
 		MyRecycle();
 	}

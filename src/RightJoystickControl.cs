@@ -236,7 +236,7 @@ public class RightJoystickControl : TPObject
 	IEnumerator JoystickDelegate ()
 	{
 		yield return TPScript.MouseDown(ContGuiobj);
-		Dragging = true;
+		Dragging = JoyStickPressed = true;
 		GestureCount++;
 		while(TPInput.GetMouseButton(0))
 		{
@@ -278,6 +278,6 @@ public class RightJoystickControl : TPObject
 	
 	void KillGesture ()
 	{
-		Dragging = false;
+		Dragging = JoyStickPressed = false;
 	}
 }

@@ -38,6 +38,7 @@ public class StormBombDrop : TPObject{
 		{
 			Speeder.IsItemRun[9] = 1;
 			TPSetting.SBomb++;
+			UI_Captain.GStormBombCount++;
 			UI_Captain.SetSMBombGUI();
 			MyRecycle();
 			

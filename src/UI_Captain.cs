@@ -216,10 +216,10 @@ public partial class UI_Captain : TPObject
 	bool CSpeedMotorStart;
 	public bool deployBlackHoleBomb;
 	public bool deployGravityStrom;
-	int GBlackholeBombCount;
-	GUIText GBlackholeBombText;
-	int GStormBombCount;
-	GUIText GStormBombText;
+	public static int GBlackholeBombCount;
+	static GUIText GBlackholeBombText;
+	public static int GStormBombCount;
+	static GUIText GStormBombText;
 	bool PickupShipBool;
 	bool ShowFriend;
 	int SpeedMotorDeg;
@@ -603,6 +603,7 @@ public partial class UI_Captain : TPObject
 
 	public static void SetBHBombGUI()
 	{
+		if(GBlackholeBombText) GBlackholeBombText.text = "" + GBlackholeBombCount;
 		if(!btnBHBomb) {
 			GameObject obj = GameObject.Find("BlackHoleBombGBtn");
 			if(obj){
@@ -623,6 +624,7 @@ public partial class UI_Captain : TPObject
 	
 	public static void SetSMBombGUI()
 	{
+		if(GStormBombText) GStormBombText.text = "" + GStormBombCount;
 		if(!btnSMBomb) {
 			GameObject obj = GameObject.Find("GravityStormGBtn");
 			if(obj)
