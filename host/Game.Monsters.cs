@@ -45,9 +45,8 @@ public static partial class Scenes
 		radar.MySkinRenderer = Add<SkinnedMeshRenderer>(body);
 		radar.MyTransform = go.transform;
 		radar.MyRadar = Gui(name + "Radar", 0, 0, 32, 32, go.transform);
-		radar.RadarXMin = radar.RadarYMin = 16;
-		radar.RadarXMax = 1008;
-		radar.RadarYMax = 752;
+		radar.RadarXMax = 992;
+		radar.RadarYMax = 736;
 		T m = Script<T>(go);
 		foreach (FieldInfo f in typeof(T).GetFields())
 		{

@@ -121,14 +121,9 @@ public partial class DrillRadar : MonoBehaviour
 			MyRadar.enabled = false;
 			return;
 		}
-		Vector3 screen = Camera.main.WorldToScreenPoint(MyTransform.position);
-		// Behind the camera the projection is mirrored.
-		if (screen.z < 0f) screen = new Vector3(Screen.width - screen.x, Screen.height - screen.y, 0f);
-		RadarX = Mathf.Clamp(screen.x, RadarXMin, RadarXMax);
-		RadarY = Mathf.Clamp(screen.y, RadarYMin, RadarYMax);
-		Vector3 origin = MyRadar.transform.position;
-		Rect inset = MyRadar.pixelInset;
-		MyRadar.pixelInset = new Rect(RadarX - origin.x * Screen.width, RadarY - origin.y * Screen.height, inset.width, inset.height);
+		Vector2 at = ItemRadar.PlaceMarker(MyRadar, MyTransform.position, RadarXMin, RadarXMax, RadarYMin, RadarYMax);
+		RadarX = at.x;
+		RadarY = at.y;
 		MyRadar.enabled = true;
 	}
 }

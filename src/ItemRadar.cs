@@ -93,15 +93,26 @@ IsVisable=true;
 			MyRadar.enabled = false;
 			return;
 		}
-		Vector3 screen = Camera.main.WorldToScreenPoint(MyTransform.position);
+		Vector2 at = PlaceMarker(MyRadar, MyTransform.position, RadarXMin, RadarXMax, RadarYMin, RadarYMax);
+		RadarX = at.x;
+		RadarY = at.y;
+		MyRadar.enabled = true;
+	}
+
+	/// <summary>
+	/// Puts a radar marker on the screen's edge toward the target: the target's screen point clamped
+	/// to the bounds (screen pixels) is where the marker's corner goes. Returns that point.
+	/// </summary>
+	public static Vector2 PlaceMarker(GUITexture marker, Vector3 target, float xMin, float xMax, float yMin, float yMax)
+	{
+		Vector3 screen = Camera.main.WorldToScreenPoint(target);
 		// Behind the camera the projection is mirrored.
 		if (screen.z < 0f) screen = new Vector3(Screen.width - screen.x, Screen.height - screen.y, 0f);
-		RadarX = Mathf.Clamp(screen.x, RadarXMin, RadarXMax);
-		RadarY = Mathf.Clamp(screen.y, RadarYMin, RadarYMax);
-		Vector3 origin = MyRadar.transform.position;
-		Rect inset = MyRadar.pixelInset;
-		MyRadar.pixelInset = new Rect(RadarX - origin.x * Screen.width, RadarY - origin.y * Screen.height, inset.width, inset.height);
-		MyRadar.enabled = true;
+		Vector2 at = new Vector2(Mathf.Clamp(screen.x, xMin, xMax), Mathf.Clamp(screen.y, yMin, yMax));
+		Vector3 origin = marker.transform.position;
+		Rect inset = marker.pixelInset;
+		marker.pixelInset = new Rect(at.x - origin.x * Screen.width, at.y - origin.y * Screen.height, inset.width, inset.height);
+		return at;
 	}
  
 }

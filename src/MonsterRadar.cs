@@ -55,7 +55,7 @@ public class MonsterRadar : MonoBehaviour
 
   /// <summary>
   /// Every 0.05 s: while the monster is off screen and the monster radar is on, its marker sits on
-  /// the screen's edge toward it, centred within the RadarX and RadarY bounds (screen pixels).
+  /// the screen's edge toward it, within the RadarX and RadarY bounds (screen pixels).
   /// </summary>
   private IEnumerator SetRadarPos()
   {
@@ -64,14 +64,9 @@ public class MonsterRadar : MonoBehaviour
       this.IsActive = !this.IsVisable && GameControlCenter.RadarOff == 1;
       if (this.IsActive)
       {
-        Vector3 screen = Camera.main.WorldToScreenPoint(this.MyTransform.position);
-        // Behind the camera the projection is mirrored.
-        if (screen.z < 0f) screen = new Vector3(Screen.width - screen.x, Screen.height - screen.y, 0f);
-        this.RadarX = Mathf.Clamp(screen.x, this.RadarXMin, this.RadarXMax);
-        this.RadarY = Mathf.Clamp(screen.y, this.RadarYMin, this.RadarYMax);
-        Vector3 origin = this.MyRadar.transform.position;
-        Rect inset = this.MyRadar.pixelInset;
-        this.MyRadar.pixelInset = new Rect(this.RadarX - origin.x * Screen.width - inset.width / 2, this.RadarY - origin.y * Screen.height - inset.height / 2, inset.width, inset.height);
+        Vector2 at = ItemRadar.PlaceMarker(this.MyRadar, this.MyTransform.position, this.RadarXMin, this.RadarXMax, this.RadarYMin, this.RadarYMax);
+        this.RadarX = at.x;
+        this.RadarY = at.y;
       }
       this.MyRadar.enabled = this.IsActive;
       yield return new WaitForSeconds(0.05f);
