@@ -123,7 +123,7 @@ public static partial class Scenes
 		// the black hole that swallows the captain.
 		Add<InGameStage_Time>(Text("StageTime", 0.5f, 0.9f).gameObject);
 		Add<Achievement_PopUpA>(Obj("AchievementPopUp")).PopUpText = Text("PopUpText", 0.5f, 0.3f);
-		Prefab("UI/PopUpTextMesh", Text("PopUpTextMesh", 0, 0).gameObject).guiText.pixelOffset = new Vector2(512, 384);
+		Prefab("UI/PopUpTextMesh", Text("PopUpTextMesh", 0, 0).gameObject).GetComponent<GUIText>().pixelOffset = new Vector2(512, 384);
 		Prefab("Effect/BlackHole", Obj("BlackHole"));
 		Prefab("Boss01/Rocket/FireRing", Obj("FireRing"));
 	}

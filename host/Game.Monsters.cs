@@ -23,9 +23,9 @@ public static partial class Scenes
 			if (f.FieldType == typeof(T)) f.SetValue(s, s);
 			else if (f.Name == "MyTransform") f.SetValue(s, go.transform);
 			else if (f.Name == "MyPlane") f.SetValue(s, Obj("MyPlane", go.transform).transform);
-			else if (go.collider != null && f.FieldType.IsInstanceOfType(go.collider)) f.SetValue(s, go.collider);
+			else if (f.FieldType.IsInstanceOfType(go.GetComponent<Collider>())) f.SetValue(s, go.GetComponent<Collider>());
 			else if (f.FieldType == typeof(Camera)) f.SetValue(s, Camera.main);
-			else if (f.FieldType == typeof(GUITexture)) { GUITexture g = Gui(f.Name, 0, 0, 32, 32, go.transform); g.enabled = false; f.SetValue(s, g); }
+		CoreHidden(s);
 		return s;
 	}
 
@@ -66,9 +66,9 @@ public static partial class Scenes
 		LeftJoystickControl left = Add<LeftJoystickControl>(Obj("JoystickMove"));
 		left.MyTransform = left.ChaseCenter = cap;
 		left.MyRigidbody = cap.rigidbody;
-		left.CaptainAnimation = cap.animation;
+		left.CaptainAnimation = cap.GetComponent<Animation>();
 		RightJoystickControl right = Script<RightJoystickControl>(Obj("JoystickShot"));
-		right.CaptainAnimation = cap.animation;
+		right.CaptainAnimation = left.CaptainAnimation;
 		right.ModeSetting = new Transform[3];
 		for (int i = 0; i < 3; i++)
 		{
@@ -160,7 +160,7 @@ public static partial class Scenes
 		left.ContGuiobj = ui.LeftGUI;
 		left.PlayerShadow = One<PlayerDown>().PlayerShadow.transform;
 		MonsterManager_Pre manager = One<MonsterManager_Pre>();
-		if (One<TankLife>()) manager.targetTankPub = One<TankLife>().transform;
-		if (One<SpeedMotorLife>()) manager.targetBumperPub = One<SpeedMotorLife>().transform;
+		manager.targetTankPub = One<TankLife>().transform;
+		manager.targetBumperPub = One<SpeedMotorLife>().transform;
 	}
 }

@@ -30,7 +30,7 @@ public static partial class Scenes
 		// A field of the menu: a GUITexture at a pixel position, named after it.
 		System.Func<string, float, float, float, float, GUITexture> at = (f, x, y, w, h) =>
 		{
-			GUITexture g = Gui(f, x / 1024f, y / 768f, w, h, ui);
+			GUITexture g = Px(f, x, y, w, h, ui);
 			typeof(UI_StartMenu).GetField(f).SetValue(menu, g);
 			return g;
 		};

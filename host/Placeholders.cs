@@ -23,7 +23,7 @@ public static class Placeholders
 
 	static void Fill(MonoBehaviour b)
 	{
-		for (Type t = b.GetType(); t != null && t.Assembly != typeof(MonoBehaviour).Assembly && t.Assembly != typeof(Placeholders).Assembly; t = t.BaseType)
+		for (Type t = b.GetType(); t != null && t.Assembly != typeof(MonoBehaviour).Assembly; t = t.BaseType)
 			foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
 			{
 				object v = f.GetValue(b);
@@ -42,7 +42,7 @@ public static class Placeholders
 		if (type == typeof(AudioClip)) return new AudioClip(name);
 		if (type == typeof(Material)) return new Material(name);
 		if (type == typeof(AnimationClip)) return new AnimationClip(name, 1f);
-		if (!Engine.Any(e => e.IsAssignableFrom(type)) || type.IsAbstract && type != typeof(Renderer) && type != typeof(Collider)) return null;
+		if (!Engine.Any(e => e.IsAssignableFrom(type))) return null;
 		GameObject child = new GameObject(name);
 		child.transform.parent = owner.transform;
 		child.transform.localPosition = Vector3.zero;

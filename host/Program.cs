@@ -24,13 +24,12 @@ public static class Program
 			Console.Error.WriteLine("usage: host SCENE [--seed N] [--prefs FILE] < commands");
 			return 2;
 		}
-		Engine.Output = Console.WriteLine;
 		UnityEngine.Random.InitState(seed);
 		PlayerPrefs.Open(prefs);
 		Scenes.Register();
 		Engine.LoadScene(scene);
 		string line;
-		while (!Engine.QuitRequested && (line = Console.In.ReadLine()) != null)
+		while ((line = Console.In.ReadLine()) != null)
 		{
 			line = line.Trim();
 			if (line.Length == 0 || line.StartsWith("#")) continue;
@@ -43,7 +42,7 @@ public static class Program
 
 	static float F(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
 
-	static void Frames(int n) { for (int i = 0; i < n && !Engine.QuitRequested; i++) Engine.Step(Frame); }
+	static void Frames(int n) { for (int i = 0; i < n; i++) Engine.Step(Frame); }
 
 	/// <summary>Runs one command; false ends the session.</summary>
 	static bool Run(string[] c)

@@ -14,8 +14,8 @@ public static partial class Scenes
 	/// <summary>Order is the build index: Retry reloads by index.</summary>
 	public static void Register()
 	{
-		UnityEngine.Engine.RegisterScene("menu", () => Build(Menu));
-		UnityEngine.Engine.RegisterScene("tutorial", () => Build(Tutorial));
+		UnityEngine.Engine.RegisterScene("menu", () => Build(MenuScene));
+		UnityEngine.Engine.RegisterScene("tutorial", () => Build(TutorialScene));
 		UnityEngine.Engine.RegisterScene("gamemain", () => Build(GameMain));
 	}
 
@@ -23,7 +23,7 @@ public static partial class Scenes
 	{
 		prefabs.Clear();
 		scene();
-		Placeholders.Fill(UnityEngine.Engine.SceneObjects().Concat(prefabs.SelectMany(p => p.GetComponentsInChildren<Transform>().Select(t => t.gameObject))));
+		Placeholders.Fill(UnityEngine.Engine.SceneObjects());
 		foreach (GameObject p in prefabs) UnityEngine.Engine.MakePrefab(p);
 	}
 
@@ -105,8 +105,6 @@ public static partial class Scenes
 	static partial void GameDrillItemsLink();
 	static partial void GameTankLink();
 
-	static void Menu() { MenuScene(); }
-	static void Tutorial() { TutorialScene(); }
 	static void GameMain()
 	{
 		GameCore(); GameMonsters(); GameDrillItems(); GameTank();

@@ -22,7 +22,7 @@ public class BossLife : MonoBehaviour {
 	float FireTime;
 
 	/// <summary>
-	/// Every 3 s the next rocket of the pool that is not flying leaves the boss, pointing up.
+	/// Every 3 s the next rocket of the pool leaves the boss, pointing up, unless it is still flying.
 	/// </summary>
 	void Update() {
 		FireTime += Time.deltaTime;

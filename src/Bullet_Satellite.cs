@@ -53,13 +53,12 @@ public partial class Bullet_Satellite : MonoBehaviour
 	}
 	
 	void MyRecycle() {
-		StopCoroutine("ExplosionLoop");
 		gameObject.SetActive(false);
 	}
 
 	/// <summary>
-	/// The bullet flies off at its random heading, turning slowly, and sparks every half second
-	/// until it hits something.
+	/// The bullet flies off at its random heading and sparks every half second until it hits
+	/// something.
 	/// </summary>
 	IEnumerator ExplosionLoop() {
 		thiscol.enabled = true;
@@ -67,7 +66,6 @@ public partial class Bullet_Satellite : MonoBehaviour
 		MyTransform.rotation = Quaternion.Euler(0, RandomRange, 0);
 		while(true) {
 			for(ExpTime = 0; ExpTime < 0.5f; ExpTime += Time.deltaTime) {
-				MyTransform.Rotate(0, MyRotateFac * Time.deltaTime, 0);
 				MyTransform.position += MyTransform.forward * 5f * Time.deltaTime;
 				yield return null;
 			}

@@ -3,7 +3,7 @@ using System.Collections;
 
 /// <summary>
 /// Keeps the touch colliders (col4 objects: its children) and whether each was hit. After a dash
-/// or flash, hits are checked again only once the wait is over (ChkCol4ManagerListOn).
+/// or flash, ChkCol4ManagerListOn is off until the wait is over.
 /// </summary>
 public class Col4Mgr_Script : MonoBehaviour
 {

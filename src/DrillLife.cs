@@ -102,13 +102,9 @@ public partial class DrillLife : TPObject
 	{
 		PlanetEnergyDrain = 2 + (int)GameControl.CurrentGameMode;
 		ItemSupplyDropTransform = DropManager.HeartTrans;
-		ItemSupplyDropScript = DropManager.HeartScript;
 		ItemBlackholeBomb = DropManager.BlackholeBombTrans;
-		MyBlackholeBombDrop = DropManager.BlackholeBombScript;
 		ItemStormBomb = DropManager.StormBombTrans;
-		MyStormBombDrop = DropManager.StormBombScript;
 		MonsterETrans = MonsterManager_Pre.MonsterETrans;
-		MonsterEScripts = MonsterManager_Pre.MonsterEScripts;
 	}
 
 	private void OnDisable()

@@ -68,7 +68,6 @@ public partial class DrillLife_Tutor : TPObject
 		entercolname = col.gameObject.tag;
 		if (entercolname == "Laser_Effect" && IsDead == false)
 		{
-			OnLaser = true;
 			MyFlashEmitter.Emit();
 			MyLife--;
 			if (MyLife <= 0)
@@ -101,11 +100,10 @@ public partial class DrillLife_Tutor : TPObject
 	}
 
 	/// <summary>
-	/// Counts the drained energy, and the release effect puffs for half a second with it.
+	/// The release effect puffs for half a second with each drain.
 	/// </summary>
 	private IEnumerator SetDefender()
 	{
-		PlanetEnergyDrain++;
 		MyReleaseEmitter.emit = true;
 		yield return new WaitForSeconds(0.5f);
 		MyReleaseEmitter.emit = false;

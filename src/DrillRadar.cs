@@ -121,9 +121,7 @@ public partial class DrillRadar : MonoBehaviour
 			MyRadar.enabled = false;
 			return;
 		}
-		Vector2 at = ItemRadar.PlaceMarker(MyRadar, MyTransform.position, RadarXMin, RadarXMax, RadarYMin, RadarYMax);
-		RadarX = at.x;
-		RadarY = at.y;
+		ItemRadar.PlaceMarker(MyRadar, MyTransform.position, RadarXMin, RadarXMax, RadarYMin, RadarYMax);
 		MyRadar.enabled = true;
 	}
 }

@@ -63,21 +63,11 @@ public class DropManager : MonoBehaviour
 	/// </summary>
 	private void Start()
 	{
-		HeartGobj = Pool("Items/SupplyDrop", 3);
-		HeartTrans = Array.ConvertAll(HeartGobj, g => g.transform);
-		HeartScript = Array.ConvertAll(HeartGobj, g => g.GetComponent<ItemSupplyDrop>());
-		BlackholeBombGobj = Pool("Items/BlackholeBombDrop", 3);
-		BlackholeBombTrans = Array.ConvertAll(BlackholeBombGobj, g => g.transform);
-		BlackholeBombScript = Array.ConvertAll(BlackholeBombGobj, g => g.GetComponent<BlackholeBombDrop>());
-		StormBombGobj = Pool("Items/StormBombDrop", 3);
-		StormBombTrans = Array.ConvertAll(StormBombGobj, g => g.transform);
-		StormBombScript = Array.ConvertAll(StormBombGobj, g => g.GetComponent<StormBombDrop>());
-		RocketLauncherGobj = Pool("Items/RocketLauncherDrop", 2);
-		RocketLauncherTrans = Array.ConvertAll(RocketLauncherGobj, g => g.transform);
-		RocketLauncherScp = Array.ConvertAll(RocketLauncherGobj, g => g.GetComponent<RocketLauncherDrop>());
-		LightnCarrierGobj = Pool("Items/LightnCarrier", 2);
-		LightnCarrierTrans = Array.ConvertAll(LightnCarrierGobj, g => g.transform);
-		LightnCarrierScript = Array.ConvertAll(LightnCarrierGobj, g => g.GetComponent<LightnCarrier>());
+		HeartGobj = Pool("Items/SupplyDrop", 3, out HeartTrans, out HeartScript);
+		BlackholeBombGobj = Pool("Items/BlackholeBombDrop", 3, out BlackholeBombTrans, out BlackholeBombScript);
+		StormBombGobj = Pool("Items/StormBombDrop", 3, out StormBombTrans, out StormBombScript);
+		RocketLauncherGobj = Pool("Items/RocketLauncherDrop", 2, out RocketLauncherTrans, out RocketLauncherScp);
+		LightnCarrierGobj = Pool("Items/LightnCarrier", 2, out LightnCarrierTrans, out LightnCarrierScript);
 		for (int i = 0; i < 3; i++)
 		{
 			HeartScript[i].BoolIndex = i;
@@ -91,7 +81,7 @@ public class DropManager : MonoBehaviour
 		}
 	}
 
-	private GameObject[] Pool(string path, int count)
+	private GameObject[] Pool<T>(string path, int count, out Transform[] trans, out T[] scripts) where T : Component
 	{
 		GameObject prefab = (GameObject)Resources.Load(path);
 		// A drop must not wake up (and start its life timers) before it is dropped.
@@ -102,6 +92,8 @@ public class DropManager : MonoBehaviour
 			pool[i] = (GameObject)Instantiate(prefab);
 			pool[i].transform.parent = transform;
 		}
+		trans = Array.ConvertAll(pool, g => g.transform);
+		scripts = Array.ConvertAll(pool, g => g.GetComponent<T>());
 		return pool;
 	}
 

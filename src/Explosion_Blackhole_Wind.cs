@@ -39,7 +39,6 @@ public class Explosion_Blackhole_Wind : MonoBehaviour
 	private void OnEnable()
 	{
 		MyRenderer.time = TrailEnd;
-		Dis = Vector3.Distance(MyTransform.position, BHCenter.position);
 		IsRotate = true;
 	}
 

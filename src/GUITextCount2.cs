@@ -8,8 +8,6 @@ public static class GUITextCount2
 	/// </summary>
 	public static GUIText FindGT(GUIText current, string name)
 	{
-		if (current) return current;
-		GameObject obj = GameObject.Find(name);
-		return obj ? obj.guiText : null;
+		return GUITextureCount.FindGUIT(current, name);
 	}
 }

@@ -3,13 +3,13 @@ using UnityEngine;
 public static class GUITextureCount
 {
 	/// <summary>
-	/// The cached texture while it lives, else the GUITexture of the active object of that name
+	/// The cached texture (or text) while it lives, else the one on the active object of that name
 	/// (null when there is none).
 	/// </summary>
-	public static GUITexture FindGUIT(GUITexture current, string name)
+	public static T FindGUIT<T>(T current, string name) where T : Component
 	{
 		if (current) return current;
 		GameObject obj = GameObject.Find(name);
-		return obj ? obj.guiTexture : null;
+		return obj ? obj.GetComponent<T>() : null;
 	}
 }

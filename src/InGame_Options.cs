@@ -104,16 +104,7 @@ public Texture Option_Home_down;
 	int TouchExitIndex;
 	public AudioClip ClickClip;
 	Texture[] Numbers;
-
-	/// <summary>
-	/// Each time the panel comes up, its toggles show the options as they stand.
-	/// </summary>
 	void OnEnable () {
-		MonsterRadarOff (); 
-		ItemRadarOff ();
-		ShowPad ();
-		ExpertUI ();
-		IsTouch = false;
 	}
 	
 	void Start () {

@@ -93,9 +93,7 @@ IsVisable=true;
 			MyRadar.enabled = false;
 			return;
 		}
-		Vector2 at = PlaceMarker(MyRadar, MyTransform.position, RadarXMin, RadarXMax, RadarYMin, RadarYMax);
-		RadarX = at.x;
-		RadarY = at.y;
+		PlaceMarker(MyRadar, MyTransform.position, RadarXMin, RadarXMax, RadarYMin, RadarYMax);
 		MyRadar.enabled = true;
 	}
 

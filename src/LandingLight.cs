@@ -26,7 +26,6 @@ public LandingLight MyScript;
 	bool IsShrink;
 
 	void Start () {
-		MyScript = this;
 		particles = new Particle[zigs];
 	}
 	
@@ -45,6 +44,5 @@ public LandingLight MyScript;
 			particles[i].energy = 1;
 		}
 		particleEmitter.particles = particles;
-		ParticleEnergy += ParticleSize * 0.0008f;
 	}
 }

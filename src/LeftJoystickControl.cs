@@ -196,7 +196,7 @@ MyRigidbody.velocity=Vector3.Lerp(MyRigidbody.velocity,new Vector3(0,0,0),0.5f);
 	}//EndFunc
 
 	public GUITexture ContGuiobj;
-	public bool Dragging;
+	public bool Dragging { get { return GameControlCenter.DragType == 1; } }
 	public Coroutine MyCoroutine;
 	public static bool JoyStickPressed=false;
 	public int MonIndex;
@@ -204,10 +204,9 @@ MyRigidbody.velocity=Vector3.Lerp(MyRigidbody.velocity,new Vector3(0,0,0),0.5f);
 	JoystickCode Pal { get { return MyRigidbody.gameObject.GetComponent("JoystickCode_Pal") as JoystickCode; } }
 
 	/// <summary>
-	/// Dragging follows the pad, and the shadow stays under the running captain.
+	/// The shadow stays under the running captain.
 	/// </summary>
 	void LateUpdate () {
-		Dragging = GameControlCenter.DragType == 1;
 		if(IsRun) PlayerShadow.position = ChaseCenter.position + Vector3.down * 75;
 	}
 

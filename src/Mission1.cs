@@ -134,13 +134,9 @@ public class Mission1 : MonoBehaviour {
 		
 		// Once shown, a touch on the Next button hands over to Mission2 (NextSetting takes
 		// TouchEnterIndex, so one touch starts it once).
-		tcount = Input.touchCount;
-		for (int i = 0; i < tcount; i++) {
-			touch = Input.GetTouch(i);
-			if (touch.phase == TouchPhase.Began && TouchEnterIndex == 0 && NextButton.enabled && NextButton.HitTest(touch.position)) {
-				NextButton.texture = help_next_down;
-				StartCoroutine(NextSetting());
-			}
+		if (TouchEnterIndex == 0 && NextButton.enabled && TPScript.Pressed(NextButton)) {
+			NextButton.texture = help_next_down;
+			StartCoroutine(NextSetting());
 		}
 	}
 	

@@ -295,16 +295,12 @@ public class Mission2: MonoBehaviour {
 				GameControl.IsEndStage = true;
 				NextButton.enabled = true;
 			}
-			tcount = Input.touchCount;
-			for (int i = 0; i < tcount; i++) {
-				touch = Input.GetTouch(i);
-				if (touch.phase == TouchPhase.Began && TouchEnterIndex == 0 && NextButton.enabled && NextButton.HitTest(touch.position)) {
-					TouchEnterIndex = i + 1;
-					Debug.Log ("Mission2 hands over to Mission3");
-					NextButton.enabled = false;
-					NextScript.enabled = true;
-					MyScript.enabled = false;
-				}
+			if (TouchEnterIndex == 0 && NextButton.enabled && TPScript.Pressed(NextButton)) {
+				TouchEnterIndex = 1;
+				Debug.Log ("Mission2 hands over to Mission3");
+				NextButton.enabled = false;
+				NextScript.enabled = true;
+				MyScript.enabled = false;
 			}
 		}
 	}

@@ -225,14 +225,10 @@ public class Mission4: MonoBehaviour {
 	void  Update () {		
 		// The Next button, shown after the last wave, opens the tank selection (TankSelect_Tutor
 		// on the banner's object), which ends the tutorial.
-		tcount = Input.touchCount;
-		for (int i = 0; i < tcount; i++) {
-			touch = Input.GetTouch(i);
-			if (touch.phase == TouchPhase.Began && TouchEnterIndex == 0 && NextButton.enabled && NextButton.HitTest(touch.position)) {
-				TouchEnterIndex = i + 1;
-				NextButton.enabled = false;
-				GUI_TankSelect.GetComponent<TankSelect_Tutor>().enabled = true;
-			}
+		if (TouchEnterIndex == 0 && NextButton.enabled && TPScript.Pressed(NextButton)) {
+			TouchEnterIndex = 1;
+			NextButton.enabled = false;
+			GUI_TankSelect.GetComponent<TankSelect_Tutor>().enabled = true;
 		}
 		
 		if (StaticValue.IsGamePlaying &&  GameControl.IsOnPlayer == true) {

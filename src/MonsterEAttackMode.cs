@@ -21,15 +21,13 @@ public class MonsterEAttackMode : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Attack: while E chases (a landmine set it off), it closes on the target and faces it.
+	/// Attack, which E runs while it chases (a landmine set it off): it closes on the target and
+	/// faces it.
 	/// </summary>
 	void Update()
 	{
-		if(MyMainScp.IsChase)
-		{
-			Smooth = Time.deltaTime * 2f;
-			MyTransform.position = Vector3.Lerp(MyTransform.position, MonsterManager_Pre.TargetTransform.position, Smooth);
-			MyTransform.LookAt(MonsterManager_Pre.TargetTransform);
-		}
+		Smooth = Time.deltaTime * 2f;
+		MyTransform.position = Vector3.Lerp(MyTransform.position, MonsterManager_Pre.TargetTransform.position, Smooth);
+		MyTransform.LookAt(MonsterManager_Pre.TargetTransform);
 	}
 }

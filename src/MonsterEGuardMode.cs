@@ -20,15 +20,13 @@ public class MonsterEGuardMode : MonoBehaviour
 	}
 		
 	/// <summary>
-	/// Guard: while E does not chase, it holds its guard post and faces TargetTransform.
+	/// Guard, which E runs while it does not chase: it holds its guard post and faces
+	/// TargetTransform.
 	/// </summary>
 	void Update()
 	{	
-		if(!MyMainScp.IsChase)
-		{
-			Smooth = Time.deltaTime * 2f;
-			MyTransform.position = Vector3.Lerp(MyTransform.position, MyMainScp.GuardCenter.position, Smooth);
-			MyTransform.LookAt(TargetTransform);
-		}
+		Smooth = Time.deltaTime * 2f;
+		MyTransform.position = Vector3.Lerp(MyTransform.position, MyMainScp.GuardCenter.position, Smooth);
+		MyTransform.LookAt(TargetTransform);
 	}	
 }

@@ -60,7 +60,7 @@ public class MonsterELife_Pre : TPObject
 	public MonsterManager_Pre MyGameManagerScript;
 	/// <summary>
 	/// Life counted down by hits, the life it spawns with, and its state (99 parked in the pool,
-	/// 5 in its hit animation, 6 dead). IsStop holds it in place until a landmine sets it chasing.
+	/// 5 in its hit animation, 6 dead). IsStop is cleared when a landmine sets it chasing.
 	/// </summary>
 	public int thismonsterlife = 15;
 	public int MyLife = 15;

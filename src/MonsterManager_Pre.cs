@@ -651,20 +651,18 @@ public class MonsterManager_Pre : MonoBehaviour
   }
 
   /// <summary>
-  /// Saves the counts that Awake loads: the kills of each kind, the accumulated ones and the
-  /// drill count.
+  /// Saves the counts that Awake loads: the kills of each kind (B and C with their accumulated
+  /// ones through the speed motor and the tank), A's accumulated ones and the drill count.
   /// </summary>
   public static void SaveOnExit()
   {
     TPPlayerPrefs.SetInt("BossKillCount", "Save", MonsterManager_Pre.KillCount[0]);
     TPPlayerPrefs.SetInt("A_1", "Save", MonsterManager_Pre.KillCount[1]);
-    TPPlayerPrefs.SetInt("B_Bumper", "Save", MonsterManager_Pre.KillCount[2]);
-    TPPlayerPrefs.SetInt("C_Tank", "Save", MonsterManager_Pre.KillCount[3]);
+    SpeedMotorLife.SaveOnExit();
+    TankLife.SaveOnExit();
     TPPlayerPrefs.SetInt("D_Crow", "Save", MonsterManager_Pre.KillCount[4]);
     TPPlayerPrefs.SetInt("E_3", "Save", MonsterManager_Pre.KillCount[5]);
     TPPlayerPrefs.SetInt("A_Acc", "Save", MonsterManager_Pre.KillCountAc[0]);
-    TPPlayerPrefs.SetInt("B_AccBumper", "Save", MonsterManager_Pre.KillCountAc[1]);
-    TPPlayerPrefs.SetInt("C_AccTank", "Save", MonsterManager_Pre.KillCountAc[2]);
     TPPlayerPrefs.SetInt("DrillCount", "Save", MonsterManager_Pre.DrillIndex);
   }
 

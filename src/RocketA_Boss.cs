@@ -106,9 +106,7 @@ public partial class RocketA_Boss : TPObject
 	IEnumerator CaptainHurt ()
 	{
 		CaptainScript.LastHurt = Time.time;
-		TankLife.TankEnergy -= 10f;
-		if(TankLife.TankEnergy < 0f) TankLife.TankEnergy = 0f;
-		BombCaptainLife.RefreshPlanetEnergy();
+		TankLife.DrainEnergy(10f);
 		Explode();
 		yield break;
 	}

@@ -119,11 +119,6 @@ public partial class RocketLauncherControl : TPObject
 		TempRocketAmount = 0;
 	}
 
-	void OnApplicationQuit ()
-	{
-		SaveOnExit();
-	}
-
 	/// <summary>
 	/// The launcher counts as dropped while any of its pickups lies on the ground.
 	/// </summary>

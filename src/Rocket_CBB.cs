@@ -166,9 +166,7 @@ public partial class Rocket_CBB : TPObject
 		CaptainScript.LastHurt = Time.time;
 		for(int i = 0; i < 3; i++)
 		{
-			TankLife.TankEnergy -= 5f;
-			if(TankLife.TankEnergy < 0f) TankLife.TankEnergy = 0f;
-			BombCaptainLife.RefreshPlanetEnergy();
+			TankLife.DrainEnergy(5f);
 			yield return new WaitForSeconds(0.5f);
 		}
 	}

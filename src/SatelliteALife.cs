@@ -99,9 +99,7 @@ public partial class SatelliteALife : TPObject
 	IEnumerator CaptainHurt ()
 	{
 		CaptainScript.LastHurt = Time.time;
-		TankLife.TankEnergy -= 10f;
-		if(TankLife.TankEnergy < 0f) TankLife.TankEnergy = 0f;
-		BombCaptainLife.RefreshPlanetEnergy();
+		TankLife.DrainEnergy(10f);
 		MyEmitter.Emit();
 		yield break;
 	}

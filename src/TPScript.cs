@@ -75,11 +75,6 @@ public class TPScript
 		return To(0f, property, value);
 	}
 
-	public static IEnumerator To(GameObject target, string property, Vector3 value)
-	{
-		return To(target.transform, property, value);
-	}
-
 	static Vector3 Get(Transform t, string property)
 	{
 		return property == "position" ? t.position : property == "localScale" ? t.localScale : t.localPosition;
@@ -129,12 +124,10 @@ public class TPScript
 		return MouseDown(button.GetComponent<GUITexture>());
 	}
 
-	public static IEnumerator MouseDown(GameObject button)
-	{
-		return MouseDown(button.GetComponent<GUITexture>());
-	}
-
-	static bool Pressed(GUITexture button)
+	/// <summary>
+	/// Whether a finger comes down this frame on the button (anywhere when it is null).
+	/// </summary>
+	public static bool Pressed(GUITexture button)
 	{
 		foreach (Touch touch in Input.touches)
 			if (touch.phase == TouchPhase.Began && (button == null || button.HitTest(touch.position))) return true;

@@ -236,6 +236,16 @@ public class TankLife : TPObject{
 		}));
 	}
 	
+	/// <summary>
+	/// The planet loses energy, down to 0 at the least, and its bar shows it.
+	/// </summary>
+	public static void DrainEnergy(float energy)
+	{
+		TankEnergy -= energy;
+		if(TankEnergy < 0f) TankEnergy = 0f;
+		BombCaptainLife.RefreshPlanetEnergy();
+	}
+	
 	// ! 탱크의 킬 수를 저장
 	public static void SaveOnExit()
 	{

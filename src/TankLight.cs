@@ -55,7 +55,6 @@ public class TankLight : TPObject{
 		}
 		particleEmitter.particles = particles;
 		if(ParticleSize < RangeFactor) ++ParticleSize;
-		ParticleEnergy += ParticleSize * 0.0008f;
 	}
 	
 	// 꺼지면 빛을 거두고, 다음에 다시 0부터 자란다

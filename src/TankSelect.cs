@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections;
 public partial class TankSelect : TPObject{
 	/// <summary>
 	/// Select and continue screen. It handles touch buttons while paused, retries and the start
@@ -93,12 +92,6 @@ public partial class TankSelect : TPObject{
 		TankSelectGUI.gameObject.SetActive(true);
 	}
 	
-	void OnApplicationQuit()
-	{
-		TankLife.SaveOnExit();
-		SpeedMotorLife.SaveOnExit();
-	}
-	
 	TotalGame dataStage { get { return TotalGame.MyScript; } }
 	
 	/// <summary>
@@ -173,37 +166,6 @@ public partial class TankSelect : TPObject{
 	{
 		Time.timeScale = 1;
 		Application.LoadLevel("menu");
-	}
-	
-	// ! 하이퍼 동안 1초마다 내구도 1 회복 (5까지)
-	IEnumerator HyperRecovery()
-	{
-		while(TankInfo.IsHyper)
-		{
-			if(GuideSkip.TankHP < 5) ++GuideSkip.TankHP;
-			yield return new WaitForSeconds(1f);
-		}
-	}
-	
-	// ! 투명: 3초
-	IEnumerator CInvisible()
-	{
-		TankInfo.IsInvisible = true;
-		yield return new WaitForSeconds(3f);
-		EffectSystem.DestroyEffect("Missile_Demage_P");
-		TankInfo.IsInvisible = false;
-	}
-	
-	// ! 무적: 3초 동안 쉴드, 반투명
-	IEnumerator CImmortal()
-	{
-		TankInfo.IsImmortal = true;
-		Tank_Bullet.SetOrnamentsAndTentacleAlpha(false);
-		TankLife.MyTransform.GetComponent<TankHandler>().OnOffHandler_Shield(1);
-		yield return new WaitForSeconds(3f);
-		TankInfo.IsImmortal = false;
-		Tank_Bullet.SetOrnamentsAndTentacleAlpha(true);
-		TankLife.MyTransform.GetComponent<TankHandler>().OnOffHandler_Shield(0);
 	}
 	
 	// FindOBJ
@@ -298,10 +260,8 @@ public partial class TankSelect : TPObject{
 	void Update ()
 	{
 		// ! 호출 버튼 (선택창에서 누르면 선택창도 닫는다)
-		for (int i = 0; i < Input.touchCount; ++i)
-			if (Input.GetTouch(i).phase == TouchPhase.Began)
-				foreach (GUITexture btn in new GUITexture[] { GUISeigeTank, GUIBumper, GUISatellite })
-					if (btn.HitTest(Input.GetTouch(i).position)) TouchEvent(btn.name);
+		foreach (GUITexture btn in new GUITexture[] { GUISeigeTank, GUIBumper, GUISatellite })
+			if (TPScript.Pressed(btn)) TouchEvent(btn.name);
 		
 		if(IsStart == true)
 		{

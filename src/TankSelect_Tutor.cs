@@ -132,17 +132,11 @@ public class TankSelect_Tutor : MonoBehaviour
 	/// </summary>
 	void Update ()
 	{
-		tcount = Input.touchCount;
-		for(int i = 0; i < tcount; i++)
+		if(IsTouch == false && (TPScript.Pressed(GUISeigeTank) || TPScript.Pressed(TankSelectGUI)))
 		{
-			touch = Input.GetTouch(i);
-			if(touch.phase == TouchPhase.Began && IsTouch == false && (GUISeigeTank.HitTest(touch.position) || TankSelectGUI.HitTest(touch.position)))
-			{
-				IsTouch = true;
-				TouchEnterIndex = i + 1;
-				IsSelect = GUISeigeTank.HitTest(touch.position);
-				Resualt();
-			}
+			IsTouch = true;
+			IsSelect = TPScript.Pressed(GUISeigeTank);
+			Resualt();
 		}
 	}
 }

@@ -2,16 +2,14 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Shows tooltip number TipIndex (Tips[TipIndex] when there is one) until ToolTipLostTimer hides
-/// it 3 seconds later.
+/// ToolTiper shows tooltip number index (Tips[index] when there is one); ToolTipLostTimer hides it
+/// 3 seconds later.
 /// </summary>
 public class ToolTip : MonoBehaviour
 {
 	public static ToolTip MyScript;
 	public GUITexture MyTip;
 	public Texture[] Tips;
-	public int TipIndex;
-	public float TipTime;			// 보인 시각
 
 	void Awake()
 	{
@@ -20,8 +18,6 @@ public class ToolTip : MonoBehaviour
 
 	public IEnumerator ToolTiper(float time, int index)
 	{
-		TipTime = time;
-		TipIndex = index;
 		if(index < Tips.Length) MyTip.texture = Tips[index];
 		MyTip.enabled = true;
 		yield break;

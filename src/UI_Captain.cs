@@ -245,8 +245,6 @@ public partial class UI_Captain : TPObject
 		SwitchAttackTexture(AttackMode);
 		SetBHBombGUI();
 		SetSMBombGUI();
-		GBlackholeBombText.text = "" + GBlackholeBombCount;
-		GStormBombText.text = "" + GStormBombCount;
 		__input.Bind(Buttons.FIRE, FireStance1, FireStance2, FireStance3);
 		__input.Bind(Buttons.NORMALFIRE, NormalSwitch);
 		__input.Bind(Buttons.TANKBLACKHOLE, btnBHBomb);
@@ -372,7 +370,6 @@ public partial class UI_Captain : TPObject
 	IEnumerator BlackHoleBomb2()
 	{
 		GBlackholeBombCount--;
-		GBlackholeBombText.text = "" + GBlackholeBombCount;
 		BulletManager.FireBlackholeBomb();
 		yield return StartCoroutine(BombCoolDown(0));
 	}
@@ -380,7 +377,6 @@ public partial class UI_Captain : TPObject
 	IEnumerator OnSpeedMotor()
 	{
 		GStormBombCount--;
-		GStormBombText.text = "" + GStormBombCount;
 		BulletManager.FireStormBomb();
 		yield return StartCoroutine(BombCoolDown(1));
 	}
@@ -391,14 +387,10 @@ public partial class UI_Captain : TPObject
 	IEnumerator BombCoolDown(int i)
 	{
 		Root.Instance.infoManager.exdatas[i].cd = ConstMgr.BombCoolDown;
-		BlackholeBombCDBool = Root.Instance.infoManager.exdatas[0].cd > 0;
-		StormBombCDBool = Root.Instance.infoManager.exdatas[1].cd > 0;
 		SetBHBombGUI();
 		SetSMBombGUI();
 		yield return new WaitForSeconds(ConstMgr.BombCoolDown);
 		Root.Instance.infoManager.exdatas[i].cd = 0;
-		BlackholeBombCDBool = Root.Instance.infoManager.exdatas[0].cd > 0;
-		StormBombCDBool = Root.Instance.infoManager.exdatas[1].cd > 0;
 		SetBHBombGUI();
 		SetSMBombGUI();
 	}

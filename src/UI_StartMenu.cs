@@ -437,7 +437,7 @@ public class UI_StartMenu : MonoBehaviour
     /// <summary>
     /// The volume, 0 to 9, at the finger's place along the bar from its left end.
     /// </summary>
-    private int BarIndex(GUITexture bar, Vector2 p)
+    public static int BarIndex(GUITexture bar, Vector2 p)
     {
         float left = bar.transform.position.x * Screen.width + bar.pixelInset.x;
         return (int)Mathf.Clamp((p.x - left) * 10 / bar.pixelInset.width, 0, 9);

@@ -6,7 +6,7 @@ using UnityEngine;
 
 public class iTween : MonoBehaviour
 {
-	public enum LoopType { none, loop, pingPong }
+	public enum LoopType { none, pingPong }
 	public enum EaseType { linear, easeOutExpo }
 
 	enum Kind { Position, Rotation, Scale, Shake, Value }
@@ -81,14 +81,14 @@ public class iTween : MonoBehaviour
 	{
 		iTween t = Launch(target, Kind.Rotation, h);
 		t.from = target.transform.eulerAngles;
-		t.to = h.ContainsKey("rotation") ? (Vector3)h["rotation"] : Axes(h, t.from);
+		t.to = Axes(h, t.from);
 	}
 
 	public static void ScaleFrom(GameObject target, Hashtable h)
 	{
 		iTween t = Launch(target, Kind.Scale, h);
 		t.to = target.transform.localScale;
-		t.from = h.ContainsKey("scale") ? (Vector3)h["scale"] : Axes(h, t.to);
+		t.from = Axes(h, t.to);
 		target.transform.localScale = t.from;
 	}
 
@@ -117,12 +117,12 @@ public class iTween : MonoBehaviour
 	{
 		if (delay > 0) { delay -= Time.deltaTime; return; }
 		elapsed += Time.deltaTime;
-		float p = duration <= 0 ? 1f : Mathf.Clamp01(elapsed / duration);
+		float p = Mathf.Clamp01(elapsed / duration);
 		Apply(forward ? p : 1f - p);
 		if (p < 1f) return;
 		if (loop == LoopType.none) { Destroy(this); return; }
 		elapsed = 0;
-		if (loop == LoopType.pingPong) forward = !forward;
+		forward = !forward;
 	}
 
 	void Apply(float p)

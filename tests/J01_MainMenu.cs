@@ -5,10 +5,12 @@ public class J01_MainMenu
 {
 	const string Fade = "wait 1.5\n";
 
+	// In mode B a planet hit costs 20 of the 200 energy (J15).
 	[Fact]
 	public void PlayNewGameHardStartsTheGameInModeB()
 	{
-		string[] s = Host.Play("menu", "frames 1\nscreen\n" + Fade + "screen\ntouch 512 460\nscreen\nrelease\nscreen\ntap 512 460\nscreen\nwait 0.5\nshow Captain\ntap 512 370\nframes 3\n").Split("> screen");
+		string[] s = Host.Play("menu", "frames 1\nscreen\n" + Fade + "screen\ntouch 512 460\nscreen\nrelease\nscreen\ntap 512 460\nscreen\nwait 0.5\nshow Captain\ntap 512 370\nframes 3\n"
+			+ J06_Move.Landed + "touch " + J06_Move.At("LeftPad") + "\ndrag 400 200\nwait 2\nscreen\n").Split("> screen");
 		Assert.Contains("[FadInBackGround]", s[1]);
 		Assert.DoesNotContain("[ButtonPlay]", s[1]);
 		Assert.Contains("[ButtonPlay] mainMenu_play_up", s[2]);
@@ -18,6 +20,7 @@ public class J01_MainMenu
 		Assert.Contains("[HardModeButton] HardUp", s[5]);
 		Assert.Matches("Captain active .* pos=\\(0.00, 0.00, -3.00\\)(.|\\n)*FormIdleBind", s[5]);
 		Assert.Contains("Game Mode :: B", s[5]);
+		Assert.Contains("[PlanetEnergy] PlanetEnergy (x:51, y:729, w:160,", s[6]);
 	}
 
 	[Fact]

@@ -8,15 +8,18 @@ public class J04_Tutorial
 	const string ToMission4 = "wait 38.5\ntap 870 653\nwait 5\ntouch 1 800 150\nwait 6\nrelease 1\nwait 1.6\n"
 		+ "tap 870 653\ntouch 1 800 150\nwait 3\nrelease 1\nshow MissionControl\nwait 5\n";
 
+	// In Mission4, fire spares the monster until the lightning is picked up, then kills it.
 	[Fact]
 	public void PlaysFromMission1ToGamemain()
 	{
-		string o = Host.Play("tutorial", ToMission4
+		string o = Host.Play("tutorial", ToMission4 + "touch 1 800 150\nwait 3\nrelease 1\nshow MonsterA4_1\nshow LightnCarrier1\n"
 			+ "touch 2 200 190\nframes 6\nrelease 2\ntouch 1 800 150\nwait 3\nrelease 1\n"
 			+ "show LightnCarrier1\nshow MonsterA4_1\nwait 14\ntap 870 653\nwait 1.6\nshow MissionControl\n");
 		int m2 = o.IndexOf("Mission2 SetObject"), m3 = o.IndexOf("Mission2 hands over to Mission3");
 		int m4 = o.IndexOf("Mission3 (disabled) NearIndex=0\n   Mission4 MonAIndex=0"), end = o.IndexOf("Game Mode :: A");
 		Assert.True(0 < m2 && m2 < m3 && m3 < m4 && m4 < end, o);
+		Assert.Contains("MonsterAlife_Tutor IsDead=False Speed=3", o);
+		Assert.Contains("IsLightnOpen=False", o);
 		Assert.Contains("IsLightnOpen=True", o);
 		Assert.Contains("MonsterAlife_Tutor IsDead=True Speed=3", o);
 		Assert.EndsWith("no object MissionControl", o.TrimEnd());
@@ -30,13 +33,5 @@ public class J04_Tutorial
 		Assert.Contains("   Mission1 NearIndex=0\n   Mission2 (disabled)", o);
 		Assert.Contains("Mission2 SetObject", o);
 		Assert.DoesNotContain("Mission2 hands over", o);
-	}
-
-	[Fact]
-	public void Mission4FiresOnlyAfterTheLightningIsPickedUp()
-	{
-		string o = Host.Play("tutorial", ToMission4 + "touch 1 800 150\nwait 4\nrelease 1\nshow MonsterA4_1\nshow LightnCarrier1\n");
-		Assert.Contains("MonsterAlife_Tutor IsDead=False Speed=3", o);
-		Assert.Contains("IsLightnOpen=False", o);
 	}
 }

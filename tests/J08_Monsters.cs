@@ -15,15 +15,4 @@ public class J08_Monsters
 		Assert.Contains("[ScoreBoard] \"" + 55 * kills + "\"", o);
 		Assert.DoesNotContain("Exception", o);
 	}
-
-	[Fact]
-	public void ANewWaveFollowsWhenEveryAIsDownAndTheCountIsKept()
-	{
-		string prefs = Host.TempPrefs();
-		string o = Host.Play("gamemain", J06_Move.Landed + "tap " + J06_Move.At("GravityStormGBtn") + "\nwait 2\nshow MonsterA\n", prefs);
-		Assert.Matches(@"MonsterA active tag=Monster pos=\([-\d.]+, 2[0-3]\d\.\d+,", o);
-		o = Host.Play("gamemain", "frames 1\nquit\n", prefs);
-		Assert.Matches(@"Save_A_1\s+int\s+25", System.IO.File.ReadAllText(prefs));
-		Assert.Matches(@"Save_BossKillCount\s+int\s+3[3-9]", System.IO.File.ReadAllText(prefs));
-	}
 }

@@ -1,13 +1,9 @@
-using System.IO;
-using System.Text.RegularExpressions;
 using Xunit;
 
 /// <summary>J11: kills drop items by chance (seed 1); the captain collects those he touches, and the
 /// held counts rise; a drop left alone expires.</summary>
 public class J11_Items
 {
-	static int Held(string prefs, string key) { return int.Parse(Regex.Match(File.ReadAllText(prefs), "Save_" + key + @"\s+int\s+(\d+)").Groups[1].Value); }
-
 	[Fact]
 	public void KillsAtTheCaptainDropItemsThatHeCollects()
 	{
@@ -15,8 +11,8 @@ public class J11_Items
 		string prefs = Host.TempPrefs();
 		string o = Host.Play("gamemain", J06_Move.Landed + "wait 21\ntouch 2 " + J06_Move.At("RightPad") + "\nwait 1\nrelease 2\nwait 1.7\nscreen\nquit\n", prefs, 1);
 		Assert.Contains("[ItemText] \"Blaster Power Up\"", o);
-		Assert.True(Held(prefs, "SupplyItem") > 0, "no supply collected");
-		Assert.True(Held(prefs, "BHBomb") > 0, "no black-hole bomb collected");
+		Assert.True(J18_ProgressKept.Saved(prefs, "SupplyItem") > 0, "no supply collected");
+		Assert.True(J18_ProgressKept.Saved(prefs, "BHBomb") > 0, "no black-hole bomb collected");
 	}
 
 	[Fact]

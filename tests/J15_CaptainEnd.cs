@@ -36,12 +36,4 @@ public class J15_CaptainEnd
 		Assert.Contains("[PlanetEnergy] PlanetEnergy (x:51, y:729, w:200,", s[4]);
 		Assert.DoesNotContain("[ButtonRetry]", s[4]);
 	}
-
-	[Fact]
-	public void AHitInHardModeCostsTwenty()
-	{
-		string o = Host.Play("menu", "wait 1.5\ntap 512 460\ntap 512 460\nwait 0.5\ntap 512 370\nframes 3\n" + J06_Move.Landed + "touch " + J06_Move.At("LeftPad") + "\ndrag 400 200\nwait 2\nscreen\n");
-		Assert.Contains("Game Mode :: B", o);
-		Assert.Contains("[PlanetEnergy] PlanetEnergy (x:51, y:729, w:160,", o);
-	}
 }

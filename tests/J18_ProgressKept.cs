@@ -5,7 +5,7 @@ using Xunit;
 /// <summary>J18: kills and the items and bombs picked up are saved on quit; the next run starts from them.</summary>
 public class J18_ProgressKept
 {
-	static int Saved(string prefs, string key) { return int.Parse(Regex.Match(File.ReadAllText(prefs), "Save_" + key + @"\s+int\s+(\d+)").Groups[1].Value); }
+	public static int Saved(string prefs, string key) { return int.Parse(Regex.Match(File.ReadAllText(prefs), "Save_" + key + @"\s+int\s+(\d+)").Groups[1].Value); }
 
 	[Fact]
 	public void KillsAndPickupsAreKeptAndTheNextRunGoesOnFromThem()

@@ -8,24 +8,20 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public class Texture : Object { public Texture() { } public Texture(string name) { this.name = name; } }
+	public class Texture : Object { public Texture(string name) { this.name = name; } }
 	public class Material : Object
 	{
 		public Color color = Color.white;
 		public Texture mainTexture;
-		public Material() { }
 		public Material(string name) { this.name = name; }
 	}
 	public class AudioClip : Object
 	{
-		public float length = 1f;
-		public AudioClip() { }
 		public AudioClip(string name) { this.name = name; }
 	}
 	public class AnimationClip : Object
 	{
 		public float length = 1f;
-		public AnimationClip() { }
 		public AnimationClip(string name, float length) { this.name = name; this.length = length; }
 	}
 
@@ -34,7 +30,6 @@ namespace UnityEngine
 		public float fieldOfView = 60f;
 		public float fov { get { return fieldOfView; } set { fieldOfView = value; } }
 		public float nearClipPlane = 0.3f;
-		public float farClipPlane = 1000f;
 		public static Camera main
 		{
 			get
@@ -64,7 +59,7 @@ namespace UnityEngine
 		internal bool Sees(Vector3 p)
 		{
 			Vector3 v = WorldToViewportPoint(p);
-			return enabled && gameObject.activeInHierarchy && v.z > nearClipPlane && v.z < farClipPlane && v.x >= 0 && v.x <= 1 && v.y >= 0 && v.y <= 1;
+			return enabled && gameObject.activeInHierarchy && v.z > nearClipPlane && v.z < 1000f && v.x >= 0 && v.x <= 1 && v.y >= 0 && v.y <= 1;
 		}
 	}
 
@@ -91,8 +86,7 @@ namespace UnityEngine
 		}
 	}
 
-	public enum TextAlignment { Left, Center, Right }
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+	public enum TextAlignment { Left }
 
 	public class GUIText : GUIElement
 	{
@@ -100,7 +94,6 @@ namespace UnityEngine
 		public Vector2 pixelOffset;
 		public int fontSize;
 		public TextAlignment alignment;
-		public TextAnchor anchor;
 		public Material material = new Material("font");
 		internal Vector2 ScreenPosition()
 		{
@@ -109,24 +102,17 @@ namespace UnityEngine
 		}
 	}
 
-	public class TrackedReference { }
-
-	public class AnimationState : TrackedReference
+	public class AnimationState
 	{
-		internal Animation owner;
 		public AnimationClip clip { get; internal set; }
 		public string name { get { return clip.name; } }
 		public float speed = 1f;
 		public int layer;
 		public float time;
-		public float weight;
 		public bool enabled;
-		public WrapMode wrapMode = WrapMode.Default;
 		public float length { get { return clip.length; } }
 		public float normalizedTime { get { return clip.length > 0 ? time / clip.length : 0; } set { time = value * clip.length; } }
 	}
-
-	public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
 
 	/// <summary>Named clips; a clip that the scene did not register gets a 1 s placeholder when first named.</summary>
 	public class Animation : Behaviour, IEnumerable
@@ -134,13 +120,11 @@ namespace UnityEngine
 		List<AnimationState> states = new List<AnimationState>();
 		List<string> queued = new List<string>();
 		public AnimationClip clip;
-		public bool playAutomatically = true;
-		public WrapMode wrapMode = WrapMode.Default;
 
 		public void AddClip(AnimationClip c, string name)
 		{
 			if (states.Any(x => x.name == name)) return;
-			states.Add(new AnimationState { owner = this, clip = new AnimationClip(name, c.length) });
+			states.Add(new AnimationState { clip = new AnimationClip(name, c.length) });
 			if (clip == null) clip = c;
 		}
 		AnimationState State(string name)
@@ -149,18 +133,17 @@ namespace UnityEngine
 			if (s == null) { AddClip(new AnimationClip(name, 1f), name); s = states.Last(); }
 			return s;
 		}
-		public AnimationState this[string name] { get { return states.FirstOrDefault(x => x.name == name) ?? (name == null ? null : State(name)); } }
+		public AnimationState this[string name] { get { return State(name); } }
 		public int GetClipCount() { return states.Count; }
 		public IEnumerator GetEnumerator() { return states.ToList().GetEnumerator(); }
 		public bool isPlaying { get { return states.Any(s => s.enabled); } }
-		public bool IsPlaying(string name) { AnimationState s = states.FirstOrDefault(x => x.name == name); return s != null && s.enabled; }
 
 		public bool Play() { return clip != null && Play(clip.name); }
 		public bool Play(string name)
 		{
 			AnimationState s = State(name);
 			foreach (AnimationState o in states) if (o != s && o.layer == s.layer) o.enabled = false;
-			s.enabled = true; s.time = 0; s.weight = 1;
+			s.enabled = true; s.time = 0;
 			queued.Clear();
 			return true;
 		}
@@ -171,19 +154,15 @@ namespace UnityEngine
 			if (!isPlaying) Play(name); else queued.Add(name);
 			return State(name);
 		}
-		public AnimationState PlayQueued(string name) { return CrossFadeQueued(name); }
 		public void Stop() { foreach (AnimationState s in states) { s.enabled = false; s.time = 0; } queued.Clear(); }
-		public void Stop(string name) { AnimationState s = this[name]; s.enabled = false; s.time = 0; }
 		public void Rewind(string name) { this[name].time = 0; }
-		public void Rewind() { foreach (AnimationState s in states) s.time = 0; }
 
 		internal void Advance(float dt)
 		{
 			foreach (AnimationState s in states.Where(x => x.enabled).ToList())
 			{
 				s.time += dt * s.speed;
-				WrapMode w = s.wrapMode != WrapMode.Default ? s.wrapMode : wrapMode;
-				if (s.time >= s.length && (w == WrapMode.Default || w == WrapMode.Once))
+				if (s.time >= s.length)
 				{
 					s.enabled = false; s.time = 0;
 					if (queued.Count > 0) { string n = queued[0]; queued.RemoveAt(0); AnimationState q = State(n); q.enabled = true; q.time = 0; }
@@ -192,7 +171,7 @@ namespace UnityEngine
 		}
 		internal override void OnCloned(Func<object, object> remap)
 		{
-			states = states.Select(s => new AnimationState { owner = this, clip = s.clip, speed = s.speed, layer = s.layer, wrapMode = s.wrapMode }).ToList();
+			states = states.Select(s => new AnimationState { clip = s.clip, speed = s.speed, layer = s.layer }).ToList();
 			queued = new List<string>();
 		}
 		internal override string Describe()
@@ -201,23 +180,20 @@ namespace UnityEngine
 		}
 	}
 
-	public class AudioListener : Behaviour { public static float volume = 1f; public static bool pause; }
+	public class AudioListener : Behaviour { public static float volume = 1f; }
 
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
 		public float volume = 1f;
-		public float pitch = 1f;
 		public bool loop;
-		public bool mute;
-		public bool playOnAwake = true;
 		internal float endsAt = -1f;
 		internal string lastOneShot;
 		public bool isPlaying { get { return endsAt >= 0 && (loop || Time.realtimeSinceStartup < endsAt); } }
 		public void Play()
 		{
 			if (clip == null) return;
-			endsAt = Time.realtimeSinceStartup + clip.length;
+			endsAt = Time.realtimeSinceStartup + 1f; // a placeholder clip lasts 1 s
 		}
 		public void Stop() { endsAt = -1f; }
 		public void PlayOneShot(AudioClip c) { if (c != null) lastOneShot = c.name; }
@@ -233,9 +209,7 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 		public Material material = new Material("material");
-		public Material sharedMaterial { get { return material; } set { material = value; } }
 		public Material[] materials = new Material[0];
-		public bool castShadows, receiveShadows;
 		/// <summary>Seen by an enabled camera: the object's position inside its view.</summary>
 		public bool isVisible
 		{
@@ -265,16 +239,6 @@ namespace UnityEngine
 			if (index >= points.Length) Array.Resize(ref points, index + 1);
 			points[index] = p;
 		}
-		public void SetVertexCount(int n) { Array.Resize(ref points, n); }
-	}
-
-	public struct Bounds
-	{
-		public Vector3 center, extents;
-		public Bounds(Vector3 center, Vector3 size) { this.center = center; extents = size * 0.5f; }
-		public Vector3 min { get { return center - extents; } }
-		public Vector3 max { get { return center + extents; } }
-		public Vector3 size { get { return extents * 2f; } }
 	}
 
 	/// <summary>A collider's world shape: a sphere, or an axis-aligned box around the turned box.</summary>
@@ -313,9 +277,7 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 		public bool isTrigger;
-		public Rigidbody attachedRigidbody { get { return GetComponent<Rigidbody>(); } }
 		internal virtual Shape WorldShape() { return new Shape { sphere = true, center = transform.position }; }
-		public Bounds bounds { get { Shape s = WorldShape(); return new Bounds(s.center, s.sphere ? Vector3.one * s.radius * 2 : s.extents * 2); } }
 		internal static bool Overlap(Shape a, Shape b)
 		{
 			if (a.sphere && b.sphere) return (a.center - b.center).magnitude <= a.radius + b.radius;
@@ -334,26 +296,23 @@ namespace UnityEngine
 	public class SphereCollider : Collider
 	{
 		public float radius = 0.5f;
-		public Vector3 center;
 		internal override Shape WorldShape()
 		{
 			Vector3 s = transform.lossyScale;
 			float k = Math.Max(Math.Abs(s.x), Math.Max(Math.Abs(s.y), Math.Abs(s.z)));
-			return new Shape { sphere = true, center = transform.TransformPoint(center), radius = radius * k };
+			return new Shape { sphere = true, center = transform.position, radius = radius * k };
 		}
 	}
 
 	public class BoxCollider : Collider
 	{
-		public Vector3 size = Vector3.one;
-		public Vector3 center;
 		internal override Shape WorldShape()
 		{
-			Vector3 h = Vector3.Scale(size, transform.lossyScale) * 0.5f;
+			Vector3 h = transform.lossyScale * 0.5f;
 			Quaternion q = transform.rotation;
 			Vector3 ax = q * new Vector3(h.x, 0, 0), ay = q * new Vector3(0, h.y, 0), az = q * new Vector3(0, 0, h.z);
 			Vector3 e = new Vector3(Math.Abs(ax.x) + Math.Abs(ay.x) + Math.Abs(az.x), Math.Abs(ax.y) + Math.Abs(ay.y) + Math.Abs(az.y), Math.Abs(ax.z) + Math.Abs(ay.z) + Math.Abs(az.z));
-			return new Shape { sphere = false, center = transform.TransformPoint(center), extents = e };
+			return new Shape { sphere = false, center = transform.position, extents = e };
 		}
 	}
 
@@ -362,18 +321,15 @@ namespace UnityEngine
 		public Vector3 velocity;
 		public Vector3 angularVelocity;
 		public bool isKinematic;
-		public bool useGravity;
-		public float mass = 1f;
 		public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
 		public Vector3 position { get { return transform.position; } set { transform.position = value; } }
-		public void AddForce(Vector3 force) { velocity = velocity + force / mass * 0.02f; }
+		public void AddForce(Vector3 force) { velocity = velocity + force * 0.02f; }
 		internal override string Describe() { return "velocity=" + velocity + (isKinematic ? " kinematic" : ""); }
 	}
 
 	public static class Physics
 	{
 		public static bool Raycast(Ray ray, out RaycastHit hit, float distance) { return Engine.Raycast(ray, out hit, distance); }
-		public static bool Raycast(Ray ray, out RaycastHit hit) { return Engine.Raycast(ray, out hit, float.PositiveInfinity); }
 	}
 
 	public struct Particle
@@ -381,7 +337,6 @@ namespace UnityEngine
 		public Vector3 position { get; set; }
 		public Vector3 velocity { get; set; }
 		public float energy { get; set; }
-		public float startEnergy { get; set; }
 		public float size { get; set; }
 		public float rotation { get; set; }
 		public float angularVelocity { get; set; }
@@ -394,8 +349,7 @@ namespace UnityEngine
 		public bool enabled = true;
 		public bool emit = true;
 		public Vector3 localVelocity;
-		public Vector3 worldVelocity;
-		public float minSize = 1f, maxSize = 1f, minEnergy = 1f, maxEnergy = 1f, minEmission = 1f, maxEmission = 1f;
+		public float minEmission = 1f, maxEmission = 1f;
 		Particle[] list = new Particle[0];
 		public Particle[] particles { get { return (Particle[])list.Clone(); } set { list = (Particle[])value.Clone(); } }
 		public int particleCount { get { return list.Length; } }
@@ -404,12 +358,12 @@ namespace UnityEngine
 		{
 			Array.Resize(ref list, list.Length + count);
 			for (int i = list.Length - count; i < list.Length; i++)
-				list[i] = new Particle { position = transform.position, velocity = localVelocity, energy = maxEnergy, size = maxSize, color = Color.white };
+				list[i] = new Particle { position = transform.position, velocity = localVelocity, energy = 1f, size = 1f, color = Color.white };
 		}
 		public void ClearParticles() { list = new Particle[0]; }
 		internal override void OnCloned(Func<object, object> remap) { list = new Particle[0]; }
 		internal override string Describe() { return (enabled ? "" : "(off) ") + (emit ? "emitting " : "") + "particles=" + list.Length; }
 	}
-	public class ParticleAnimator : Component { public Color[] colorAnimation = new Color[5]; public bool autodestruct; }
-	public class ParticleSystem : Component { public float startSize = 1f; public void Play() { } public void Stop() { } }
+	public class ParticleAnimator : Component { public Color[] colorAnimation = new Color[5]; }
+	public class ParticleSystem : Component { public float startSize = 1f; }
 }

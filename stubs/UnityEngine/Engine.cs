@@ -18,7 +18,7 @@ namespace UnityEngine
 		static readonly List<InvokeEntry> invokes = new List<InvokeEntry>();
 		static readonly List<KeyValuePair<Object, float>> destroyQueue = new List<KeyValuePair<Object, float>>();
 		static readonly Dictionary<GameObject, bool> activeState = new Dictionary<GameObject, bool>();
-		static readonly HashSet<long> touching = new HashSet<long>();
+		static Dictionary<long, KeyValuePair<Collider, Collider>> touching = new Dictionary<long, KeyValuePair<Collider, Collider>>();
 		static readonly Dictionary<Renderer, bool> visible = new Dictionary<Renderer, bool>();
 		static readonly List<KeyValuePair<string, Action>> scenes = new List<KeyValuePair<string, Action>>();
 		static readonly Dictionary<string, Object> resources = new Dictionary<string, Object>();
@@ -29,11 +29,6 @@ namespace UnityEngine
 		internal static int LoadedLevel;
 
 		class InvokeEntry { public MonoBehaviour owner; public string name; public float at, rate; }
-
-		/// <summary>Where Debug.Log lines go; the host sets it.</summary>
-		public static Action<string> Output = Console.WriteLine;
-		/// <summary>Set when Application.Quit is called.</summary>
-		public static bool QuitRequested;
 
 		// ---- host entry ----
 		public static void RegisterScene(string name, Action build) { scenes.Add(new KeyValuePair<string, Action>(name, build)); }
@@ -185,7 +180,6 @@ namespace UnityEngine
 			if (b != null)
 			{
 				if (active && b.enabled) Message(b, "OnDisable");
-				if (b.awoken) Message(b, "OnDestroy");
 				StopCoroutines(b, x => true);
 				CancelInvokes(b, null);
 			}
@@ -200,7 +194,6 @@ namespace UnityEngine
 			var made = new List<GameObject>();
 			GameObject copyRoot = CopyTree(srcRoot.transform, null, map, made);
 			copyRoot.name = srcRoot.name + "(Clone)";
-			copyRoot.selfActive = srcRoot.selfActive;
 			Func<object, object> remap = o => { object r; return o != null && map.TryGetValue(o, out r) ? r : o; };
 			foreach (GameObject g in made)
 				foreach (Component c in g.components)
@@ -420,14 +413,12 @@ namespace UnityEngine
 			invokes.Add(new InvokeEntry { owner = b, name = name, at = Time.time + delay, rate = rate });
 		}
 		internal static void CancelInvokes(MonoBehaviour b, string name) { invokes.RemoveAll(i => i.owner == (object)b && (name == null || i.name == name)); }
-		internal static bool IsInvoking(MonoBehaviour b, string name) { return invokes.Any(i => i.owner == (object)b && i.name == name); }
 
 		static void RunInvokes()
 		{
 			foreach (InvokeEntry i in invokes.ToList())
 			{
 				if (i.at > Time.time || !invokes.Contains(i)) continue;
-				if (Object.IsNull(i.owner)) { invokes.Remove(i); continue; }
 				if (i.rate >= 0) i.at += Math.Max(i.rate, 0.0001f); else invokes.Remove(i);
 				if (i.owner.go.activeInHierarchy) Message(i.owner, i.name);
 			}
@@ -456,33 +447,21 @@ namespace UnityEngine
 				}
 			}
 			var bounds = cols.Select(c => c.WorldShape()).ToList();
-			var now = new HashSet<long>();
+			var now = new Dictionary<long, KeyValuePair<Collider, Collider>>();
 			var enters = new List<KeyValuePair<Collider, Collider>>();
 			for (int i = 0; i < cols.Count; i++)
 				for (int j = i + 1; j < cols.Count; j++)
 				{
 					if (cols[i].go == cols[j].go || !Collider.Overlap(bounds[i], bounds[j])) continue;
 					long key = PairKey(cols[i], cols[j]);
-					now.Add(key);
-					if (!touching.Contains(key)) enters.Add(new KeyValuePair<Collider, Collider>(cols[i], cols[j]));
+					now[key] = new KeyValuePair<Collider, Collider>(cols[i], cols[j]);
+					if (!touching.ContainsKey(key)) enters.Add(now[key]);
 				}
-			var exits = new List<KeyValuePair<Collider, Collider>>();
-			foreach (long k in touching)
-				if (!now.Contains(k) && pairs.ContainsKey(k)) exits.Add(pairs[k]);
-			touching.Clear();
-			foreach (long k in now) touching.Add(k);
-			foreach (var e in enters)
-			{
-				pairs[PairKey(e.Key, e.Value)] = e;
-				Trigger(e.Key, e.Value, "OnTriggerEnter");
-			}
-			foreach (var e in exits)
-			{
-				pairs.Remove(PairKey(e.Key, e.Value));
-				Trigger(e.Key, e.Value, "OnTriggerExit");
-			}
+			var exits = touching.Where(kv => !now.ContainsKey(kv.Key)).Select(kv => kv.Value).ToList();
+			touching = now;
+			foreach (var e in enters) Trigger(e.Key, e.Value, "OnTriggerEnter");
+			foreach (var e in exits) Trigger(e.Key, e.Value, "OnTriggerExit");
 		}
-		static readonly Dictionary<long, KeyValuePair<Collider, Collider>> pairs = new Dictionary<long, KeyValuePair<Collider, Collider>>();
 		static long PairKey(Collider a, Collider b)
 		{
 			long x = a.GetHashCode(), y = b.GetHashCode();
@@ -507,7 +486,7 @@ namespace UnityEngine
 						if (c.enabled && c.WorldShape().Intersect(ray, out d) && d <= best)
 						{
 							best = d; any = true;
-							hit = new RaycastHit { collider = c, point = ray.GetPoint(d), distance = d };
+							hit = new RaycastHit { collider = c, point = ray.GetPoint(d) };
 						}
 					}
 			return any;

@@ -53,10 +53,8 @@ namespace UnityEngine
 		public Transform transform { get { return go == null ? null : go.transform; } }
 		public override string name { get { return go.name; } set { go.name = value; } }
 		public string tag { get { return go.tag; } set { go.tag = value; } }
-		public bool CompareTag(string t) { return go.CompareTag(t); }
 
 		public T GetComponent<T>() where T : Component { return go.GetComponent<T>(); }
-		public Component GetComponent(Type t) { return go.GetComponent(t); }
 		public Component GetComponent(string typeName) { return go.GetComponent(typeName); }
 		public T GetComponentInChildren<T>() where T : Component { return go.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>() where T : Component { return go.GetComponentsInChildren<T>(); }
@@ -66,19 +64,16 @@ namespace UnityEngine
 		public void SendMessage(string m, object v) { go.SendMessage(m, v); }
 		public void SendMessage(string m, SendMessageOptions o) { go.SendMessage(m, o); }
 		public void SendMessage(string m, object v, SendMessageOptions o) { go.SendMessage(m, v, o); }
-		public void BroadcastMessage(string m) { go.BroadcastMessage(m); }
 
 		// Unity 4 shortcut properties.
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public Camera camera { get { return GetComponent<Camera>(); } }
 		public Collider collider { get { return GetComponent<Collider>(); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
-		public GUIText guiText { get { return GetComponent<GUIText>(); } }
 		public ParticleEmitter particleEmitter { get { return GetComponent<ParticleEmitter>(); } }
 		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
-		public Animation animation { get { return GetComponent<Animation>(); } }
 
 		/// <summary>Engine components copy their own state after Instantiate's shallow copy.</summary>
 		internal virtual void OnCloned(Func<object, object> remap) { }
@@ -110,7 +105,6 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public int layer;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name) : this(name, true) { }
 		internal GameObject(string name, bool register)
 		{
@@ -121,9 +115,7 @@ namespace UnityEngine
 			if (register) Engine.Register(this);
 		}
 
-		public GameObject gameObject { get { return this; } }
 		public bool activeSelf { get { return selfActive; } }
-		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 		public bool activeInHierarchy
 		{
 			get
@@ -157,7 +149,6 @@ namespace UnityEngine
 			Engine.ComponentAdded(c);
 			return c;
 		}
-		internal Component AddComponentRaw(Component c) { c.go = this; components.Add(c); return c; }
 
 		public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
 		public Component GetComponent(Type t)
@@ -207,12 +198,6 @@ namespace UnityEngine
 
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
-		public GUIText guiText { get { return GetComponent<GUIText>(); } }
-		public Renderer renderer { get { return GetComponent<Renderer>(); } }
-		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
-		public Collider collider { get { return GetComponent<Collider>(); } }
-		public Animation animation { get { return GetComponent<Animation>(); } }
-		public ParticleEmitter particleEmitter { get { return GetComponent<ParticleEmitter>(); } }
 
 		/// <summary>Active objects only; "a/b" walks down from a root object.</summary>
 		public static GameObject Find(string name)
@@ -233,7 +218,6 @@ namespace UnityEngine
 			return null;
 		}
 		public static GameObject FindWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{
 			return Engine.SceneObjects().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();

@@ -17,21 +17,19 @@ namespace UnityEngine
 		public static float realtimeSinceStartup { get; internal set; }
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Moved, Stationary, Ended }
 
 	public struct Touch
 	{
 		public int fingerId { get; internal set; }
 		public Vector2 position { get; internal set; }
-		public Vector2 deltaPosition { get; internal set; }
 		public TouchPhase phase { get; internal set; }
-		public int tapCount { get; internal set; }
 	}
 
 	/// <summary>Touches come from the host: a finger goes down, moves, and is released.</summary>
 	public static class Input
 	{
-		class Finger { public Vector2 pos, last; public bool down, released, began; }
+		class Finger { public Vector2 pos, last; public bool released, began; }
 		static readonly SortedDictionary<int, Finger> fingers = new SortedDictionary<int, Finger>();
 		static Touch[] current = new Touch[0];
 		public static bool multiTouchEnabled = true;
@@ -41,7 +39,6 @@ namespace UnityEngine
 			Finger f;
 			if (!fingers.TryGetValue(id, out f) || f.released) fingers[id] = f = new Finger { began = true, last = new Vector2(x, y) };
 			f.pos = new Vector2(x, y);
-			f.down = true;
 		}
 		public static void ReleaseTouch(int id) { Finger f; if (fingers.TryGetValue(id, out f)) f.released = true; }
 
@@ -51,8 +48,6 @@ namespace UnityEngine
 			{
 				fingerId = kv.Key,
 				position = kv.Value.pos,
-				deltaPosition = kv.Value.pos - kv.Value.last,
-				tapCount = 1,
 				phase = kv.Value.began ? TouchPhase.Began : kv.Value.released ? TouchPhase.Ended
 					: (kv.Value.pos - kv.Value.last).x != 0 || (kv.Value.pos - kv.Value.last).y != 0 ? TouchPhase.Moved : TouchPhase.Stationary
 			}).ToArray();
@@ -72,20 +67,18 @@ namespace UnityEngine
 		public static Touch GetTouch(int i) { return current[i]; }
 		public static Vector3 mousePosition { get { return current.Length > 0 ? (Vector3)current[0].position : Vector3.zero; } }
 		public static bool GetMouseButton(int b) { return b == 0 && current.Any(t => t.phase != TouchPhase.Ended); }
-		public static bool GetMouseButtonDown(int b) { return b == 0 && current.Any(t => t.phase == TouchPhase.Began); }
-		public static bool GetMouseButtonUp(int b) { return b == 0 && current.Any(t => t.phase == TouchPhase.Ended); }
 	}
 
-	public static class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
+	public static class SleepTimeout { public const int NeverSleep = -1; }
 
 	public static class Screen
 	{
 		public static int width = 1024;
 		public static int height = 768;
-		public static int sleepTimeout = SleepTimeout.SystemSetting;
+		public static int sleepTimeout;
 	}
 
-	public enum SystemLanguage { English, Japanese, Korean, Chinese, Unknown }
+	public enum SystemLanguage { English, Japanese }
 
 	public static class Application
 	{
@@ -100,13 +93,12 @@ namespace UnityEngine
 			if (name == null) Debug.LogError("Level index " + index + " couldn't be loaded");
 			else Engine.RequestLevel(name);
 		}
-		public static void Quit() { Engine.QuitRequested = true; }
 	}
 
-	/// <summary>Kept in a text file (Path), one "key type value" line per entry; written on Save and on quit.</summary>
+	/// <summary>Kept in a text file, one "key int value" line per entry; written on Save and on quit.</summary>
 	public static class PlayerPrefs
 	{
-		static readonly SortedDictionary<string, object> values = new SortedDictionary<string, object>(StringComparer.Ordinal);
+		static readonly SortedDictionary<string, int> values = new SortedDictionary<string, int>(StringComparer.Ordinal);
 		static string path;
 
 		public static void Open(string file)
@@ -118,30 +110,20 @@ namespace UnityEngine
 			{
 				string[] p = line.Split(new[] { '\t' }, 3);
 				if (p.Length < 3) continue;
-				if (p[1] == "int") values[p[0]] = int.Parse(p[2], CultureInfo.InvariantCulture);
-				else if (p[1] == "float") values[p[0]] = float.Parse(p[2], CultureInfo.InvariantCulture);
-				else values[p[0]] = p[2];
+				values[p[0]] = int.Parse(p[2], CultureInfo.InvariantCulture);
 			}
 		}
 		public static string Dump()
 		{
-			return string.Concat(values.Select(kv => kv.Key + "\t" + (kv.Value is int ? "int" : kv.Value is float ? "float" : "string") + "\t"
-				+ Convert.ToString(kv.Value, CultureInfo.InvariantCulture) + "\n"));
+			return string.Concat(values.Select(kv => kv.Key + "\tint\t" + kv.Value.ToString(CultureInfo.InvariantCulture) + "\n"));
 		}
 		public static void Save() { if (path != null) File.WriteAllText(path, Dump()); }
 
 		public static bool HasKey(string key) { return values.ContainsKey(key); }
 		public static void DeleteKey(string key) { values.Remove(key); }
-		public static void DeleteAll() { values.Clear(); }
 		public static int GetInt(string key) { return GetInt(key, 0); }
-		public static int GetInt(string key, int def) { object v; return values.TryGetValue(key, out v) && v is int ? (int)v : def; }
+		public static int GetInt(string key, int def) { int v; return values.TryGetValue(key, out v) ? v : def; }
 		public static void SetInt(string key, int v) { values[key] = v; }
-		public static float GetFloat(string key) { return GetFloat(key, 0f); }
-		public static float GetFloat(string key, float def) { object v; return values.TryGetValue(key, out v) && v is float ? (float)v : def; }
-		public static void SetFloat(string key, float v) { values[key] = v; }
-		public static string GetString(string key) { return GetString(key, ""); }
-		public static string GetString(string key, string def) { object v; return values.TryGetValue(key, out v) && v is string ? (string)v : def; }
-		public static void SetString(string key, string v) { values[key] = v; }
 	}
 
 	/// <summary>Assets and prefabs that the host registered by path.</summary>
@@ -159,7 +141,7 @@ namespace UnityEngine
 	{
 		static void Write(string kind, object message)
 		{
-			Engine.Output(string.Format(CultureInfo.InvariantCulture, "[{0,7:0.00}] {1}{2}", Time.time, kind, message));
+			Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "[{0,7:0.00}] {1}{2}", Time.time, kind, message));
 		}
 		public static void Log(object message) { Write("", message); }
 		public static void LogWarning(object message) { Write("Warning: ", message); }

@@ -41,7 +41,6 @@ namespace UnityEngine
 			Vector3 s = lossyScale, q = Quaternion.Inverse(rotation) * (p - position);
 			return new Vector3(s.x == 0 ? 0 : q.x / s.x, s.y == 0 ? 0 : q.y / s.y, s.z == 0 ? 0 : q.z / s.z);
 		}
-		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
 
 		/// <summary>Setting the parent keeps the world position and rotation, as Unity does.</summary>
 		public Transform parent
@@ -81,7 +80,6 @@ namespace UnityEngine
 			}
 			return t;
 		}
-		public Transform FindChild(string name) { return Find(name); }
 
 		internal IEnumerable<Transform> AllDescendants()
 		{
@@ -102,6 +100,5 @@ namespace UnityEngine
 		}
 		public void LookAt(Vector3 target) { Vector3 d = target - position; if (d.sqrMagnitude > 1e-8f) rotation = Quaternion.LookRotation(d); }
 		public void LookAt(Transform target) { LookAt(target.position); }
-		public void Translate(Vector3 d) { position = position + rotation * d; }
 	}
 }
