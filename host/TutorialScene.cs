@@ -101,7 +101,8 @@ public static partial class Scenes
 			typeof(Mission2).GetField("MonsterAS" + i).SetValue(m2, m);
 			typeof(Mission2).GetField("MonsterA" + i).SetValue(m2, m.transform);
 		}
-		m4.MonAScp = new[] { monster("MonsterA4_1", -0.5f), monster("MonsterA4_2", 0.5f) };
+		m4.MonAScp = new MonsterAlife_Tutor[8];
+		for (int i = 0; i < 8; i++) m4.MonAScp[i] = monster("MonsterA4_" + (i + 1), (i - 3.5f) * 0.3f);
 		m4.MonATrans = System.Array.ConvertAll(m4.MonAScp, m => m.transform);
 
 		// Mission3's drill, up in front of the captain.

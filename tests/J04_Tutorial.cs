@@ -14,7 +14,7 @@ public class J04_Tutorial
 	{
 		string o = Host.Play("tutorial", ToMission4 + "touch 1 800 150\nwait 3\nrelease 1\nshow MonsterA4_1\nshow LightnCarrier1\n"
 			+ "touch 2 200 190\nframes 6\nrelease 2\ntouch 1 800 150\nwait 3\nrelease 1\n"
-			+ "show LightnCarrier1\nshow MonsterA4_1\nwait 14\ntap 870 653\nwait 1.6\nshow MissionControl\n");
+			+ "show LightnCarrier1\nshow MonsterA4_1\nwait 74\ntap 870 653\nwait 1.6\nshow MissionControl\n");
 		int m2 = o.IndexOf("Mission2 SetObject"), m3 = o.IndexOf("Mission2 hands over to Mission3");
 		int m4 = o.IndexOf("Mission3 (disabled) NearIndex=0\n   Mission4 MonAIndex=0"), end = o.IndexOf("Game Mode :: A");
 		Assert.True(0 < m2 && m2 < m3 && m3 < m4 && m4 < end, o);
