@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Sits on a monster beside its life script and keeps the rocket damage it took; the monster's own
-/// MonCheck and MonBoom receivers answer the hit.
+/// Sits on a monster beside its life script and keeps the rocket damage it took until the monster's
+/// own MonCheck takes it off its life.
 /// </summary>
 public class A_MonsterEvent : MonoBehaviour
 {
@@ -16,5 +16,12 @@ public class A_MonsterEvent : MonoBehaviour
 	public void PlusDamage(int damage)
 	{
 		Damage += damage;
+	}
+
+	public int TakeDamage()
+	{
+		int taken = Damage;
+		Damage = 0;
+		return taken;
 	}
 }

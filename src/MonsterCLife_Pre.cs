@@ -235,6 +235,7 @@ public class MonsterCLife_Pre : TPObject
 	
 	void MonCheck()
 	{
+		thismonsterlife -= GetComponent<A_MonsterEvent>().TakeDamage();
 		CheckDeath();
 	}
 	

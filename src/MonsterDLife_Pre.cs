@@ -214,6 +214,7 @@ public class MonsterDLife_Pre : TPObject
 	
 	void MonCheck()
 	{
+		thismonsterlife -= GetComponent<A_MonsterEvent>().TakeDamage();
 		CheckDeath();
 	}
 	

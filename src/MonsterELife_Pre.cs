@@ -267,6 +267,7 @@ public class MonsterELife_Pre : TPObject
 	
 	void MonCheck()
 	{
+		thismonsterlife -= GetComponent<A_MonsterEvent>().TakeDamage();
 		CheckDeath();
 	}
 	
