@@ -133,9 +133,7 @@ public partial class DrillLife : TPObject
 	/// </summary>
 	private void SetDefender()
 	{
-		TankLife.TankEnergy -= PlanetEnergyDrain;
-		if (TankLife.TankEnergy < 0f) TankLife.TankEnergy = 0f;
-		BombCaptainLife.RefreshPlanetEnergy();
+		TankLife.DrainEnergy(PlanetEnergyDrain);
 
 		Transform[] spheres = { DefendSphere0, DefendSphere1, DefendSphere2 };
 		for (int i = 0; i < MonsterETrans.Length; i++)

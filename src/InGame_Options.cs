@@ -241,8 +241,7 @@ void Reset () {
 			Option_FlipScreenL.enabled = !MyFlip;
 			Option_FlipScreenR.enabled = MyFlip;
 		} else if (Option_SoundBar.HitTest(p)) {
-			float left = Option_SoundBar.transform.position.x * Screen.width + Option_SoundBar.pixelInset.x;
-			UI_StartMenu.MusicVolumnIndex = (int)Mathf.Clamp((p.x - left) * 10 / Option_SoundBar.pixelInset.width, 0, 9);
+			UI_StartMenu.MusicVolumnIndex = UI_StartMenu.BarIndex(Option_SoundBar, p);
 			Option_SoundNumber.texture = Numbers[UI_StartMenu.MusicVolumnIndex];
 			Music_InGame.ChageVolume(UI_StartMenu.MusicVolumnIndex / 9f);
 		} else return;
