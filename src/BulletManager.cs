@@ -423,14 +423,14 @@ public class BulletManager : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Checks only slot 0, so at most one storm bomb is active at a time.
+	/// Throws the first of the three pooled storm bombs that is not in use.
 	/// </summary>
 	public static void FireStormBomb() {
 		for(int i = 0; i < 3; i++) {
 			if(CaptainLife.CaptainInvisible) break;
-			if(StormBombTrans[0].gameObject.activeInHierarchy == false) {
-				StormBombTrans[0].position = Fire_L.position;
-				StormBombTrans[0].gameObject.SetActive(true);
+			if(StormBombTrans[i].gameObject.activeInHierarchy == false) {
+				StormBombTrans[i].position = Fire_L.position;
+				StormBombTrans[i].gameObject.SetActive(true);
 				i = 3;
 			}
 		}

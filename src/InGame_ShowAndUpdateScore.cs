@@ -422,9 +422,8 @@ public AudioClip NewRecord_Sound;
 	if(InGame_OpeningShow.IsFinalWin && ScoreRank==0)
 	audio.PlayOneShot(NewRecord_Sound);
 	
-		// Entries from ScoreRank to 7 shift down one slot, and the old slot-8 value is lost. Slot
-		// 9 is never touched by this shift.
-		for(var index=8; index>ScoreRank; --index)
+		// Entries from ScoreRank to 8 shift down one slot, and the old slot-9 value, the lowest, is lost.
+		for(var index=9; index>ScoreRank; --index)
 		{
 		ScoreArray[index]=ScoreArray[index-1];
 		}

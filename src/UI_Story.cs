@@ -32,15 +32,6 @@ public partial class UI_Story : MonoBehaviour
 	{
 	}
 	
-	private void Start()
-	{
-		// Start and OnEnable both run on first activation, so a page-scroll coroutine may be
-		// started twice.
-		this.GUISetting();
-		this.StartCoroutine("S_PageScroll");
-		return;
-	}
-	
 	private void OnEnable()
 	{
 		this.GUISetting();

@@ -14,8 +14,8 @@ public class J05_StoryLanding
 	{
 		string[] s = Host.Play("gamemain", "frames 2\nscreen\nwait 2\nscreen\ntap 512 384\nwait 1\nshow Captain_Captain\nshow PauseButton\nwait 5\nscreen\n"
 			+ "show Captain_Captain\nshow PauseButton\nshow PlayerShadow\nshow MonsterA\ntouch 1 257 200\ndrag 1 400 300\nwait 1\nshow Captain_Captain\nshow SubCamera\n").Split("> screen");
-		// The page scrolls up until the touch; then the captain drops and the pause button waits behind.
-		Assert.True(PageY(s[2]) > PageY(s[1]));
+		// The page scrolls up 2 px a frame until the touch; then the captain drops and the pause button waits behind.
+		Assert.Equal(2 * 60, PageY(s[2]) - PageY(s[1]));
 		Assert.Contains("Captain_Captain active tag=Player pos=(0.00, 24.", s[2]);
 		Assert.Contains("PauseButton active tag=Untagged pos=(0.96, 0.95, -10.00)", s[2]);
 		// Landed: the page is gone, the pause button back at z 0, the shadow on, the monsters out.

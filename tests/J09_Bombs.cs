@@ -9,15 +9,18 @@ public class J09_Bombs
 	public void TheStormBombHitsEveryMonsterAndTheCountDrops()
 	{
 		string prefs = Host.TempPrefs();
-		string o = Host.Play("gamemain", J06_Move.Landed + "tap " + J06_Move.At("GravityStormGBtn") + "\nwait 2\nshow MonsterA\nshow Explosion_StormBomb\nscreen\nquit\n", prefs);
-		Assert.Contains("Explosion_StormBomb active", o);
-		Assert.Contains("[GStormBombText] \"19\"", o);
-		Assert.Matches(@"MonsterA active tag=Monster pos=\([-\d.]+, 2[0-3]\d\.\d+,", o);
+		string storm = "tap " + J06_Move.At("GravityStormGBtn") + "\n";
+		string[] p = Host.Play("gamemain", J06_Move.Landed + storm + "wait 2\nshow MonsterA\nshow Explosion_StormBomb\nscreen\nprefs\nwait 2\n" + storm + "wait 1\nscreen\nquit\n", prefs).Split("> prefs");
+		Assert.Contains("Explosion_StormBomb active", p[0]);
+		Assert.Contains("[GStormBombText] \"19\"", p[0]);
+		Assert.Matches(@"MonsterA active tag=Monster pos=\([-\d.]+, 2[0-3]\d\.\d+,", p[0]);
+		Assert.Matches(@"Save_BossKillCount\s+int\s+3[3-9]", p[1]);
+		// A second bomb while the first still lasts (10 s) is thrown too and hits the new wave.
+		Assert.Contains("[GStormBombText] \"18\"", p[1]);
 		string saved = System.IO.File.ReadAllText(prefs);
-		Assert.Matches(@"Save_A_1\s+int\s+25", saved);
-		Assert.Matches(@"Save_BossKillCount\s+int\s+3[3-9]", saved);
+		Assert.Matches(@"Save_A_1\s+int\s+50", saved);
+		Assert.Matches(@"Save_BossKillCount\s+int\s+6[0-9]", saved);
 		Assert.Matches(@"Save_B_Bumper\s+int\s+4", saved);
-		Assert.Matches(@"Save_D_Crow\s+int\s+0", saved);
 	}
 
 	[Fact]

@@ -12,15 +12,21 @@ public class J16_HighScores
 	public void AScoreBetweenTwoIsSavedInItsRankWithoutBanner()
 	{
 		string prefs = Host.TempPrefs();
-		File.WriteAllText(prefs, "Save_HighScore_0\tint\t100000\nSave_HighScore_1\tint\t5\nSave_HighScore_2\tint\t3\nscore11d\tint\t30\nscore22d\tint\t50\n");
+		// A full board: 100000, then 9 down to 1.
+		string board = "Save_HighScore_0\tint\t100000\n";
+		for (int i = 1; i < 10; i++) board += "Save_HighScore_" + i + "\tint\t" + (10 - i) + "\n";
+		File.WriteAllText(prefs, board + "score11d\tint\t30\nscore22d\tint\t50\n");
 		string[] s = Host.Play("gamemain", Game, prefs).Split("> screen");
 		string score = System.Text.RegularExpressions.Regex.Match(s[0], "GameCenter: score ([1-9][0-9]*) sent").Groups[1].Value;
 		Assert.NotEqual("", score);
 		Assert.DoesNotContain("[NewRecord]", s[1]);
 		Assert.DoesNotContain("lastOneShot=NewRecord_Sound", s[1]);
 		Assert.Contains("[Score2] \"" + score + "\"", s[2]);
-		Assert.Contains("[Score3] \"5\"", s[2]);
-		Assert.Contains("Save_HighScore_0\tint\t100000\nSave_HighScore_1\tint\t" + score + "\nSave_HighScore_2\tint\t5\nSave_HighScore_3\tint\t3\n", s[2]);
+		Assert.Contains("[Score3] \"9\"", s[2]);
+		// Each lower score moves down one slot and the lowest, 1, is dropped.
+		string ranked = "Save_HighScore_0\tint\t100000\nSave_HighScore_1\tint\t" + score + "\n";
+		for (int i = 2; i < 10; i++) ranked += "Save_HighScore_" + i + "\tint\t" + (11 - i) + "\n";
+		Assert.Contains(ranked, s[2]);
 		// The best times: 30 s stays first, the run's 39 s comes second, 50 s third.
 		Assert.Contains("[Score2] \"#2:0M39S\"", s[2]);
 		Assert.Contains("score11d\tint\t30\nscore22d\tint\t39\nscore33d\tint\t50\n", s[2]);
