@@ -71,6 +71,9 @@ public static bool IsFire=false;
 	
 	void Update () {
 	   
+		// A used shot slot cools down one step a frame and then comes free again.
+		for(int i=0; i<GameControlCenter.ExponentialNumber; i++)
+			if(GameControlCenter.ExponentialCoolDownTime[i,1]>0) GameControlCenter.ExponentialCoolDownTime[i,1]--;
 		// 오른쪽 범퍼가 쏘면 이쪽도 쏜다
 		if(IsFire) {
 			IsFire = false;

@@ -231,7 +231,8 @@ public class RightJoystickControl : TPObject
 	private int GestureCount;
 	
 	/// <summary>
-	/// One gesture on the pad: Dragging from the finger going down on it until it lifts.
+	/// One gesture on the pad: Dragging from the finger going down on it until it lifts; then it
+	/// re-arms itself for the next.
 	/// </summary>
 	IEnumerator JoystickDelegate ()
 	{
@@ -243,6 +244,7 @@ public class RightJoystickControl : TPObject
 			yield return null;
 		}
 		KillGesture();
+		StartCoroutine(JoystickDelegate());
 	}
 	
 	/// <summary>

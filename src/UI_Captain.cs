@@ -274,7 +274,8 @@ public partial class UI_Captain : TPObject
 	/// Routes the touches: the pause button pauses, the call button (TankSelect) opens the tank
 	/// select screen, and a finger that comes down on the left pad drives GameControlCenter's touch
 	/// state until it lifts (DragType 0 down, 1 dragging, 2 released; HOMING while it is off the
-	/// pad), when the captain stops.
+	/// pad), when the captain stops. In the tutorial (MissionManager's UI_Captain) the left pad
+	/// takes a finger only once MissionManager lets the pads work.
 	/// </summary>
 	void RouteTouches()
 	{
@@ -285,7 +286,8 @@ public partial class UI_Captain : TPObject
 			{
 				if(PauseButton && PauseButton.HitTest(touch.position)) PauseStart();
 				else if(TankSelectGUI && TankSelectGUI.HitTest(touch.position) && !TankSelect.ShowTankSelect) CheckShowTankSelect();
-				else if(LeftlastFingerId == -1 && LeftGUI.HitTest(touch.position))
+				else if(LeftlastFingerId == -1 && LeftGUI.HitTest(touch.position)
+					&& (MissionManager.MyUI_Captain != this || (!PlayerObject.meventidle && HelpManager.IsCaption1 == false)))
 				{
 					LeftlastFingerId = touch.fingerId;
 					LeftGUICircle.enabled = true;
@@ -419,10 +421,19 @@ public partial class UI_Captain : TPObject
 	}
 	
 	/// <summary>
-	/// The captain's help bubble: the talk panel zooms in (TalkPanelAni1) and closes after 3 s, when
-	/// the panel index reaches 5.
+	/// The captain's help bubble, run by this UI_Captain whoever asks for it (a taken lightning
+	/// carrier goes away before the bubble closes).
 	/// </summary>
 	public IEnumerator CaptainHelpInit()
+	{
+		StartCoroutine(CaptainHelp());
+		yield break;
+	}
+
+	/// <summary>
+	/// The talk panel zooms in (TalkPanelAni1) and closes after 3 s, when the panel index reaches 5.
+	/// </summary>
+	IEnumerator CaptainHelp()
 	{
 		TalkPanel = GUITextureCount.FindGUIT(TalkPanel, "TalkPanel");
 		PanelIndex = 0;

@@ -332,15 +332,15 @@ public class UI_StartMenu : MonoBehaviour
         MainMenuButton.enabled = PlayButton.enabled = MoreGames.enabled = ButtonOpenfeint.enabled = TutorialNotice.enabled = false;
         Option_VolumnBar.enabled = Option_VolumnSwitch.enabled = ED.enabled = false;
         ResetUI(-1);
+        LoadSetting();
     }
 
     /// <summary>
-    /// Runs when the fade-in hands over: the saved options, the menu music, then the main menu.
+    /// Runs when the fade-in hands over: the menu music, then the main menu.
     /// </summary>
     private void Start()
     {
         Reset();
-        LoadSetting();
         MyAudioSource.clip = StartMenuClip;
         MyAudioSource.loop = true;
         MyAudioSource.Play();

@@ -28,5 +28,11 @@ public class J02_Options
 		Assert.Contains("[Option_SoundNumber] mainMenu_number_5", c);
 		Assert.DoesNotContain("[LeftPad]", c);
 		Assert.Contains("volume=0.56", c);
+
+		// A quit during the menu's fade-in keeps them.
+		Host.Play("menu", "wait 0.5\nquit\n", prefs);
+		string saved = System.IO.File.ReadAllText(prefs);
+		Assert.Contains("Option_ShowPad\tint\t0", saved);
+		Assert.Contains("Option_ItemRadar\tint\t1", saved);
 	}
 }

@@ -27,6 +27,17 @@ public class J04_Tutorial
 	}
 
 	[Fact]
+	public void TheLeftPadWaitsForPlayToStart()
+	{
+		// Held at 5 s, in Mission1's intro, the pad does nothing; at 25 s it moves the captain.
+		string pad = "touch 1 200 190\nwait 1\nrelease 1\nshow PlayerTest_B\n";
+		string o = Host.Play("tutorial", "wait 5\n" + pad + "wait 19\n" + pad);
+		float[][] at = J06_Move.Pos(o, "PlayerTest_B");
+		Assert.Equal(new float[] { 0, 0 }, at[0]);
+		Assert.True(at[1][1] > 10, o);
+	}
+
+	[Fact]
 	public void NextButtonActsOnlyOnceShown()
 	{
 		string o = Host.Play("tutorial", "wait 30\ntap 870 653\nwait 1\nshow MissionControl\nwait 7.5\ntap 870 653\nwait 5\ntap 870 653\nwait 1\n");

@@ -9,10 +9,24 @@ public class J11_Items
 	{
 		// The monsters that reach the captain die on his landmines; their drops fall at his feet.
 		string prefs = Host.TempPrefs();
-		string o = Host.Play("gamemain", J06_Move.Landed + "wait 21\ntouch 2 " + J06_Move.At("RightPad") + "\nwait 1\nrelease 2\nwait 1.7\nscreen\nquit\n", prefs, 1);
-		Assert.Contains("[ItemText] \"Blaster Power Up\"", o);
+		string[] s = Host.Play("gamemain", J06_Move.Landed + "wait 21\ntouch 2 " + J06_Move.At("RightPad") + "\nwait 1\nrelease 2\nwait 1.7\nscreen\nwait 2.5\nscreen\nquit\n", prefs, 1).Split("> screen");
+		Assert.Contains("[ItemText] \"Blaster Power Up\"", s[1]);
+		// A lightning carrier taken at 30 s: the captain's talk panel shows, and closes 3 s later.
+		Assert.Contains("[TalkPanel]", s[1]);
+		Assert.DoesNotContain("[TalkPanel]", s[2]);
 		Assert.True(J18_ProgressKept.Saved(prefs, "SupplyItem") > 0, "no supply collected");
 		Assert.True(J18_ProgressKept.Saved(prefs, "BHBomb") > 0, "no black-hole bomb collected");
+	}
+
+	[Fact]
+	public void EachPressOfTheRightPadFiresTheLaunchersRockets()
+	{
+		// Seed 4: a rocket launcher drop is taken during the first press; the next press fires.
+		string pad = "touch 2 " + J06_Move.At("RightPad") + "\nwait 1\nrelease 2\n";
+		string o = Host.Play("gamemain", J06_Move.Landed + "wait 21\n" + pad + "wait 2.7\nshow RocketLauncher\nshow RocketCBB0\n" + pad + "show RocketCBB0\n", seed: 4);
+		Assert.Contains("RocketLauncherControl m_fInitScale", o);
+		Assert.Contains("RocketCBB0 inactive", o);
+		Assert.Contains("RocketCBB0 active", o);
 	}
 
 	[Fact]

@@ -56,6 +56,17 @@ public class J12_TankSpeedMotor
 	}
 
 	[Fact]
+	public void TheLeftBumperStillFiresAfterAHundredShots()
+	{
+		// Each press of the right pad fires both bumpers once its recoil (about 1.6 s) is over; the
+		// left one lays a D landmine, gone 3 s later.
+		string shots = string.Concat(Enumerable.Repeat(Tap("RightPad") + "wait 1.6\n", 100));
+		string[] s = Host.Play("gamemain", J06_Move.Landed + Tap("Call_1") + "wait 1\n" + shots + "wait 5\nshow d_landmine\n" + Tap("RightPad") + "show d_landmine\n").Split("> show d_landmine");
+		Assert.Contains("d_landmine inactive", s[1]);
+		Assert.Contains("d_landmine active", s[2]);
+	}
+
+	[Fact]
 	public void ACallFromTheSelectScreenClosesItAndTheGameGoesOn()
 	{
 		string o = Host.Play("gamemain", J06_Move.Landed + Tap("TankSelect") + "screen\nwait 1\nscreen\n" + Tap("Call_0") + "wait 1\nscreen\nshow Tank\n");
