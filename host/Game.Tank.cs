@@ -48,15 +48,19 @@ public static partial class Scenes
 		TankSpawn spawn = select.TankSpawnScp = Add<TankSpawn>(tank);
 		TankRadar radar = life.MyRadar = Add<TankRadar>(tank);
 		LeftTankControl left = Add<LeftTankControl>(tank);
-		Add<RightTankControl>(tank);
+		RightTankControl right = Add<RightTankControl>(tank);
 		down.MyScript = down; spawn.MyScript = spawn;
 		down.MyTransform = spawn.MyTransform = left.MyTransform = tank.transform;
 		life.MyRenderer = radar.MyRenderer = Add<SkinnedMeshRenderer>(Obj("TankModel", tank.transform));
 		left.ChaseCenter = Obj("TankTurret", tank.transform).transform;
+		// The laser: a beam ahead of the turret that hurts monsters as the captain's laser-tagged shots do.
+		GameObject beam = Obj("MyLaserCollider", left.ChaseCenter, 0, 0, 20, "Laser");
+		beam.transform.localScale = new Vector3(4, 8, 40);
+		right.MyLaserCollider = Add<BoxCollider>(beam);
 		down.MyLandingLight = Landing("LandingLight", tank.transform);
 		down.LandingLightTrans = down.MyLandingLight.transform;
 		GameObject tl = Obj("TankLight", tank.transform);
-		Add<ParticleEmitter>(tl); Add<TankLight>(tl);
+		Add<ParticleEmitter>(tl); Add<TankLight>(tl).RangeFactor = 10;
 		radar.MyRadar = RadarMarker("TankRadarIcon");
 		Add<SphereCollider>(Obj("-----FrontTankLife-----", tank.transform)).radius = 2;
 

@@ -21,18 +21,29 @@ public class J12_TankSpeedMotor
 	{
 		// Run down the row of planets (J15) holding the left pad; call the tank on the way.
 		string o = Host.Play("gamemain", J06_Move.Landed + "touch 1 " + J06_Move.At("LeftPad") + "\ndrag 1 400 200\nwait 1\n" + Tap("Call_0")
-			+ "show Captain_Captain\nshow Tank\nshow TankTurret\nscreen\ndrag 1 380 120\nwait 0.5\nshow TankTurret\n"
+			+ "show Captain_Captain\nshow Tank\nshow TankTurret\nscreen\ndrag 1 380 120\nwait 0.5\nshow TankTurret\nshow TankLight\n"
 			+ "touch 2 " + J06_Move.At("RightPad") + "\nwait 1\nscreen\nrelease 2\nwait 12\nshow Tank\nscreen\n");
 		string[] s = o.Split("> screen");
 		Beside(J06_Move.Pos(o, "Captain_Captain")[0], J06_Move.Pos(o, "Tank")[0], 3);
 		Assert.DoesNotContain("[Call_0]", s[1]);
 		string[] turret = Rot(o, "TankTurret");
 		Assert.NotEqual(turret[0], turret[1]);
+		// The tank's light has grown to its full size.
+		Assert.Contains("RangeFactor=10 IsRandom=False ParticleSize=10", s[1]);
 		Assert.Matches(@"\[LaserEnergy\] \S+ \(x:\S+ y:\S+ w:7\d,", s[2]);
 		Assert.Contains("[PlanetEnergy] PlanetEnergy (x:51, y:729, w:0,", s[3]);
 		Assert.Contains("Tank inactive", s[2]);
 		Assert.Contains("[Call_0]", s[3]);
 		Assert.DoesNotContain("Exception", o);
+	}
+
+	[Fact]
+	public void TheTanksLaserKillsAMonsterAhead()
+	{
+		// The first A comes down to the captain past the front of the tank while the laser fires.
+		string prefs = Host.TempPrefs();
+		Host.Play("gamemain", J06_Move.Landed + Tap("Call_0") + "wait 16\ntouch 2 " + J06_Move.At("RightPad") + "\nwait 4\nrelease 2\nquit\n", prefs);
+		Assert.Matches(@"Save_A_1\s+int\s+[1-9]", System.IO.File.ReadAllText(prefs));
 	}
 
 	[Fact]

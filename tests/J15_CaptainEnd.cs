@@ -31,9 +31,12 @@ public class J15_CaptainEnd
 	[Fact]
 	public void RetryStartsAFreshGame()
 	{
-		string[] s = Play("tap 624 100\nwait 1\nscreen\n");
+		// The left pad is held as Retry is touched: the old game's teardown goes through cleanly, and
+		// the new game's story page is up (the held finger then closes it).
+		string[] s = Play("touch 1 " + J06_Move.At("LeftPad") + "\nwait 1\ntap 624 100\nscreen\nrelease 1\nwait 1\nscreen\n");
+		Assert.DoesNotContain("Exception", string.Join("", s));
 		Assert.Contains("[StoryPage]", s[4]);
-		Assert.Contains("[PlanetEnergy] PlanetEnergy (x:51, y:729, w:200,", s[4]);
-		Assert.DoesNotContain("[ButtonRetry]", s[4]);
+		Assert.Contains("[PlanetEnergy] PlanetEnergy (x:51, y:729, w:200,", s[5]);
+		Assert.DoesNotContain("[ButtonRetry]", s[5]);
 	}
 }

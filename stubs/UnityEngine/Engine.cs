@@ -82,7 +82,7 @@ namespace UnityEngine
 			pendingLevel = null;
 			int index = scenes.FindIndex(s => s.Key == name);
 			if (index < 0) { Debug.LogError("Level '" + name + "' couldn't be loaded"); return; }
-			foreach (GameObject go in objects.ToList()) if (go.transform.parent == null) DestroyNow(go);
+			DestroyTrees(objects.Where(go => go.transform.parent == null).ToList());
 			objects.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear();
 			activeState.Clear(); touching.Clear(); visible.Clear();
 			LoadedLevel = index; LoadedLevelName = name;
@@ -162,16 +162,25 @@ namespace UnityEngine
 				c.go.components.Remove(c);
 				return;
 			}
-			bool wasActive = go.activeInHierarchy;
-			foreach (Transform t in go.transform.AllDescendants().Reverse().ToList())
+			DestroyTrees(new[] { go });
+		}
+
+		/// <summary>As Unity does: OnDisable to every enabled behaviour of the active trees first, then
+		/// the destroy.</summary>
+		static void DestroyTrees(IList<GameObject> roots)
+		{
+			var trees = roots.Select(r => r.transform.AllDescendants().Reverse().ToList()).ToList();
+			foreach (Transform t in trees.SelectMany(tree => tree))
+				foreach (MonoBehaviour b in t.go.components.OfType<MonoBehaviour>().ToList())
+					if (t.go.activeInHierarchy && b.enabled) Message(b, "OnDisable");
+			foreach (Transform t in trees.SelectMany(tree => tree))
 			{
-				bool act = wasActive && t.go.activeInHierarchy;
-				foreach (Component c in t.go.components.ToList()) KillComponent(c, act);
+				foreach (Component c in t.go.components.ToList()) KillComponent(c, false);
 				t.go.destroyed = true;
 				objects.Remove(t.go);
 				activeState.Remove(t.go);
 			}
-			go.transform.SetParentRaw(null);
+			foreach (GameObject root in roots) root.transform.SetParentRaw(null);
 		}
 
 		static void KillComponent(Component c, bool active)
