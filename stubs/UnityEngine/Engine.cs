@@ -169,11 +169,11 @@ namespace UnityEngine
 		/// the destroy.</summary>
 		static void DestroyTrees(IList<GameObject> roots)
 		{
-			var trees = roots.Select(r => r.transform.AllDescendants().Reverse().ToList()).ToList();
-			foreach (Transform t in trees.SelectMany(tree => tree))
+			List<Transform> all = roots.SelectMany(r => r.transform.AllDescendants().Reverse()).ToList();
+			foreach (Transform t in all)
 				foreach (MonoBehaviour b in t.go.components.OfType<MonoBehaviour>().ToList())
 					if (t.go.activeInHierarchy && b.enabled) Message(b, "OnDisable");
-			foreach (Transform t in trees.SelectMany(tree => tree))
+			foreach (Transform t in all)
 			{
 				foreach (Component c in t.go.components.ToList()) KillComponent(c, false);
 				t.go.destroyed = true;
