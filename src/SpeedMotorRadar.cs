@@ -87,7 +87,7 @@ public class SpeedMotorRadar : TPObject{
 		tmprect = new Rect(RadarX, RadarY, 24f, 25f);
 		
 		// While the inset x is below -2, it moves right at 60 pixels per second. The fade factor
-		// (20 - x) / 20 then sizes the marker.
+		// (20 + x) / 20 then sizes the marker; otherwise the marker takes the rect whole.
 		if(MyRadar.pixelInset.x < -2)
 		{
 			
@@ -95,7 +95,7 @@ public class SpeedMotorRadar : TPObject{
 			Rect inset = MyRadar.pixelInset;
 			inset.x += 60 * Time.deltaTime;
 			MyRadar.pixelInset = inset;
-			RadarFadeTemp = (20 - MyRadar.pixelInset.x)/20;
+			RadarFadeTemp = (20 + MyRadar.pixelInset.x)/20;
 			
 			// A factor outside 0..1 resets to 0 and ends the chase.
 			if(RadarFadeTemp < 0 || RadarFadeTemp > 1)
@@ -110,6 +110,7 @@ public class SpeedMotorRadar : TPObject{
 			inset.height = RadarFadeTemp * 20;
 			MyRadar.pixelInset = inset;
 		}
+		else MyRadar.pixelInset = tmprect;
 	}
 	
 	void OnDisable()

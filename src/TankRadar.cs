@@ -48,8 +48,8 @@ public class TankRadar : TPObject{
 			Rect inset = MyRadar.pixelInset;
 			inset.x = tmprect.x;
 			inset.y = tmprect.y;
-			inset.width = RadarFadeTemp * 18.4f;
-			inset.height = RadarFadeTemp * 20;
+			inset.width = RadarFadeTemp * 11.43f;
+			inset.height = RadarFadeTemp * 13.35f;
 			MyRadar.pixelInset = inset;
 			
 		}
@@ -93,7 +93,7 @@ public class TankRadar : TPObject{
 			Rect inset = MyRadar.pixelInset;
 			inset.x += 60 * Time.deltaTime;
 			MyRadar.pixelInset = inset;
-			RadarFadeTemp = (20 - MyRadar.pixelInset.x) / 20;
+			RadarFadeTemp = (20 + MyRadar.pixelInset.x) / 20;
 			
 			if(RadarFadeTemp < 0 || RadarFadeTemp > 1)
 			{
@@ -110,5 +110,6 @@ public class TankRadar : TPObject{
 			MyRadar.pixelInset = inset;
 
 		}
+		else MyRadar.pixelInset = tmprect;
 	}
 }

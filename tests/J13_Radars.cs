@@ -26,4 +26,14 @@ public class J13_Radars
 		Assert.DoesNotContain("[LightnCarrierMark]", s[2]);
 		Assert.Contains("[LightnCarrierMark] LightnCarrierMark (x:960,", s[3]);
 	}
+
+	[Fact]
+	public void TheSpeedMotorAndTankMarkersFollowThemOffScreen()
+	{
+		// The captain runs west; the speed motor, then the tank, land at his right and stay behind.
+		string[] s = Host.Play("gamemain", J06_Move.Landed + "touch 1 " + J06_Move.At("LeftPad") + "\ndrag 1 60 180\nwait 1.5\ntap " + J06_Move.At("Call_1")
+			+ "\nwait 6\nscreen\ntap " + J06_Move.At("Call_0") + "\nwait 6\nscreen\n").Split("> screen");
+		Assert.Contains("[SpeedMotorRadarIcon] SpeedMotorRadarIcon (x:504, y:377, w:13, h:14)", s[1]);
+		Assert.Contains("[TankRadarIcon] TankRadarIcon (x:501, y:376, w:7, h:8)", s[2]);
+	}
 }
