@@ -195,17 +195,17 @@ public class SpeedMotorLife : TPObject{
 		
 		
 		
-		// Colliders that reach this line are expected to carry an integer from the sixth character
-		// on.
-		int buttoncheck = int.Parse(col.name.Substring(5));		/// 터치했을때 맞는 건지 확인
+		// A button's name carries an integer from the sixth character on; any other name reads -1.
+		int buttoncheck;		/// 터치했을때 맞는 건지 확인
+		if(col.name.Length < 5 || !int.TryParse(col.name.Substring(5), out buttoncheck)) buttoncheck = -1;
 		
 		for(int i = 0; i < 6; ++i)
 		{
-			// When that suffix is 0 to 5, buttoncheck is replaced by the whole name read as a
-			// number minus 10000.
-			if(System.Convert.ToInt32(col.name.Substring(5)) == i)
+			// When that suffix is 0 to 5, buttoncheck is replaced by the number after "Col_" minus
+			// 10000 (Col_10001 reads 1).
+			if(buttoncheck == i)
 			{
-				buttoncheck = System.Convert.ToInt32(col.name.Substring(0)) - 10000;			
+				buttoncheck = System.Convert.ToInt32(col.name.Substring(4)) - 10000;			
 				break;
 			}
 		}
@@ -234,8 +234,8 @@ public class SpeedMotorLife : TPObject{
 		}
 		else if(BattleOptionManager.ButtonState[1] == 0 && buttoncheck == 1)	// ! 점멸
 		{
-			// While the battle is stopped, no flash effect plays. IsTouchDash is still set true
-			// after this branch in both cases.
+			// While the battle is stopped, no flash effect plays and IsTouchDash is cleared;
+			// otherwise the flash plays and IsTouchDash is set.
 			if(BattleStopMgr.IsBattleStop == true)
 			{
 				FeverSystem.IsTouchDash = false;
@@ -252,8 +252,8 @@ public class SpeedMotorLife : TPObject{
 				
 				// ! 터치 이펙트 적용, 애니메이션으로 체크?
 				FeverSystem.ChkFvrColEffectToTool();
-			}
 				FeverSystem.IsTouchDash = true;
+			}
 		}
 	}
 	

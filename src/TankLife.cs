@@ -155,8 +155,9 @@ public class TankLife : TPObject{
 		
 		
 		
-		// ! 터치 컬라이더 체크하기
-		int buttoncheck = int.Parse(col.name.Substring(5));
+		// ! 터치 컬라이더 체크하기 (a name without an integer after its fifth character is no button: -1)
+		int buttoncheck;
+		if(col.name.Length < 5 || !int.TryParse(col.name.Substring(5), out buttoncheck)) buttoncheck = -1;
 		
 		// Unlike the bike, the dash here also fires when the trigger's own tag is hit.
 		if( Col_Up.BoolHit == false && Col_Up.IsButtonTranslate == false  && ColAwayButton.IsBattleData == false &&
@@ -210,9 +211,8 @@ public class TankLife : TPObject{
 				
 				// ! 터치 이펙트 적용, 애니메이션으로 체크?
 				FeverSystem.ChkFvrColEffectToTool();
+				FeverSystem.IsTouchDash = true;
 			}
-		
-			FeverSystem.IsTouchDash = true;
 		}
 	}
 	

@@ -288,19 +288,19 @@ public partial class TankSelect : TPObject{
 								// ! 버튼체크
 								int buttoncheck;
 								
-								// "Col_Up" maps to 4. Any other name needs an integer after its
-								// fifth character.
+								// "Col_Up" maps to 4, any other button name to the integer after its
+								// fifth character; a name without one is no button (-1, no tooltip).
 								if(hit.collider.name == "Col_Up")
 									buttoncheck = 4;
-								else
-									buttoncheck = System.Convert.ToInt32(hit.collider.name.Substring(5));
+								else if(hit.collider.name.Length < 5 || !int.TryParse(hit.collider.name.Substring(5), out buttoncheck))
+									buttoncheck = -1;
 								
 								
 								TouchEvent(hit.collider.name);
 								
 								EffectSystem.CreateEffect(171, hit.point, new Quaternion(0, 0, 0, 0));
 								
-								TouchToolTipHolds(buttoncheck);
+								if(buttoncheck >= 0) TouchToolTipHolds(buttoncheck);
 							}
 							
 						}

@@ -80,10 +80,12 @@ public class J12_TankSpeedMotor
 	[Fact]
 	public void ACallFromTheSelectScreenClosesItAndTheGameGoesOn()
 	{
-		string o = Host.Play("gamemain", J06_Move.Landed + Tap("TankSelect") + "screen\nwait 1\nscreen\n" + Tap("Call_0") + "wait 1\nscreen\nshow Tank\n");
+		// A touch on the captain's colliders behind the select screen is no button.
+		string o = Host.Play("gamemain", J06_Move.Landed + Tap("TankSelect") + "screen\nwait 1\ntap 512 384\nscreen\n" + Tap("Call_0") + "wait 1\nscreen\nshow Tank\n");
 		string[] t = Regex.Matches(o, @"screen at (\S+) s").Select(m => m.Groups[1].Value).ToArray();
 		Assert.Equal(t[0], t[1]);
 		Assert.NotEqual(t[1], t[2]);
 		Assert.Contains("Tank active", o);
+		Assert.DoesNotContain("Exception", o);
 	}
 }
