@@ -26,8 +26,8 @@ public ItemRadar MyRadarScp;
  
 	
 	void OnTriggerEnter (Collider col) {
-		// Only the ItemDetect collider collects the supply. Other tags are ignored.
-		if (col.tag == "ItemDetect") {
+		// Only the ItemDetect collider collects the supply, once. Other tags are ignored.
+		if (col.tag == "ItemDetect" && IsLife) {
 		
 		GameObject.Find("SoundEffect").SendMessage("PlayItemGet");
 		

@@ -23,10 +23,22 @@ public class J11_Items
 	{
 		// Seed 4: a rocket launcher drop is taken during the first press; the next press fires.
 		string pad = "touch 2 " + J06_Move.At("RightPad") + "\nwait 1\nrelease 2\n";
-		string o = Host.Play("gamemain", J06_Move.Landed + "wait 21\n" + pad + "wait 2.7\nshow RocketLauncher\nshow RocketCBB0\n" + pad + "show RocketCBB0\n", seed: 4);
+		string o = Host.Play("gamemain", J06_Move.Landed + "wait 21\n" + pad + "wait 2.7\nshow RocketLauncher\nshow RocketCBB0\n" + pad + "show RocketCBB0\n"
+			+ "wait 15\n" + pad + "wait 1\nshow FireRing(Clone)\n", seed: 4);
 		Assert.Contains("RocketLauncherControl m_fInitScale", o);
 		Assert.Contains("RocketCBB0 inactive", o);
 		Assert.Contains("RocketCBB0 active", o);
+		// A rocket that hits a monster leaves its fire ring where it hit, up in play.
+		Assert.Matches(@"FireRing\(Clone\) active tag=\S+ pos=\([-\d.]+, [\d.]+,", o);
+	}
+
+	[Fact]
+	public void ASupplyIsTakenOnce()
+	{
+		// Seed 2: a supply falls 2.4 away and is taken; the captain steps on it while it fades.
+		string prefs = Host.TempPrefs();
+		Host.Play("gamemain", J06_Move.Landed + "wait 21\ntouch 2 " + J06_Move.At("RightPad") + "\nwait 1\nrelease 2\nwait 2\ntouch 1 " + J06_Move.At("LeftPad") + "\ndrag 1 60 180\nwait 0.3\nrelease 1\nwait 1\nquit\n", prefs, 2);
+		Assert.Equal(2, J18_ProgressKept.Saved(prefs, "SupplyItem"));
 	}
 
 	[Fact]
