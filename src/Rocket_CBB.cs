@@ -40,14 +40,14 @@ public partial class Rocket_CBB : TPObject
 		
 		IsChase = true;
 		
-		StartCoroutine(RotateDelegate());
-		StartCoroutine(ChaseDelegate());
+		StartCoroutine("RotateDelegate");
+		StartCoroutine("ChaseDelegate");
 	}
 	
 	void OnDisable ()
 	{
-		StopCoroutine(RotateDelegate());
-		StopCoroutine(ChaseDelegate());
+		StopCoroutine("RotateDelegate");
+		StopCoroutine("ChaseDelegate");
 	}
 	
 	void MyRecycle ()
@@ -76,6 +76,7 @@ public partial class Rocket_CBB : TPObject
 			}
 			// The rocket is moved to y -100 and its mesh hidden, so it leaves play without being
 			// destroyed.
+			Vector3 hit = MyTransform.position;
 			MyTransform.position = new Vector3(0,-100,0);
 			transform.localRotation = Quaternion.Euler(0,0,0);
 			MyCollider.isTrigger = true;
@@ -85,7 +86,7 @@ public partial class Rocket_CBB : TPObject
 			MyFireEmitter.enabled = false;
 			// Loads the FireRing prefab and spawns it where the rocket was, tilted 85 degrees.
 			MonGObj = (GameObject) Resources.Load("Boss01/Rocket/FireRing");
-			TempGObj = (GameObject) Instantiate(MonGObj,transform.position, Quaternion.identity);
+			TempGObj = (GameObject) Instantiate(MonGObj,hit, Quaternion.identity);
 			
 			TempTrans = TempGObj.transform;
 			TempTrans.localRotation =  Quaternion.Euler(85f,0,0);
@@ -98,6 +99,7 @@ public partial class Rocket_CBB : TPObject
 			if(CaptainScript.HurtImune==false)
 			{
 				StartCoroutine(FireTraceCaptainHurt());
+				Vector3 hit = MyTransform.position;
 				MyTransform.position = new Vector3(0,-100,0);
 				transform.localRotation = Quaternion.Euler(0,0,0);
 				MyCollider.isTrigger = true;
@@ -106,7 +108,7 @@ public partial class Rocket_CBB : TPObject
 				
 				MyFireEmitter.enabled = false;
 				MonGObj = (GameObject) Resources.Load("Boss01/Rocket/FireRing");
-				TempGObj = (GameObject) Instantiate(MonGObj,transform.position, Quaternion.identity);
+				TempGObj = (GameObject) Instantiate(MonGObj,hit, Quaternion.identity);
 				
 				TempTrans = TempGObj.transform;
 				TempTrans.localRotation =  Quaternion.Euler(85f,0,0);
