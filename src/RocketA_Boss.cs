@@ -29,8 +29,8 @@ public partial class RocketA_Boss : TPObject
 	
 	void OnEnable ()
 	{
-		StartCoroutine(RotateDelegate());
-		StartCoroutine(ChaseDelegate());
+		StartCoroutine("RotateDelegate");
+		StartCoroutine("ChaseDelegate");
 	}
 	
 	/// <summary>
@@ -56,8 +56,8 @@ public partial class RocketA_Boss : TPObject
 	
 	void OnDisable ()
 	{
-		StopCoroutine(RotateDelegate());
-		StopCoroutine(ChaseDelegate());
+		StopCoroutine("RotateDelegate");
+		StopCoroutine("ChaseDelegate");
 	}
 
 	void MyRecycle ()

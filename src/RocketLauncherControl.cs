@@ -59,14 +59,14 @@ public partial class RocketLauncherControl : TPObject
 	
 	void OnEnable ()
 	{
-		StartCoroutine(DropBtnDelegate());
-		StartCoroutine(RotateDelegate());
+		StartCoroutine("DropBtnDelegate");
+		StartCoroutine("RotateDelegate");
 	}
 	
 	void OnDisable ()
 	{
-		StopCoroutine(DropBtnDelegate());
-		StopCoroutine(RotateDelegate());
+		StopCoroutine("DropBtnDelegate");
+		StopCoroutine("RotateDelegate");
 	}
 	
 	/// <summary>

@@ -52,14 +52,14 @@ public partial class SatelliteALife : TPObject
 	
 	void OnEnable ()
 	{
-		StartCoroutine(ChaseDelegate());
-		StartCoroutine(RotateDelegate());
+		StartCoroutine("ChaseDelegate");
+		StartCoroutine("RotateDelegate");
 	}
 	
 	void OnDisable ()
 	{
-		StopCoroutine(ChaseDelegate());
-		StopCoroutine(RotateDelegate());
+		StopCoroutine("ChaseDelegate");
+		StopCoroutine("RotateDelegate");
 	}
 	
 	void LateUpdate ()
