@@ -24,6 +24,11 @@ public int BoolIndex=9100;
 	MyRenderer2.enabled=true;
 	}
 	
+	// Invokes outlive deactivation, so the repeat that OnEnable starts ends here.
+	void OnDisable () {
+	CancelInvoke("TouchWaitAndExplode");
+	}
+	
 	/// <summary>
 	/// Places up to four bombs at 0.4 scale, 8 units away along +x, -x, -z and +z. Each takes the
 	/// next free slot in pool column 12; when the pool is full, the rest are skipped.
