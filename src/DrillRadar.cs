@@ -72,13 +72,14 @@ public partial class DrillRadar : MonoBehaviour
 	private void OnDisable()
 	{
 		 // The radar is hidden both on disable and when the renderer leaves view, so a marker is
-		 // never left showing for a drill that is gone.
-		 base.StartCoroutine(this.DisableRadar());
+		 // never left showing for a drill that is gone. No coroutine can start on a drill going
+		 // inactive, so DisableRadar runs at once.
+		 this.DisableRadar().MoveNext();
 	}
 
 	private void OnBecameInvisible()
 	{
-		 base.StartCoroutine(this.DisableRadar());
+		 this.DisableRadar().MoveNext();
 	}
 
 	private void OnBecameVisible()
