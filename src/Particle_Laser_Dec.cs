@@ -37,9 +37,7 @@ public class Particle_Laser_Dec : MonoBehaviour
 	
 	void OnEnable ()
 	{
-		// OnEnable runs before Start, so the delegate's first pass needs the particles read here.
-		particles = particleEmitter.particles;
-		StartCoroutine(LaserDecDelegate());
+		StartCoroutine("LaserDecDelegate");
 	}
 	
 	void OnDisable ()
@@ -72,7 +70,8 @@ public class Particle_Laser_Dec : MonoBehaviour
 	
 			// Each particle rolls its own energy, size and velocity, but the wait uses only the
 			// last particle's roll. With zero particles the wait keeps its previous value, which
-			// starts at 0.
+			// starts at 0. The particles are read each pass, as the emitter's count changes.
+			particles = particleEmitter.particles;
 			for (var i = 0; i < particleEmitter.particleCount; i++) 
 			{
 				ParticleEnergy = Random.Range(EnergyMin,EnergyMax);
