@@ -50,7 +50,7 @@ public class LightnCarrier : TPObject
 			LightnCarrier.RadarCount--;
 		}
 		
-		this.transform.localScale.Set(1,1,1);
+		this.transform.localScale = Vector3.one;
 		
 		ItemRadar.MyRadared = false;//보급선 레이더 표시
 		this.gameObject.layer = 1;

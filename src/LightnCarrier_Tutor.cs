@@ -44,7 +44,7 @@ public class LightnCarrier_Tutor : TPObject
 		HelpIndicator.MyVisibility = true;
 		ItemRadar.MyRadared = true;//보급선 레이더 표시
 
-		this.transform.localScale.Set(1,1,1);
+		this.transform.localScale = Vector3.one;
 		
 		ItemRadar.MyRadared = false;//보급선 레이더 표시
 		this.gameObject.layer = 1;
