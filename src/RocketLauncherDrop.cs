@@ -40,11 +40,10 @@ public partial class RocketLauncherDrop : TPObject
 
 	void PosCheck ()
 	{
-		// DropRocketList[0] is read only when the first check passes. That check is either two
-		// drops or the Skill state, and two drops guarantee the list is not empty. The matching
-		// pickup is moved out to (200,0,200).
+		// With two drops out, or in the Skill state (where the list may be empty), the pickup that
+		// is the oldest drop is moved out to (200,0,200).
 		if((DropRocketList.Count == 2 || CaptainScript.MyState == CaptainScript.CaptainState.Skill )
-		&& DropRocketList[0] == BoolIndex)
+		&& DropRocketList.IndexOf(BoolIndex) == 0)
 		{
 			MyTransform.position = new Vector3(200,0,200);
 		}
