@@ -69,8 +69,9 @@ public class BulletManager : MonoBehaviour {
 	// this.getComponent<..>() 실행시 Transform 구할때를 제외하면
 	// 스크립트 및 컴포넌트 추가가능성을 고려해서 되도록이면 변수화 하도록 유의.
 	void OnEnable() {
-		// The pools are filled in Start, after the first enable.
-		if(LandMineLeftGobj == null) return;
+		// The pools are filled in Start, after the first enable; until then the statics are empty
+		// or hold the last scene's destroyed pools.
+		if(LandMineLeftGobj == null || LandMineLeftGobj[0] == null) return;
 		for(int i = 0; i < 8; i++) {
 			LandMineLeftTrans[i].gameObject.SetActive(true);
 			LandMineRightTrans[i].gameObject.SetActive(true);
@@ -357,7 +358,8 @@ public class BulletManager : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Only moves and aims a bullet; it never activates one.
+	/// Same pattern as FireBumperBullet, from the satellite's fire point. The bullet's OnEnable then
+	/// turns its plane afresh, over the aim at FireVec3.
 	/// </summary>
 	public static void FireSatelliteABullet( Transform FireTrans, Vector3 FireVec3 )
 	{
@@ -366,12 +368,15 @@ public class BulletManager : MonoBehaviour {
 			if(SpdMtrLMLftTrans[i].gameObject.activeInHierarchy == false) {
 				SpdMtrLMLftTrans[i].position = FireTrans.position;
 				SpdMtrLMLftScripts[i].MyPlane.LookAt( FireVec3 );
+				SpdMtrLMLftTrans[i].gameObject.SetActive(true);
 				i = 9;
 			}
 			else if( i == 5 ){
+				SpdMtrLMLftTrans[SpdMtrLMLftIndex].gameObject.SetActive(false);
 				SpdMtrLMLftTrans[SpdMtrLMLftIndex].position = FireTrans.position;
 				
 				SpdMtrLMLftScripts[SpdMtrLMLftIndex].MyPlane.LookAt( FireVec3 );
+				SpdMtrLMLftTrans[SpdMtrLMLftIndex].gameObject.SetActive(true);
 			}
 		}
 		
