@@ -24,7 +24,7 @@ public LandmineExplosion ExploScript;
 	
 	void OnDisable () {
 	 	MyEmitter1.emit=false;
-		MyEmitter2.emit=true;
+		MyEmitter2.emit=false;
 	}
 	
 	void OnEnable () {
