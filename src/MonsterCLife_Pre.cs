@@ -72,7 +72,10 @@ public class MonsterCLife_Pre : TPObject
 		if(MonsterCScript)
 			MonGObj = MonsterCScript.gameObject;
 		else
+		{
+			MonsterCScript = this;
 			MonGObj = gameObject;
+		}
 		MyRadarScp = GetComponentInChildren<MonsterRadar>();
 
 	}
@@ -149,7 +152,9 @@ public class MonsterCLife_Pre : TPObject
 			IsDead = true;
 			MyTransform.root.GetChild(2).gameObject.SetActive(false);
 			StartCoroutine("SetDieInfo");
-			GameObject.Find("Monster6_Player_Dead(Clone)").GetComponent<BlueReflectAnim>().enabled = false;
+			GameObject playerDead = GameObject.Find("Monster6_Player_Dead(Clone)");
+			if(playerDead)
+				playerDead.GetComponent<BlueReflectAnim>().enabled = false;
 		}
 	}
 	

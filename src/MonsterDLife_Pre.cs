@@ -63,7 +63,10 @@ public class MonsterDLife_Pre : TPObject
 		if(MonsterDScript)
 			MonGObj = MonsterDScript.gameObject;
 		else
+		{
+			MonsterDScript = this;
 			MonGObj = gameObject;
+		}
 		MyRadarScp = GetComponentInChildren<MonsterRadar>();
 
 	}

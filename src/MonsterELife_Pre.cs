@@ -82,6 +82,7 @@ public class MonsterELife_Pre : TPObject
 		}
 		else
 		{
+			MonsterEScript = this;
 			MonGObj = gameObject;
 			MySphereCollider = MonGObj.GetComponent<SphereCollider>();
 			MyTransform = MonGObj.transform;
