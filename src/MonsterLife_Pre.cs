@@ -58,21 +58,24 @@ public partial class MonsterLife_Pre : TPObject
   }
 
   /// <summary>
-  /// Every disable counts as a kill, including pooling and scene teardown, so KillCount[0] rises
-  /// even when nothing died.
+  /// A dead monster's disable (its Recycle) counts the kill; a live one's, as at scene teardown,
+  /// counts nothing.
   /// </summary>
   private void OnDisable()
   {
     int drillKillTarget;
 
+    if (this.IsDead == false)
+    {
+      return;
+    }
     // The increment and save come before the drill check, so the check sees the post-kill count.
     MonsterManager_Pre.KillCount[0] = (MonsterManager_Pre.KillCount[0] + 1);
     MonsterManager_Pre.SwitchTarget(0);
     TPPlayerPrefs.SetInt("BossKillCount", "Save", MonsterManager_Pre.KillCount[0]);
-    // With DrillIndex 0 and DrillLoadInterval 50, drillKillTarget is 50; since KillCount[0] must
-    // already be at least 50, only the final equality branch can match and the +1 to +5 branches
-    // never fire.
-    if ((MonsterManager_Pre.DrillLoadInterval <= MonsterManager_Pre.KillCount[0]) && (MonsterManager_Pre.DrillIndex < 1))
+    // With DrillIndex 0 and DrillLoadInterval 50, drillKillTarget is 50: from 45 kills the +1 to +5
+    // branches announce the drill, and at 50 the equality branch brings it.
+    if ((MonsterManager_Pre.DrillLoadInterval <= MonsterManager_Pre.KillCount[0] + 5) && (MonsterManager_Pre.DrillIndex < 1))
     {
       drillKillTarget = (MonsterManager_Pre.DrillLoadInterval * (MonsterManager_Pre.DrillIndex + 1));
       if ((MonsterManager_Pre.KillCount[0] + 5) == drillKillTarget)

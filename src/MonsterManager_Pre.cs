@@ -575,14 +575,14 @@ public class MonsterManager_Pre : MonoBehaviour
   }
 
   /// <summary>
-  /// Increments and saves the total kill count, then checks the drill threshold. The checks are not
-  /// exclusive, so the last match wins; above the threshold only the equality can hold.
+  /// Increments and saves the total kill count, then checks the drill threshold: up to five kills
+  /// before it the drill is announced, at it the drill comes.
   /// </summary>
   public static void KillCountAdd()
   {
     MonsterManager_Pre.KillCount[0] = MonsterManager_Pre.KillCount[0] + 1;
     TPPlayerPrefs.SetInt("BossKillCount", "Save", MonsterManager_Pre.KillCount[0]);
-    if (MonsterManager_Pre.DrillLoadInterval <= MonsterManager_Pre.KillCount[0] && MonsterManager_Pre.DrillIndex < 1)
+    if (MonsterManager_Pre.DrillLoadInterval <= MonsterManager_Pre.KillCount[0] + 5 && MonsterManager_Pre.DrillIndex < 1)
     {
       int killCount = MonsterManager_Pre.DrillLoadInterval * (MonsterManager_Pre.DrillIndex + 1);
       if (MonsterManager_Pre.KillCount[0] + 5 == killCount)
@@ -613,13 +613,12 @@ public class MonsterManager_Pre : MonoBehaviour
   }
 
   /// <summary>
-  /// The manager's own disable also counts as one kill and saves it.
+  /// The manager's own disable saves the total kill count; it counts no kill.
   /// </summary>
   private void OnDisable()
   {
-    MonsterManager_Pre.KillCount[0] = MonsterManager_Pre.KillCount[0] + 1;
     TPPlayerPrefs.SetInt("BossKillCount", "Save", MonsterManager_Pre.KillCount[0]);
-    if (MonsterManager_Pre.DrillLoadInterval <= MonsterManager_Pre.KillCount[0]
+    if (MonsterManager_Pre.DrillLoadInterval <= MonsterManager_Pre.KillCount[0] + 5
         && MonsterManager_Pre.DrillIndex < 1)
     {
       int killCount = MonsterManager_Pre.DrillLoadInterval * (MonsterManager_Pre.DrillIndex + 1);
