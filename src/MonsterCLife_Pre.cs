@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 /// <summary>
 /// Life and death handling for this enemy type. Life is counted down by hits, and at zero it
@@ -16,7 +17,7 @@ public class MonsterCLife_Pre : TPObject
 	public Transform MyShadow;
 	public MeshRenderer MyShadowRenderer;
 	
-	private int thismonsterlife;
+	private int thismonsterlife = 100;
 	private bool OnLaser=false;
 	private bool MyFire=false;
 	private string entercolname;
@@ -94,8 +95,8 @@ public class MonsterCLife_Pre : TPObject
 	{
 		if(!IsDead)
 		{
-			// OnLaser lets a contact count only once until it is cleared. A bullet hit is cleared
-			// on trigger exit, so every new bullet counts again.
+			// OnLaser lets a contact count only once until it is cleared. A hit is cleared on
+			// trigger exit, so every new bullet, laser or landmine counts again.
 			if(col.name=="Bullet(Clone)" && !OnLaser)
 			{
 				thismonsterlife--;
@@ -120,17 +121,19 @@ public class MonsterCLife_Pre : TPObject
 				OnLaser = true;
 				entercolname = col.name;
 			}
+			CheckDeath();
 		}
 	}
 	
 	void OnTriggerExit(Collider col)
 	{		
-		if(entercolname == "Bullet(Clone)")
+		if(entercolname == "Bullet(Clone)" || entercolname == "LandmineExplosionSmallMonster")
 		{
 			OnLaser = false;
 		}
-		else if(entercolname == "Laser_Hit(Clone)" && !OnLaser)
+		else if(entercolname == "Laser_Hit(Clone)" && OnLaser)
 		{	
+			OnLaser = false;
 			if(IsDead==false)
 			MyLaserHitEmitter1.emit = false;
 			MyLaserHitEmitter2.emit = false;
@@ -174,7 +177,7 @@ public class MonsterCLife_Pre : TPObject
 
 	
 	
-	void SetDieInfo()
+	IEnumerator SetDieInfo()
 	{
 		RandomTime = UnityEngine.Random.Range(0.25f, 0.35f);
 		
@@ -188,8 +191,8 @@ public class MonsterCLife_Pre : TPObject
 		MyShadowRenderer.enabled = true;
 		
 		
-		// While the hit animation is under 95% done, it is restarted and the method returns early.
-		// In that case the radar is not hidden and the enemy is not recycled.
+		// While the hit animation is under 95% done, it is restarted and played out before the
+		// radar is hidden and the enemy is recycled.
 		if(MyAnimation["Hit_AM"].normalizedTime < 0.95f)
 		{
 			MyAnimation.Rewind("Hit_AM");
@@ -197,7 +200,7 @@ public class MonsterCLife_Pre : TPObject
 			MonsterCScript.MyStateNum = 5;				
 			for(int p=0;p<MyRocketScript.Length;p++)
 			MyRocketScript[p].enabled = false;			
-			return;
+			yield return new WaitForSeconds(MyAnimation["Hit_AM"].length);
 		}
 
 		MyAnimation.Play("DigIn_AM");
@@ -217,7 +220,7 @@ public class MonsterCLife_Pre : TPObject
 	
 	/// <summary>
 	/// Returns the enemy to the pool. Both this script and MonsterCScript go back to 100 life, are
-	/// not dead, and are in the Stop state, ready for the next spawn.
+	/// not dead, and are in the Stop state, with the radar back on, ready for the next spawn.
 	/// </summary>
 	void MyRecycle()
 	{
@@ -233,6 +236,8 @@ public class MonsterCLife_Pre : TPObject
 		thismonsterlife = 100;
 		MonsterCScript.MyLife = 100;
 		MonsterCScript.MyState = MonsterCScript.Stop;
+		MyRadarScp.IconTransform.gameObject.SetActive(true);
+		MyRadarScp.enabled = true;
 		MonsterManager_Pre.CheckOffC(System.Array.IndexOf(MonsterManager_Pre.MonsterCScripts, this));
 		
 		

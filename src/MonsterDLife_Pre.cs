@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 /// <summary>
 /// Same handling for the second enemy type. It resets to 120 life and uses the stun animation on
@@ -112,18 +113,20 @@ public class MonsterDLife_Pre : TPObject
 				OnLaser = true;
 				entercolname = col.name;
 			}
+			CheckDeath();
 		}
 	}
 	
 	void OnTriggerExit(Collider col)
 	{
-		// Only a bullet exit clears OnLaser, so each bullet is counted once per contact.
-		if(entercolname == "Bullet(Clone)")
+		// An exit clears OnLaser, so each bullet, laser or landmine is counted once per contact.
+		if(entercolname == "Bullet(Clone)" || entercolname == "LandmineExplosionSmallMonster")
 		{
 			OnLaser = false;
 		}
-		else if(entercolname == "Laser_Hit(Clone)" && !OnLaser)
+		else if(entercolname == "Laser_Hit(Clone)" && OnLaser)
 		{
+			OnLaser = false;
 			if(IsDead==false)
 			MyLaserHitEmitter1.emit = false;
 			MyLaserHitEmitter2.emit = false;
@@ -160,7 +163,7 @@ public class MonsterDLife_Pre : TPObject
 		}
 	}
 	
-	void SetDieInfo()
+	IEnumerator SetDieInfo()
 	{
 		
 		GameObject.Find("PlayerStormGenerator").GetComponent<StormEffectGenerator>().IsHaveShield = false;
@@ -169,14 +172,14 @@ public class MonsterDLife_Pre : TPObject
 		MyJumpEmitter.emit = false;
 		audio.Stop();
 		
-		// A hit animation still under 95% is replayed and recycling is skipped on this pass.
+		// A hit animation still under 95% is replayed, and recycling waits until it has played.
 		if(MyAnimation["Hit_AM"].normalizedTime < 0.95f)
 		{
 			
 			MyAnimation.Rewind("Hit_AM");
 			MyAnimation.Play("Hit_AM");		
 			MonsterDScript.MyStateNum = 5;
-			return;
+			yield return new WaitForSeconds(MyAnimation["Hit_AM"].length);
 		}
 		
 
@@ -208,6 +211,9 @@ public class MonsterDLife_Pre : TPObject
 		thismonsterlife = 120;
 		MonsterDScript.MyLife = 120;
 		MonsterDScript.MyState = MonsterDScript.Stop;
+		// The radar that SetDieInfo took down comes back with the next spawn.
+		MyRadarScp.IconTransform.gameObject.SetActive(true);
+		MyRadarScp.enabled = true;
 		MonsterManager_Pre.CheckOffD(System.Array.IndexOf(MonsterManager_Pre.MonsterDScripts, this));
 	}
 	

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 /// <summary>
 /// Life handling for the third enemy type. It has only 15 life, and its landmine damage is smaller
@@ -138,17 +139,19 @@ public class MonsterELife_Pre : TPObject
 				
 				IsStop = false;
 			}
+			CheckDeath();
 		}
 	}
 	
 	void OnTriggerExit(Collider col)
 	{
-		if(entercolname == "Bullet(Clone)")
+		if(entercolname == "Bullet(Clone)" || entercolname == "LandmineExplosionSmallMonster")
 		{
 			OnLaser = false;
 		}
-		else if(entercolname == "Laser_Hit(Clone)" && !OnLaser)
+		else if(entercolname == "Laser_Hit(Clone)" && OnLaser)
 		{		
+			OnLaser = false;
 			if(IsDead==false)
 			MyLaserHitEmitter1.emit = false;
 			MyLaserHitEmitter2.emit = false;		
@@ -168,13 +171,11 @@ public class MonsterELife_Pre : TPObject
 			MyGameManagerScript.DeadMonsterNum(BoolIndex);
 			MonsterManager_Pre.RollForDrops(MyTransform.position);
 			IsDead = true;			
-			// Unlike the other two types, this calls SetDieInfo directly, in the same frame the
-			// death is detected.
-			SetDieInfo();
+			StartCoroutine("SetDieInfo");
 		}
 	}
 
-	void SetDieInfo()
+	IEnumerator SetDieInfo()
 	{
 		print("E : SetDieInfo");
 		
@@ -218,14 +219,14 @@ public class MonsterELife_Pre : TPObject
 		// The shadow material is set to black at 25% alpha, so it looks right when the shadow is
 		// shown again.
 		MyShadow.GetComponent<Renderer>().material.color = new Color(0.0f,0.0f,0.0f,0.25f);
-		// An unfinished hit animation is replayed with state 5, and recycling waits for a later
-		// call.
+		// An unfinished hit animation is replayed with state 5, and recycling waits until it has
+		// played.
 		if(MyAnimation["HitG_AM"].normalizedTime < 0.95f)
 		{
 			MyAnimation.Rewind("HitG_AM");
 			MyAnimation.Play("HitG_AM");			
 			MonsterEScript.MyStateNum = 5;
-			return;
+			yield return new WaitForSeconds(MyAnimation["HitG_AM"].length);
 		}
 		
 		// State 6 marks a finished death, unlike the state 5 used while the hit animation plays.

@@ -10,13 +10,16 @@ public class J09_Bombs
 	{
 		string prefs = Host.TempPrefs();
 		string storm = "tap " + J06_Move.At("GravityStormGBtn") + "\n";
-		string[] p = Host.Play("gamemain", J06_Move.Landed + storm + "wait 2\nshow MonsterA\nshow Explosion_StormBomb\nscreen\nprefs\nwait 2\n" + storm + "wait 1\nscreen\nquit\n", prefs).Split("> prefs");
+		string[] p = Host.Play("gamemain", J06_Move.Landed + storm + "wait 2\nshow MonsterA\nshow Explosion_StormBomb\nscreen\nprefs\nwait 2\n" + storm + "wait 1\nscreen\nwait 0.4\nshow MonsterD\nquit\n", prefs).Split("> prefs");
 		Assert.Contains("Explosion_StormBomb active", p[0]);
 		Assert.Contains("[GStormBombText] \"19\"", p[0]);
 		Assert.Matches(@"MonsterA active tag=Monster pos=\([-\d.]+, 2[0-3]\d\.\d+,", p[0]);
-		Assert.Matches(@"Save_BossKillCount\s+int\s+3[3-9]", p[1]);
+		// Every A and B dies; C (100 life) and D (120) outlast one bomb.
+		Assert.Matches(@"Save_BossKillCount\s+int\s+29\s", p[1]);
 		// A second bomb while the first still lasts (10 s) is thrown too and hits the new wave.
 		Assert.Contains("[GStormBombText] \"18\"", p[1]);
+		// The second bomb kills the monsters D (120 life); they go back to the pool and come again whole.
+		Assert.Contains("MonsterDLife_Pre BoolIndex=4 thismonsterlife=120 ", p[1]);
 		string saved = System.IO.File.ReadAllText(prefs);
 		Assert.Matches(@"Save_A_1\s+int\s+50", saved);
 		Assert.Matches(@"Save_BossKillCount\s+int\s+6[0-9]", saved);
