@@ -79,7 +79,7 @@ public partial class BombCaptainLife : TPObject {
 	
 	/// <summary>
 	/// A planet hit costs 30, 20 or 10 energy depending on the mode, and 0 in any other mode.
-	/// CaptainDamaged blocks further hits for 2.5 s.
+	/// CaptainDamaged blocks further hits for 2.5 s, and for good once the energy is gone.
 	/// </summary>
 	void OnTriggerEnter(Collider col) {
 		if(col.gameObject.CompareTag("Planet") && !CaptainDamaged) {
@@ -101,8 +101,9 @@ public partial class BombCaptainLife : TPObject {
 				MyAnimation.enabled = false;
 				SpdMtrTrn.localPosition = Vector3.zero;
 				SpdMtrTrn.localRotation = Quaternion.identity;
-				// Death runs 1.6 s later. The return skips the damage state, so CaptainDamaged
-				// stays false.
+				// Death runs 1.6 s later. CaptainDamaged stays set, so no later hit schedules it
+				// again.
+				CaptainDamaged = true;
 				Invoke("CaptainDead", 1.6f);
 				return;
 			}

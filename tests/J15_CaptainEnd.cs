@@ -4,8 +4,10 @@ using Xunit;
 /// score and the achievements, the score table shows, then Home and Retry.</summary>
 public class J15_CaptainEnd
 {
-	// Land, then run down the row of planets (left pad pushed right), 30 energy a hit in easy mode.
-	static readonly string Run = J06_Move.Landed + "touch " + J06_Move.At("LeftPad") + "\ndrag 400 200\nwait 2\nscreen\nwait 12\nrelease\nscreen\nwait 3\nscreen\n";
+	// Land, then run down the row of planets (left pad pushed right), 30 energy a hit in easy mode;
+	// just into the last planet, turn back out of it and in again before the captain dies.
+	static readonly string Run = J06_Move.Landed + "touch " + J06_Move.At("LeftPad") + "\ndrag 400 200\nwait 2\nscreen\nwait 8.3\n"
+		+ "drag 700 200\nwait 0.6\ndrag 400 200\nwait 3.1\nrelease\nscreen\nwait 3\nscreen\n";
 
 	static string[] Play(string after) { return Host.Play("gamemain", Run + after).Split("> screen"); }
 
@@ -15,7 +17,7 @@ public class J15_CaptainEnd
 		string[] s = Play("tap 400 100\nwait 2\nshow ButtonPlay\n");
 		Assert.Contains("[PlanetEnergy] PlanetEnergy (x:51, y:729, w:140,", s[1]);
 		Assert.Contains("[StageTime]", s[1]);
-		Assert.Contains("GameCenter: score 0 sent to LEADERBOARD_ID", s[1]);
+		Assert.Single(System.Text.RegularExpressions.Regex.Matches(s[1], "GameCenter: score 0 sent"));
 		Assert.Contains("GameCenter: achievement GAMECENTER_ACHIEVEMENT_ID_1", s[1]);
 		Assert.Contains("[PlanetEnergy] PlanetEnergy (x:51, y:729, w:0,", s[2]);
 		Assert.DoesNotContain("[StageTime]", s[2]);
