@@ -71,7 +71,7 @@ public class RightJoystickControl : TPObject
 		yield return TPScript.MouseDown(ControllerModeBackBtn);
 		// Restores the mode that was saved when the joystick opened.
 		AttackMode = TempMode;
-		yield return StartCoroutine(RightAttackModeBtnDelegate());
+		StartCoroutine(ControllerModeBackBtnDelegate());
 	}
 	
 	IEnumerator RightJoystickDelegate ()
@@ -106,8 +106,8 @@ public class RightJoystickControl : TPObject
 	}
 	
 	/// <summary>
-	/// ModeSetting is indexed by AttackMode - 1, so AttackMode must be at least 1 when these lines
-	/// run.
+	/// ModeSetting is indexed by AttackMode - 1, so each use waits for a stance (AttackMode at least
+	/// 1): NORMALFIRE held leaves it.
 	/// </summary>
 	IEnumerator RightFireDelegate ()
 	{ 
@@ -115,8 +115,10 @@ public class RightJoystickControl : TPObject
 		yield return TPScript.Until(()=> RightJoystickControl.TempMode != 0);
 		yield return TPScript.MouseDown(RightJoystickControl.TempMode == 1 ? RightActiveJoystick : MachineGunScrollView);
 		yield return TPScript.To(0.2f,"localPosition", new Vector3(0.55f,0,0));	
+		yield return TPScript.Until(()=> AttackMode != 0);
 		yield return TPScript.To(ModeSetting[AttackMode - 1], "localPosition", new Vector3(0.55f,-0.03f,0)); 
 		yield return TPScript.To(0.1f,"localPosition", new Vector3(0.55f,0,0)); 
+		yield return TPScript.Until(()=> AttackMode != 0);
 		yield return ModeSetting[AttackMode - 1].GetComponent<RightFireModeControl>().FireDelegate();	
 		KillGesture();
 		StartCoroutine(RightFireDelegate());
@@ -204,6 +206,8 @@ public class RightJoystickControl : TPObject
 			MyFireLightRenderer3.enabled = true;
 			CaptainAnimation.Play( "CaptainAction01");	
 			yield return TPScript.MouseUp();
+			ShootLoop.Stop();
+			MyFireLightRenderer3.enabled = false;
 		}
 		yield return null;	
 	}

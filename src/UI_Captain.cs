@@ -330,7 +330,7 @@ public partial class UI_Captain : TPObject
 	}
 	
 	/// <summary>
-	/// Without NORMALFIRE the right pad is back in the chosen stance.
+	/// NORMALFIRE released: the right pad is back in the chosen stance.
 	/// </summary>
 	void Stance1()
 	{
@@ -713,17 +713,18 @@ public partial class UI_Captain : TPObject
 							break;
 						case 3:
 							AttackMode = 1;
+							Time.timeScale = 1;
 							break;
 					}
 					SwitchAttackTexture(AttackMode);			
 					SendMessage("MainShootMode",AttackMode,SendMessageOptions.DontRequireReceiver);
 					if(AttackMode == 3){
-						// Stance 3 slows the whole game to 0.6 speed. A NORMALFIRE press while in
-						// stance 3 restores it to 1.
+						// Stance 3 slows the whole game to 0.6 speed. Leaving it, or a NORMALFIRE
+						// press while in it, restores 1.
 						Time.timeScale = 0.6f;
 					}
-					// StanceBool is set only by a NORMALFIRE press in stance 3. It makes the next
-					// stance switch send Stance1 again.
+					// StanceBool is set only by a NORMALFIRE press in stance 3. It makes a stance
+					// switch made while NORMALFIRE is still held send Stance1 again.
 					if(StanceBool){
 						SendMessage("Stance1",SendMessageOptions.DontRequireReceiver);
 					}
@@ -741,7 +742,7 @@ public partial class UI_Captain : TPObject
 					}
 					SendMessage("Stance0",SendMessageOptions.DontRequireReceiver);
 				}
-				else {
+				else if(Scripting.Input.GetButtonUp(__input, Buttons.NORMALFIRE)) {
 					StanceBool = false;
 					SendMessage("Stance1",SendMessageOptions.DontRequireReceiver);
 				}		

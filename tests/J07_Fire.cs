@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 /// <summary>J7: holding the right pad fires the stance's shots; the stance buttons switch stance.</summary>
@@ -6,8 +7,9 @@ public class J07_Fire
 	[Fact]
 	public void HoldingTheRightPadPutsLandminesInFlightAndAStanceButtonSwitches()
 	{
-		string[] s = Host.Play("gamemain", J06_Move.Landed + "show landmine_left\ntouch 2 " + J06_Move.At("RightPad") + "\nwait 1\nshow landmine_left\nshow landmine_right\n"
-			+ "release 2\ntap " + J06_Move.At("CaptainSwitch2") + "\nscreen\n").Split("> show");
+		// While the normal switch is held the pad is out of its stance; let go, the pad fires.
+		string[] s = Host.Play("gamemain", J06_Move.Landed + "touch 3 " + J06_Move.At("NormalSwitch") + "\ntouch 2 " + J06_Move.At("RightPad") + "\nwait 1\nshow landmine_left\n"
+			+ "release 3\nwait 1\nshow landmine_left\nshow landmine_right\nrelease 2\ntap " + J06_Move.At("CaptainSwitch2") + "\nscreen\n").Split("> show");
 		Assert.Contains("landmine_left inactive", s[1]);
 		Assert.Contains("landmine_left active tag=Laser", s[2]);
 		Assert.True(J06_Move.Pos(s[2], "landmine_left")[0][1] > 0, "the mine flies on from the bumper");
@@ -19,10 +21,16 @@ public class J07_Fire
 	[Fact]
 	public void EachStanceFiresItsShot()
 	{
+		// Stance 3 (machine gun) lights its fire light while the pad is held and slows the game; stance 1
+		// again runs it at full speed.
 		string[] s = Host.Play("gamemain", J06_Move.Landed + "tap " + J06_Move.At("CaptainSwitch2") + "\ntouch 2 " + J06_Move.At("RightPad") + "\nwait 1\nshow d_landmine\nrelease 2\nwait 0.5\n"
-			+ "tap " + J06_Move.At("CaptainSwitch2") + "\ntouch 2 " + J06_Move.At("RightPad") + "\nwait 1\nshow spdmtr_landmine_left\nshow landmine_left\n").Split("> show");
+			+ "tap " + J06_Move.At("CaptainSwitch2") + "\ntouch 2 " + J06_Move.At("RightPad") + "\nwait 1\nshow spdmtr_landmine_left\nshow landmine_left\n"
+			+ "release 2\ntouch 2 " + J06_Move.At("RightPad") + "\nwait 0.5\nrelease 2\nframes 1\nshow MyFireLightRenderer3\ntap " + J06_Move.At("CaptainSwitch2") + "\nscreen\nwait 3\nscreen\n").Split("> show");
 		Assert.Contains("d_landmine active", s[1]);
 		Assert.Contains("spdmtr_landmine_left active", s[2]);
 		Assert.Contains("landmine_left inactive", s[3]);
+		Assert.Contains("MeshRenderer (off)", s[4]);
+		float[] t = System.Text.RegularExpressions.Regex.Matches(s[4], @"screen at ([\d.]+) s").Select(m => float.Parse(m.Groups[1].Value)).ToArray();
+		Assert.Equal(3f, t[1] - t[0], 1);
 	}
 }
