@@ -3,7 +3,8 @@ using System.Collections;
 
 /// <summary>
 /// The tutorial's help caption 1 (how to move). It comes in when Mission1's play starts, with the
-/// pads held back while it enters (IsCaption1), and closes when Mission1 hands over (IsCaption1F).
+/// pads held back while it enters (IsCaption1), and closes when a pad is let go or Mission1 hands
+/// over, whichever comes first (IsCaption1F).
 /// </summary>
 public class HelpManager : MonoBehaviour {
 	public static bool IsCaption1;
@@ -27,7 +28,7 @@ public class HelpManager : MonoBehaviour {
 		yield return new WaitForSeconds(MyAnimation2["HelpManager-Caption1OpenAction"].length);
 		IsCaption1 = false;
 
-		while (DB.PlayWave == false) yield return null;
+		while (DB.PlayWave == false && IsCaption1F == false) yield return null;
 		IsCaption1F = true;
 		MyAnimation2.Play("HelpManager-Caption1CloseAction");
 		yield return new WaitForSeconds(MyAnimation2["HelpManager-Caption1CloseAction"].length);

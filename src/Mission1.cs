@@ -118,13 +118,13 @@ public class Mission1 : MonoBehaviour {
 	
 	/// <summary>
 	/// After the countdown, the heart is sent toward this object's x whenever that x is more than
-	/// 0.005 from the button's x. The tween restarts on every such frame.
+	/// 0.005 from the button's x and no tween runs on it, so its ping-pong runs on.
 	/// </summary>
 	void Update () {
 		if(DB.HelpStart){
 		idle = CaptainAnimation.clip.name;
 		
-		if(this.transform.localPosition.x >=NextButton.transform.localPosition.x+0.005f ||  this.transform.localPosition.x <=NextButton.transform.localPosition.x-0.005f)
+		if((this.transform.localPosition.x >=NextButton.transform.localPosition.x+0.005f ||  this.transform.localPosition.x <=NextButton.transform.localPosition.x-0.005f) && !ItemHeart1.GetComponent<iTween>())
 		{
 			iTween.Stop(ItemHeart1.gameObject);
 			

@@ -136,8 +136,8 @@ public partial class Mission3 : MonoBehaviour {
 			idle = CaptainAnimation.clip.name;
 			
 				// The drill follows this object's x whenever it is more than 0.005 from the
-				// button's x.
-				if(this.transform.localPosition.x >=NextButton.transform.localPosition.x+0.005f ||  this.transform.localPosition.x <=NextButton.transform.localPosition.x-0.005f)
+				// button's x and no tween runs on it, so its ping-pong runs on.
+				if((this.transform.localPosition.x >=NextButton.transform.localPosition.x+0.005f ||  this.transform.localPosition.x <=NextButton.transform.localPosition.x-0.005f) && !DrillTrans.GetComponent<iTween>())
 		{
 			iTween.Stop(DrillTrans.gameObject);
 			

@@ -323,9 +323,8 @@ public class Mission4: MonoBehaviour {
 						else {
 							PlaySec = PlaySec + Time.deltaTime;
 							
-							// Satellites: if the flag is unset and fewer than 2 s have passed,
-							// PlaySec is reset to 0 on every frame. So it can never pass 2, and
-							// this spawn is not reached from here.
+							// Satellites: a pair spawns once PlaySec passes 2 s; the frame after,
+							// the count starts over for the next pair.
 							if (StaticValue.Mission4Mon_CreateOncebool == false) {
 								if (PlaySec > 2.0f) {
 									StaticValue.Mission4Mon_CreateOncebool = true;
@@ -349,10 +348,10 @@ public class Mission4: MonoBehaviour {
 									// minus 10.
 									MySatLitScp2.SpdModu	= -10.0f;									
 									SatLitTrans2.renderer.enabled = true;
-								} else {
-									PlaySec = 0.0f;
-									StaticValue.Mission4Mon_CreateOncebool 	= false;
 								}
+							} else {
+								PlaySec = 0.0f;
+								StaticValue.Mission4Mon_CreateOncebool 	= false;
 							}
 						}
 					}

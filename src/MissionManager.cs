@@ -267,8 +267,8 @@ public class MissionManager : MonoBehaviour {
 	}//Function OnDisable
 
 	/// <summary>
-	/// Touches are handled only after the player leaves the idle event and caption 1 is no longer
-	/// showing. Otherwise the move stick is forced released.
+	/// Touches are handled only after the player leaves the idle event and caption 1 has come in.
+	/// Otherwise the move stick is forced released.
 	/// </summary>
 	void Update () {
 
@@ -284,12 +284,12 @@ public class MissionManager : MonoBehaviour {
 					if((touch.position.y < Screen.height*0.2f) && (GameManager.MyGameState == GameState.DIE)){
 					}
 					else if (touch.position.x < Screen.width * 0.49f && touch.position.y < Screen.height * 0.5f && LeftJoystickControl.JoyStickPressed == false) {
-						// The index is stored plus one so that 0 means no touch is being tracked.
-						// With two touches, the later one overwrites the earlier.
-						TouchEnterIndex = i + 1;
+						// The finger id is stored plus one so that 0 means no touch is being
+						// tracked; the fire finger has its own (TouchExitIndex).
+						TouchEnterIndex = touch.fingerId + 1;
 						LeftJoystickControl.JoyStickPressed = true;
 					} else if (touch.position.x >= Screen.width * 0.51f && touch.position.y < Screen.height * 0.5f && RightJoystickControl.JoyStickPressed == false) {
-						TouchEnterIndex = i + 1;
+						TouchExitIndex = touch.fingerId + 1;
 						// Fire is checked against RightJoystickControl.JoyStickPressed, but this
 						// branch never sets that flag itself.
 						FireController.StartFire = true;
@@ -300,31 +300,28 @@ public class MissionManager : MonoBehaviour {
 				LeftJoystickControl.JoyStickPressed = true;
 			}
 
-			// Only a touch whose index matches the stored one can release a stick. Touch indices
-			// can shift as other fingers lift, so a different finger may end up matching.
+			// Only the finger that came down on a stick releases it.
 			for (int i = 0; i < Input.touchCount; i++)
 			{
 				touch = Input.GetTouch(i);
-				if (touch.phase == TouchPhase.Ended && TouchEnterIndex == i+1) {
-					TouchEnterIndex = 0;
-					// Which side a touch released on is judged by where it ended, not where it
-					// started.
-					if (touch.position.x < Screen.width * 0.49f && touch.position.y < Screen.height * 0.5f) {
+				if (touch.phase == TouchPhase.Ended && (TouchEnterIndex == touch.fingerId+1 || TouchExitIndex == touch.fingerId+1)) {
+					if (TouchEnterIndex == touch.fingerId+1) {
+						TouchEnterIndex = 0;
 						LeftJoystickControl.JoyStickPressed = false;
-						// Releasing the move stick while caption 1 is up closes it once, with
-						// IsCaption1F guarding against replaying the close animation.
-						if(HelpManager.IsCaption1 == true){
+						// Releasing the move stick once caption 1 is in (its entry over) closes it
+						// once, with IsCaption1F guarding against replaying the close animation.
+						if(HelpManager.IsCaption1 == false){
 							if(HelpManager.IsCaption1F == false){
 								HelpManager.IsCaption1F = true;
 								HelpManager.MyAnimation2.Play ("HelpManager-Caption1CloseAction");
 							}
 						}
 						StartCoroutine(LeftJoystickControl.StopMove());
-					} else if (touch.position.x >= Screen.width * 0.51f && touch.position.y < Screen.height * 0.5f) {
-						// Releasing fire clears IsCaption1 itself, which lets the joystick branch
-						// above run from the next frame.
-						if(HelpManager.IsCaption1 == true){
-							HelpManager.IsCaption1 = false;
+					} else {
+						TouchExitIndex = 0;
+						// Releasing fire closes caption 1 once, as the move stick does.
+						if(HelpManager.IsCaption1F == false){
+							HelpManager.IsCaption1F = true;
 							HelpManager.MyAnimation2.Play ("HelpManager-Caption1CloseAction");
 						}
 					}

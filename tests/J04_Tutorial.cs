@@ -38,6 +38,19 @@ public class J04_Tutorial
 	}
 
 	[Fact]
+	public void LettingGoOfAPadClosesCaption1()
+	{
+		// The move finger lifts while the fire finger holds; in another play, fire is tapped.
+		string o = Host.Play("tutorial", "wait 24\ntouch 1 200 190\nwait 0.5\ntouch 2 800 150\nwait 0.5\nscreen\nrelease 1\nwait 1.5\nscreen\nrelease 2\nwait 3.1\nshow ItemHeart1\n");
+		string[] s = o.Split("> screen");
+		Assert.Contains("[Caption1]", s[1]);
+		Assert.DoesNotContain("[Caption1]", s[2]);
+		Assert.DoesNotContain("[Caption1]", Host.Play("tutorial", "wait 24\ntap 800 150\nwait 1.5\nscreen\n").Split("> screen")[1]);
+		// Mission1's heart swings back out to x 2 every 8 s, not held at 0.
+		Assert.True(J06_Move.Pos(o, "ItemHeart1")[0][0] > 1.5f, o);
+	}
+
+	[Fact]
 	public void NextButtonActsOnlyOnceShown()
 	{
 		string o = Host.Play("tutorial", "wait 30\ntap 870 653\nwait 1\nshow MissionControl\nwait 7.5\ntap 870 653\nwait 5\ntap 870 653\nwait 1\n");
