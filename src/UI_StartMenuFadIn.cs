@@ -18,6 +18,8 @@ public partial class UI_StartMenuFadIn : MonoBehaviour
 	
 	private void Start()
 	{
+		// OnEnable has already started the wait on the first activation; it starts over here once.
+		this.StopAllCoroutines();
   		this.StartCoroutine("S_WaitAbit");
 		return;
 	}
