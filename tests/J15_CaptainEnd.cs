@@ -17,7 +17,7 @@ public class J15_CaptainEnd
 		string[] s = Play("tap 400 100\nwait 2\nshow ButtonPlay\n");
 		Assert.Contains("[PlanetEnergy] PlanetEnergy (x:51, y:729, w:140,", s[1]);
 		Assert.Contains("[StageTime]", s[1]);
-		Assert.Single(System.Text.RegularExpressions.Regex.Matches(s[1], "GameCenter: score 0 sent"));
+		Assert.Single(System.Text.RegularExpressions.Regex.Matches(s[1], "GameCenter: score 0 sent to LEADERBOARD_ID"));
 		Assert.Contains("GameCenter: achievement GAMECENTER_ACHIEVEMENT_ID_1", s[1]);
 		Assert.Contains("[PlanetEnergy] PlanetEnergy (x:51, y:729, w:0,", s[2]);
 		Assert.DoesNotContain("[StageTime]", s[2]);
