@@ -1,6 +1,6 @@
 using Xunit;
 
-/// <summary>Issue 4: each scene starts and runs a minute of frames without an exception.</summary>
+/// <summary>Each scene starts and runs a minute of frames without an exception.</summary>
 public class StartTests
 {
 	[Theory]

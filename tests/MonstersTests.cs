@@ -1,13 +1,13 @@
 using System.Text.RegularExpressions;
 using Xunit;
 
-/// <summary>J8: monsters spawn and chase the captain; landmines kill them: blood, kill count, score.</summary>
-public class J08_Monsters
+/// <summary>Monsters spawn and chase the captain; landmines kill them: blood, kill count, score.</summary>
+public class MonstersTests
 {
 	[Fact]
 	public void LandminesKillTheMonstersThatReachTheCaptain()
 	{
-		string o = Host.Play("gamemain", J06_Move.Landed + "show MonsterA\nwait 21\ntouch 2 " + J06_Move.At("RightPad") + "\nwait 1\nrelease 2\nwait 2\nshow Blood_MonsterA\nprefs\nscreen\nload menu\nprefs\n");
+		string o = Host.Play("gamemain", MoveTests.Landed + "show MonsterA\nwait 21\ntouch 2 " + MoveTests.At("RightPad") + "\nwait 1\nrelease 2\nwait 2\nshow Blood_MonsterA\nprefs\nscreen\nload menu\nprefs\n");
 		Assert.Matches(@"MonsterA active tag=Monster pos=\([-\d.]+, 2\d\d\.\d\d,", o);
 		Assert.Contains("Blood_MonsterA active", o);
 		int kills = int.Parse(Regex.Match(o, @"Save_BossKillCount\s+int\s+(\d+)").Groups[1].Value);

@@ -2,11 +2,11 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
-/// <summary>J12: the call buttons land the tank, the speed motor and the satellites beside the
+/// <summary>The call buttons land the tank, the speed motor and the satellites beside the
 /// captain, the pads drive them, and the tank goes down when the hits have killed the captain.</summary>
-public class J12_TankSpeedMotor
+public class TankSpeedMotorTests
 {
-	static string Tap(string gui) { return "tap " + J06_Move.At(gui) + "\n"; }
+	static string Tap(string gui) { return "tap " + MoveTests.At(gui) + "\n"; }
 
 	static string[] Rot(string o, string name) { return Regex.Matches(o, name + @" active .* rot=(\([^)]*\))").Select(m => m.Groups[1].Value).ToArray(); }
 
@@ -19,12 +19,12 @@ public class J12_TankSpeedMotor
 	[Fact]
 	public void TheTankLandsBesideTheRunningCaptainTakesThePadsAndGoesDownWithHim()
 	{
-		// Run down the row of planets (J15) holding the left pad; call the tank on the way.
-		string o = Host.Play("gamemain", J06_Move.Landed + "touch 1 " + J06_Move.At("LeftPad") + "\ndrag 1 400 200\nwait 1\n" + Tap("Call_0")
+		// Run down the row of planets holding the left pad; call the tank on the way.
+		string o = Host.Play("gamemain", MoveTests.Landed + "touch 1 " + MoveTests.At("LeftPad") + "\ndrag 1 400 200\nwait 1\n" + Tap("Call_0")
 			+ "show Captain_Captain\nshow Tank\nshow TankTurret\nscreen\ndrag 1 380 120\nwait 0.5\nshow TankTurret\nshow TankLight\n"
-			+ "touch 2 " + J06_Move.At("RightPad") + "\nwait 1\nscreen\nrelease 2\nwait 12\nshow Tank\nscreen\n");
+			+ "touch 2 " + MoveTests.At("RightPad") + "\nwait 1\nscreen\nrelease 2\nwait 12\nshow Tank\nscreen\n");
 		string[] s = o.Split("> screen");
-		Beside(J06_Move.Pos(o, "Captain_Captain")[0], J06_Move.Pos(o, "Tank")[0], 3);
+		Beside(MoveTests.Pos(o, "Captain_Captain")[0], MoveTests.Pos(o, "Tank")[0], 3);
 		Assert.DoesNotContain("[Call_0]", s[1]);
 		string[] turret = Rot(o, "TankTurret");
 		Assert.NotEqual(turret[0], turret[1]);
@@ -42,20 +42,20 @@ public class J12_TankSpeedMotor
 	{
 		// The first A comes down to the captain past the front of the tank while the laser fires.
 		string prefs = Host.TempPrefs();
-		Host.Play("gamemain", J06_Move.Landed + Tap("Call_0") + "wait 16\ntouch 2 " + J06_Move.At("RightPad") + "\nwait 4\nrelease 2\nquit\n", prefs);
+		Host.Play("gamemain", MoveTests.Landed + Tap("Call_0") + "wait 16\ntouch 2 " + MoveTests.At("RightPad") + "\nwait 4\nrelease 2\nquit\n", prefs);
 		Assert.Matches(@"Save_A_1\s+int\s+[1-9]", System.IO.File.ReadAllText(prefs));
 	}
 
 	[Fact]
 	public void TheSpeedMotorAndTheSatellitesLandAndTheTankSendsTheMotorAway()
 	{
-		string o = Host.Play("gamemain", J06_Move.Landed + Tap("Call_1") + "wait 1\nshow Captain_Captain\nshow SpeedMotor\nshow LeftBumper\n"
-			+ "touch 1 " + J06_Move.At("LeftPad") + "\ndrag 1 150 300\nwait 0.5\nshow LeftBumper\nrelease 1\ntouch 2 " + J06_Move.At("RightPad")
+		string o = Host.Play("gamemain", MoveTests.Landed + Tap("Call_1") + "wait 1\nshow Captain_Captain\nshow SpeedMotor\nshow LeftBumper\n"
+			+ "touch 1 " + MoveTests.At("LeftPad") + "\ndrag 1 150 300\nwait 0.5\nshow LeftBumper\nrelease 1\ntouch 2 " + MoveTests.At("RightPad")
 			+ "\nframes 3\nshow spdmtr_landmine_left\nrelease 2\n" + Tap("Call_2") + "show SatelliteA\nshow SatelliteB\n" + Tap("Call_0") + "show SpeedMotor\nscreen\n");
-		float[] c = J06_Move.Pos(o, "Captain_Captain")[0];
-		Beside(c, J06_Move.Pos(o, "SpeedMotor")[0], 3);
-		Beside(c, J06_Move.Pos(o, "SatelliteA")[0], 3);
-		Beside(c, J06_Move.Pos(o, "SatelliteB")[0], -3);
+		float[] c = MoveTests.Pos(o, "Captain_Captain")[0];
+		Beside(c, MoveTests.Pos(o, "SpeedMotor")[0], 3);
+		Beside(c, MoveTests.Pos(o, "SatelliteA")[0], 3);
+		Beside(c, MoveTests.Pos(o, "SatelliteB")[0], -3);
 		string[] bumper = Rot(o, "LeftBumper");
 		Assert.NotEqual(bumper[0], bumper[1]);
 		Assert.Contains("spdmtr_landmine_left active", o);
@@ -72,7 +72,7 @@ public class J12_TankSpeedMotor
 		// Each press of the right pad fires both bumpers once its recoil (about 1.6 s) is over; the
 		// left one lays a D landmine, gone 3 s later.
 		string shots = string.Concat(Enumerable.Repeat(Tap("RightPad") + "wait 1.6\n", 100));
-		string[] s = Host.Play("gamemain", J06_Move.Landed + Tap("Call_1") + "wait 1\n" + shots + "wait 5\nshow d_landmine\n" + Tap("RightPad") + "show d_landmine\n").Split("> show d_landmine");
+		string[] s = Host.Play("gamemain", MoveTests.Landed + Tap("Call_1") + "wait 1\n" + shots + "wait 5\nshow d_landmine\n" + Tap("RightPad") + "show d_landmine\n").Split("> show d_landmine");
 		Assert.Contains("d_landmine inactive", s[1]);
 		Assert.Contains("d_landmine active", s[2]);
 	}
@@ -81,7 +81,7 @@ public class J12_TankSpeedMotor
 	public void ACallFromTheSelectScreenClosesItAndTheGameGoesOn()
 	{
 		// A touch on the captain's colliders behind the select screen is no button.
-		string o = Host.Play("gamemain", J06_Move.Landed + Tap("TankSelect") + "screen\nwait 1\ntap 512 384\nscreen\n" + Tap("Call_0") + "wait 1\nscreen\nshow Tank\n");
+		string o = Host.Play("gamemain", MoveTests.Landed + Tap("TankSelect") + "screen\nwait 1\ntap 512 384\nscreen\n" + Tap("Call_0") + "wait 1\nscreen\nshow Tank\n");
 		string[] t = Regex.Matches(o, @"screen at (\S+) s").Select(m => m.Groups[1].Value).ToArray();
 		Assert.Equal(t[0], t[1]);
 		Assert.NotEqual(t[1], t[2]);

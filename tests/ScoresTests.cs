@@ -1,8 +1,8 @@
 using System.IO;
 using Xunit;
 
-/// <summary>J3: the score panel shows the saved top scores of each board.</summary>
-public class J03_Scores
+/// <summary>The score panel shows the saved top scores of each board.</summary>
+public class ScoresTests
 {
 	[Fact]
 	public void SavedScoresShowInOrderPerBoard()

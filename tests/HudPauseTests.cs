@@ -1,8 +1,8 @@
 using Xunit;
 
-/// <summary>J14: the HUD follows the game, and the pause button stops it under the options panel
+/// <summary>The HUD follows the game, and the pause button stops it under the options panel
 /// until Resume; Exit goes to the menu.</summary>
-public class J14_HudPause
+public class HudPauseTests
 {
 	// Land, wait for the monsters to come, fire for 8 s.
 	const string Fight = "tap 500 400\nwait 21\ntouch 2 760 200\nwait 8\nrelease 2\nscreen\nwait 3\nscreen\n";

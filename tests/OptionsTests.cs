@@ -1,7 +1,7 @@
 using Xunit;
 
-/// <summary>J2: the menu's options change on touch, are saved, kept, and shown in the game's options panel.</summary>
-public class J02_Options
+/// <summary>The menu's options change on touch, are saved, kept, and shown in the game's options panel.</summary>
+public class OptionsTests
 {
 	[Fact]
 	public void OptionsAreSavedKeptAndShownInGame()

@@ -1,9 +1,9 @@
 using System.IO;
 using Xunit;
 
-/// <summary>J17: each scene plays its music at the saved volume; the effects play on the
+/// <summary>Each scene plays its music at the saved volume; the effects play on the
 /// SoundManager when the sound volume is above 0.</summary>
-public class J17_MusicSound
+public class MusicSoundTests
 {
 	static string Prefs(int music, int sound)
 	{

@@ -1,7 +1,7 @@
 using Xunit;
 
-/// <summary>J4: the tutorial, Mission1 to gamemain, played on its pads and Next button.</summary>
-public class J04_Tutorial
+/// <summary>The tutorial, Mission1 to gamemain, played on its pads and Next button.</summary>
+public class TutorialTests
 {
 	// Mission1's intro and hearts (Next at 37.5 s), Mission2's eight monsters shot down, Mission3's
 	// drill shot down; Mission4 begins.
@@ -32,7 +32,7 @@ public class J04_Tutorial
 		// Held at 5 s, in Mission1's intro, the pad does nothing; at 25 s it moves the captain.
 		string pad = "touch 1 200 190\nwait 1\nrelease 1\nshow PlayerTest_B\n";
 		string o = Host.Play("tutorial", "wait 5\n" + pad + "wait 19\n" + pad);
-		float[][] at = J06_Move.Pos(o, "PlayerTest_B");
+		float[][] at = MoveTests.Pos(o, "PlayerTest_B");
 		Assert.Equal(new float[] { 0, 0 }, at[0]);
 		Assert.True(at[1][1] > 10, o);
 	}
@@ -47,7 +47,7 @@ public class J04_Tutorial
 		Assert.DoesNotContain("[Caption1]", s[2]);
 		Assert.DoesNotContain("[Caption1]", Host.Play("tutorial", "wait 24\ntap 800 150\nwait 1.5\nscreen\n").Split("> screen")[1]);
 		// Mission1's heart swings back out to x 2 every 8 s, not held at 0.
-		Assert.True(J06_Move.Pos(o, "ItemHeart1")[0][0] > 1.5f, o);
+		Assert.True(MoveTests.Pos(o, "ItemHeart1")[0][0] > 1.5f, o);
 	}
 
 	[Fact]

@@ -2,8 +2,8 @@ using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
 
-/// <summary>J18: kills and the items and bombs picked up are saved on quit; the next run starts from them.</summary>
-public class J18_ProgressKept
+/// <summary>Kills and the items and bombs picked up are saved on quit; the next run starts from them.</summary>
+public class ProgressKeptTests
 {
 	public static int Saved(string prefs, string key) { return int.Parse(Regex.Match(File.ReadAllText(prefs), "Save_" + key + @"\s+int\s+(\d+)").Groups[1].Value); }
 
@@ -11,7 +11,7 @@ public class J18_ProgressKept
 	public void KillsAndPickupsAreKeptAndTheNextRunGoesOnFromThem()
 	{
 		// Landmines kill the 25 monsters A that reach the captain; some drops fall at his feet.
-		string prefs = Host.TempPrefs(), run = J06_Move.Landed + "wait 21\ntouch 2 " + J06_Move.At("RightPad") + "\nwait 1\nrelease 2\nwait 3\nscreen\nquit\n";
+		string prefs = Host.TempPrefs(), run = MoveTests.Landed + "wait 21\ntouch 2 " + MoveTests.At("RightPad") + "\nwait 1\nrelease 2\nwait 3\nscreen\nquit\n";
 		string a = Host.Play("gamemain", run, prefs, 1);
 		Assert.Equal(25, Saved(prefs, "BossKillCount"));
 		int bombs = Saved(prefs, "BHBomb"), supplies = Saved(prefs, "SupplyItem");

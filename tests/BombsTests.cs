@@ -1,16 +1,16 @@
 using System.Text.RegularExpressions;
 using Xunit;
 
-/// <summary>J9: the bomb buttons fire the storm and black-hole bombs; they kill and the counts drop.</summary>
-public class J09_Bombs
+/// <summary>The bomb buttons fire the storm and black-hole bombs; they kill and the counts drop.</summary>
+public class BombsTests
 {
-	// With every A down, a new wave of them comes in from high above (J8).
+	// With every A down, a new wave of them comes in from high above.
 	[Fact]
 	public void TheStormBombHitsEveryMonsterAndTheCountDrops()
 	{
 		string prefs = Host.TempPrefs();
-		string storm = "tap " + J06_Move.At("GravityStormGBtn") + "\n";
-		string[] p = Host.Play("gamemain", J06_Move.Landed + storm + "wait 2\nshow MonsterA\nshow Explosion_StormBomb\nscreen\nprefs\nwait 2\n" + storm + "wait 1\nscreen\nwait 0.4\nshow MonsterD\nquit\n", prefs).Split("> prefs");
+		string storm = "tap " + MoveTests.At("GravityStormGBtn") + "\n";
+		string[] p = Host.Play("gamemain", MoveTests.Landed + storm + "wait 2\nshow MonsterA\nshow Explosion_StormBomb\nscreen\nprefs\nwait 2\n" + storm + "wait 1\nscreen\nwait 0.4\nshow MonsterD\nquit\n", prefs).Split("> prefs");
 		Assert.Contains("Explosion_StormBomb active", p[0]);
 		Assert.Contains("[GStormBombText] \"19\"", p[0]);
 		Assert.Matches(@"MonsterA active tag=Monster pos=\([-\d.]+, 2[0-3]\d\.\d+,", p[0]);
@@ -29,7 +29,7 @@ public class J09_Bombs
 	[Fact]
 	public void TheBlackHoleCoolsDownAndKillsWhatComesInRange()
 	{
-		string o = Host.Play("gamemain", J06_Move.Landed + "tap " + J06_Move.At("BlackHoleBombGBtn") + "\ntap " + J06_Move.At("BlackHoleBombGBtn") + "\nscreen\nwait 2.5\nshow Explosion_Blackhole\nprefs\nwait 22\nprefs\nscreen\n");
+		string o = Host.Play("gamemain", MoveTests.Landed + "tap " + MoveTests.At("BlackHoleBombGBtn") + "\ntap " + MoveTests.At("BlackHoleBombGBtn") + "\nscreen\nwait 2.5\nshow Explosion_Blackhole\nprefs\nwait 22\nprefs\nscreen\n");
 		string[] p = o.Split("> prefs");
 		Assert.Contains("[BlackHoleBombGBtn] icon_skill_bh_bd", p[0]);
 		Assert.Contains("Explosion_Blackhole active", p[0]);

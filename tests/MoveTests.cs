@@ -2,8 +2,8 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
-/// <summary>J6: the left pad moves and turns the captain, his shadow follows, a release stops him.</summary>
-public class J06_Move
+/// <summary>The left pad moves and turns the captain, his shadow follows, a release stops him.</summary>
+public class MoveTests
 {
 	// The story page closes, the captain lands, the monsters are out.
 	public const string Landed = "wait 1\ntap 512 600\nwait 6\n";

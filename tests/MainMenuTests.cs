@@ -1,16 +1,16 @@
 using Xunit;
 
-/// <summary>J1: the start menu after its fade-in; a touch shows a button down, the release acts.</summary>
-public class J01_MainMenu
+/// <summary>The start menu after its fade-in; a touch shows a button down, the release acts.</summary>
+public class MainMenuTests
 {
 	const string Fade = "wait 1.5\n";
 
-	// In mode B a planet hit costs 20 of the 200 energy (J15).
+	// In mode B a planet hit costs 20 of the 200 energy.
 	[Fact]
 	public void PlayNewGameHardStartsTheGameInModeB()
 	{
 		string[] s = Host.Play("menu", "frames 1\nscreen\n" + Fade + "screen\ntouch 512 460\nscreen\nrelease\nscreen\ntap 512 460\nscreen\nwait 0.5\nshow Captain\ntap 512 370\nframes 3\n"
-			+ J06_Move.Landed + "touch " + J06_Move.At("LeftPad") + "\ndrag 400 200\nwait 2\nscreen\n").Split("> screen");
+			+ MoveTests.Landed + "touch " + MoveTests.At("LeftPad") + "\ndrag 400 200\nwait 2\nscreen\n").Split("> screen");
 		Assert.Contains("[FadInBackGround]", s[1]);
 		Assert.DoesNotContain("[ButtonPlay]", s[1]);
 		Assert.Contains("[ButtonPlay] mainMenu_play_up", s[2]);

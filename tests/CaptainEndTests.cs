@@ -1,12 +1,12 @@
 using Xunit;
 
-/// <summary>J15: planet hits drain the planet energy and kill the captain; the services hear the
+/// <summary>Planet hits drain the planet energy and kill the captain; the services hear the
 /// score and the achievements, the score table shows, then Home and Retry.</summary>
-public class J15_CaptainEnd
+public class CaptainEndTests
 {
 	// Land, then run down the row of planets (left pad pushed right), 30 energy a hit in easy mode;
 	// just into the last planet, turn back out of it and in again before the captain dies.
-	static readonly string Run = J06_Move.Landed + "touch " + J06_Move.At("LeftPad") + "\ndrag 400 200\nwait 2\nscreen\nwait 8.3\n"
+	static readonly string Run = MoveTests.Landed + "touch " + MoveTests.At("LeftPad") + "\ndrag 400 200\nwait 2\nscreen\nwait 8.3\n"
 		+ "drag 700 200\nwait 0.6\ndrag 400 200\nwait 3.1\nrelease\nscreen\nwait 3\nscreen\n";
 
 	static string[] Play(string after) { return Host.Play("gamemain", Run + after).Split("> screen"); }
@@ -35,7 +35,7 @@ public class J15_CaptainEnd
 	{
 		// The left pad is held as Retry is touched: the old game's teardown goes through cleanly, and
 		// the new game's story page is up (the held finger then closes it).
-		string[] s = Play("touch 1 " + J06_Move.At("LeftPad") + "\nwait 1\ntap 624 100\nscreen\nrelease 1\nwait 1\nscreen\n");
+		string[] s = Play("touch 1 " + MoveTests.At("LeftPad") + "\nwait 1\ntap 624 100\nscreen\nrelease 1\nwait 1\nscreen\n");
 		Assert.DoesNotContain("Exception", string.Join("", s));
 		Assert.Contains("[StoryPage]", s[4]);
 		Assert.Contains("[PlanetEnergy] PlanetEnergy (x:51, y:729, w:200,", s[5]);

@@ -1,9 +1,9 @@
 using System.IO;
 using Xunit;
 
-/// <summary>J16: at the end the run's score is ranked into the ten saved ones and saved, a new top
+/// <summary>At the end the run's score is ranked into the ten saved ones and saved, a new top
 /// score shows its banner, and the best-times board ranks the run's time.</summary>
-public class J16_HighScores
+public class HighScoresTests
 {
 	// Land, fire at the monsters, then run into the planets; the table comes up 1.5 s after the death.
 	const string Game = "tap 500 400\nwait 21\ntouch 2 760 200\nwait 8\nrelease 2\ntouch 1 257 200\ndrag 1 400 200\nwait 14\nrelease 1\nwait 5.7\nscreen\nshow EndGameGUI\nwait 1\nscreen\nprefs\n";

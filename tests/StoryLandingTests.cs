@@ -1,8 +1,8 @@
 using Xunit;
 
-/// <summary>J5: the story page scrolls until a touch closes it; then the captain lands, the camera
+/// <summary>The story page scrolls until a touch closes it; then the captain lands, the camera
 /// follows him, the monsters spawn and the pause button and shadow come back.</summary>
-public class J05_StoryLanding
+public class StoryLandingTests
 {
 	static int PageY(string screen)
 	{

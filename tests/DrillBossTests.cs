@@ -2,14 +2,14 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
-/// <summary>J10: fifty kills bring the drill; it drains the planet while it digs; bombs kill it
+/// <summary>Fifty kills bring the drill; it drains the planet while it digs; bombs kill it
 /// and it leaves its drops. A killed drill is counted, saved, and does not come back.</summary>
-public class J10_DrillBoss
+public class DrillBossTests
 {
 	// Storm bombs kill monsters all over the map (and hit the drill): one every 4 s.
 	static string Storms(int n)
 	{
-		return J06_Move.Landed + string.Concat(Enumerable.Repeat("tap " + J06_Move.At("GravityStormGBtn") + "\nwait 4\nshow Drill0\nscreen\n", n)) + "prefs\n";
+		return MoveTests.Landed + string.Concat(Enumerable.Repeat("tap " + MoveTests.At("GravityStormGBtn") + "\nwait 4\nshow Drill0\nscreen\n", n)) + "prefs\n";
 	}
 
 	static int Energy(string step) { return int.Parse(Regex.Match(step, @"\[PlanetEnergy\] PlanetEnergy \(x:51, y:729, w:(\d+)").Groups[1].Value); }
@@ -18,7 +18,7 @@ public class J10_DrillBoss
 	public void KillsBringTheDrillWhichDrainsThePlanetAndDropsItemsWhenKilled()
 	{
 		string prefs = Host.TempPrefs();
-		string[] steps = Host.Play("gamemain", Storms(20), prefs).Split("> tap " + J06_Move.At("GravityStormGBtn")).Skip(1).ToArray();
+		string[] steps = Host.Play("gamemain", Storms(20), prefs).Split("> tap " + MoveTests.At("GravityStormGBtn")).Skip(1).ToArray();
 		int first = System.Array.FindIndex(steps, s => s.Contains("Drill0 active"));
 		int gone = System.Array.FindIndex(steps, first + 1, s => s.Contains("Drill0 inactive"));
 		Assert.True(first > 0, "no drill came");
