@@ -8,6 +8,6 @@ public static class BoomTimer
 
 	public static float GetBlackBombDropLifeTime()
 	{
-		return BlackBombDropLifeTime - 2f * (int)GameControl.CurrentGameMode;
+		return BlackBombDropLifeTime - 2f * GameControl.CurrentGameMode;
 	}
 }

@@ -5,6 +5,6 @@ public static class GameStatusData
 {
 	public static GameModeData PlayMode
 	{
-		get { return (GameModeData)(int)GameControl.CurrentGameMode; }
+		get { return (GameModeData)GameControl.CurrentGameMode; }
 	}
 }
