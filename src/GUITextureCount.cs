@@ -9,7 +9,7 @@ public static class GUITextureCount
 	public static T FindGUIT<T>(T current, string name) where T : Component
 	{
 		if (current) return current;
-		GameObject obj = GameObject.Find(name);
-		return obj ? obj.GetComponent<T>() : null;
+		GameObject found = GameObject.Find(name);
+		return found ? found.GetComponent<T>() : null;
 	}
 }

@@ -10,7 +10,7 @@ public static class Scripting
 	{
 		GUITexture[][] bound = new GUITexture[5][];
 		bool[] held = new bool[5];
-		bool[] was = new bool[5];
+		bool[] wasHeld = new bool[5];
 		int frame = -1;
 
 		public void Bind(Buttons button, params GUITexture[] textures)
@@ -29,7 +29,7 @@ public static class Scripting
 				frame = Time.frameCount;
 				for (int b = 0; b < held.Length; b++)
 				{
-					was[b] = held[b];
+					wasHeld[b] = held[b];
 					held[b] = false;
 					if (bound[b] == null) continue;
 					foreach (Touch t in UnityEngine.Input.touches)
@@ -38,7 +38,7 @@ public static class Scripting
 				}
 			}
 			int i = (int)button;
-			return down ? held[i] && !was[i] : was[i] && !held[i];
+			return down ? held[i] && !wasHeld[i] : wasHeld[i] && !held[i];
 		}
 	}
 

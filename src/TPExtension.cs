@@ -6,20 +6,20 @@ using UnityEngine;
 public static class TPExtension
 {
 	/// <summary>
-	/// When b is set and the object stands outside the main camera's view, it is destroyed.
+	/// When on is set and the object stands outside the main camera's view, it is destroyed.
 	/// </summary>
-	public static void DieOutCamera(this GameObject go, bool b)
+	public static void DieOutCamera(this GameObject go, bool on)
 	{
-		if (b && OutCamera(go)) Object.Destroy(go);
+		if (on && OutCamera(go)) Object.Destroy(go);
 	}
 
 	/// <summary>
-	/// When b is set and the object stands outside the main camera's view, it is switched off for
+	/// When on is set and the object stands outside the main camera's view, it is switched off for
 	/// reuse.
 	/// </summary>
-	public static void RecycleOutCamera(this GameObject go, bool b)
+	public static void RecycleOutCamera(this GameObject go, bool on)
 	{
-		if (b && OutCamera(go)) go.SetActive(false);
+		if (on && OutCamera(go)) go.SetActive(false);
 	}
 
 	static bool OutCamera(GameObject go)
@@ -76,11 +76,11 @@ public static class TPExtension
 		GUITexture gui = go.GetComponent<GUITexture>();
 		Renderer r = go.GetComponent<Renderer>();
 		if (gui == null && r == null) return;
-		Color o = gui != null ? gui.color : r.material.color;
-		if (rgb) { o.r = c.r; o.g = c.g; o.b = c.b; }
-		if (alpha) o.a = c.a;
-		if (gui != null) gui.color = o;
-		else r.material.color = o;
+		Color current = gui != null ? gui.color : r.material.color;
+		if (rgb) { current.r = c.r; current.g = c.g; current.b = c.b; }
+		if (alpha) current.a = c.a;
+		if (gui != null) gui.color = current;
+		else r.material.color = current;
 	}
 
 	/// <summary>
