@@ -24,10 +24,10 @@ public static class GameControlCenter
 	public static int IsYourSelectCar = 1;
 
 	public static int ExponentialNumber = 100;
-	public static int[,] ExponentialCoolDownTime = new int[100, 13];
-	public static bool[,] Exponentialbool = new bool[100, 13];
-	public static int[,] ExponentialEnergyModel = new int[100, 13];
-	public static bool[,] ExponentialKillMe = new bool[100, 13];
+	public static int[,] ExponentialCoolDownTime = new int[ExponentialNumber, 13];
+	public static bool[,] Exponentialbool = new bool[ExponentialNumber, 13];
+	public static int[,] ExponentialEnergyModel = new int[ExponentialNumber, 13];
+	public static bool[,] ExponentialKillMe = new bool[ExponentialNumber, 13];
 	public static int LBSpawnEnegyDelay;
 
 	public static int SCORE;
