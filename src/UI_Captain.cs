@@ -350,33 +350,33 @@ public partial class UI_Captain : TPObject
 	/// </summary>
 	void BlackHoleBomb()
 	{
-		OnTank();
+		OnBlackholeBombButton();
 	}
 	
 	/// <summary>
 	/// The black-hole bomb button: fires one while bombs are held and the button is not cooling.
 	/// </summary>
-	void OnTank()
+	void OnBlackholeBombButton()
 	{
-		if(GBlackholeBombCount > 0 && Root.Instance.infoManager.exdatas[0].cd <= 0) StartCoroutine(BlackHoleBomb2());
+		if(GBlackholeBombCount > 0 && Root.Instance.infoManager.exdatas[0].cd <= 0) StartCoroutine(ThrowBlackholeBomb());
 	}
 	
 	/// <summary>
 	/// The storm bomb button: fires one while bombs are held and the button is not cooling.
 	/// </summary>
-	void OnBumper()
+	void OnStormBombButton()
 	{
-		if(GStormBombCount > 0 && Root.Instance.infoManager.exdatas[1].cd <= 0) StartCoroutine(OnSpeedMotor());
+		if(GStormBombCount > 0 && Root.Instance.infoManager.exdatas[1].cd <= 0) StartCoroutine(ThrowStormBomb());
 	}
 	
-	IEnumerator BlackHoleBomb2()
+	IEnumerator ThrowBlackholeBomb()
 	{
 		GBlackholeBombCount--;
 		BulletManager.FireBlackholeBomb();
 		yield return StartCoroutine(BombCoolDown(0));
 	}
 	
-	IEnumerator OnSpeedMotor()
+	IEnumerator ThrowStormBomb()
 	{
 		GStormBombCount--;
 		BulletManager.FireStormBomb();
@@ -464,7 +464,7 @@ public partial class UI_Captain : TPObject
         {
 			ModifyFactor--;
 			if(PanelIndex == 5){yield break;}
-			yield return new WaitForSeconds((float)0.01);
+			yield return new WaitForSeconds(0.01f);
 		}
 	}
 	
@@ -608,9 +608,9 @@ public partial class UI_Captain : TPObject
 	{
 		if(GBlackholeBombText) GBlackholeBombText.text = "" + GBlackholeBombCount;
 		if(!btnBHBomb) {
-			GameObject obj = GameObject.Find("BlackHoleBombGBtn");
-			if(obj){
-				btnBHBomb = obj.guiTexture;
+			GameObject button = GameObject.Find("BlackHoleBombGBtn");
+			if(button){
+				btnBHBomb = button.guiTexture;
 			}
 		}
 		if(btnBHBomb){
@@ -619,8 +619,7 @@ public partial class UI_Captain : TPObject
 			btnBHBomb.texture = Root.Instance.infoManager.exdatas[0].icon;
 			if(Root.Instance.infoManager.exdatas[0].cd>0) {
 				// The cooldown icon is loaded by name on every call while cd is above 0.
-				Texture tmp = Root.Instance.mgr.Load("icon_skill_bh_bd");
-				btnBHBomb.texture = tmp; 
+				btnBHBomb.texture = Root.Instance.mgr.Load("icon_skill_bh_bd");
 			}
 		}
 	}
@@ -629,10 +628,10 @@ public partial class UI_Captain : TPObject
 	{
 		if(GStormBombText) GStormBombText.text = "" + GStormBombCount;
 		if(!btnSMBomb) {
-			GameObject obj = GameObject.Find("GravityStormGBtn");
-			if(obj)
+			GameObject button = GameObject.Find("GravityStormGBtn");
+			if(button)
 			{
-				btnSMBomb = obj.guiTexture;
+				btnSMBomb = button.guiTexture;
 			}
 		}
 		// The second bomb entry is optional. Without it the button keeps its current texture.
@@ -640,8 +639,7 @@ public partial class UI_Captain : TPObject
 		{
 			btnSMBomb.texture = Root.Instance.infoManager.exdatas[1].icon;
 			if(Root.Instance.infoManager.exdatas[1].cd>0) {
-				Texture tmp = Root.Instance.mgr.Load("icon_skill_sm_bd");
-				btnSMBomb.texture = tmp; 
+				btnSMBomb.texture = Root.Instance.mgr.Load("icon_skill_sm_bd");
 			}
 		}
 	}
@@ -757,32 +755,32 @@ public partial class UI_Captain : TPObject
 		
 		if(Scripting.Input.GetButtonDown(__input, Buttons.TANKBLACKHOLE)) 
 		{
-			OnTank();
+			OnBlackholeBombButton();
 		}			
 			
 		if(Scripting.Input.GetButtonDown(__input, Buttons.TANKSPEED)) 
 		{
-			OnBumper();
+			OnStormBombButton();
 		}
 		
 		if(PauseButton) {
-			GameObject obj = PauseButton.gameObject;
+			GameObject pauseObj = PauseButton.gameObject;
 			if(Scripting.Input.GetButtonDown(__input, Buttons.MENU)) 
 			{
-				obj.SetActive(true);
+				pauseObj.SetActive(true);
 			}		
 			else if(Scripting.Input.GetButtonUp(__input, Buttons.MENU)) 
 			{
-				obj.SetActive(false);
+				pauseObj.SetActive(false);
 			}
 			// The active state is read after the MENU handling. If MENU goes down in the same
 			// frame as TANKSPEED, the toggle below hides the button again.
-			bool active = obj.activeSelf;
-			// TANKSPEED also calls OnBumper above, so one press both triggers the bumper and
+			bool active = pauseObj.activeSelf;
+			// TANKSPEED also calls OnStormBombButton above, so one press both throws a storm bomb and
 			// toggles the pause button.
 			if(Scripting.Input.GetButtonDown(__input, Buttons.TANKSPEED)) 
 			{
-				obj.SetActive(!active);
+				pauseObj.SetActive(!active);
 			}
 		}
 	}
@@ -868,13 +866,13 @@ public partial class UI_Captain : TPObject
 		{
 			Root.Instance.curBombType = 0;
 			Root.Instance.curBombLauncherType = 0;
-			StartCoroutine(BlackHoleBomb2());
+			StartCoroutine(ThrowBlackholeBomb());
 		}
 		if(deployGravityStrom)
 		{
 			Root.Instance.curBombType = 1;
 			Root.Instance.curBombLauncherType = 0;
-			StartCoroutine(OnSpeedMotor());
+			StartCoroutine(ThrowStormBomb());
 		}
 		// Started last, so the play UI is positioned after all the references above are set.
 		StartCoroutine(SetPlayUIPos());
