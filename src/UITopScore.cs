@@ -9,7 +9,7 @@ public class UITopScore : MonoBehaviour
 {
 	private int[] TopScore;
 	private string[] ScoreSaveString;
-	private int YourScoreIndex;
+	private int YourTime;
 	private bool IsCompared;
 	public GUITexture ScorePanel1;
 	public GUITexture ScorePanel2;
@@ -55,13 +55,13 @@ public class UITopScore : MonoBehaviour
 		};
 		
 		// Holds the last run's time in seconds.
-		YourScoreIndex = GlobalValue.GetTime();
+		YourTime = GlobalValue.GetTime();
 		
 		for(int i = 0;i < TopScore.Length;i++)
 		{
 			// Strictly lower wins, so a tie stays behind the older entry and a time matching no
 			// slot is dropped.
-			if(YourScoreIndex < TopScore[i])
+			if(YourTime < TopScore[i])
 			{
 				// Shifts entries from slot i down one place, dropping the old fifth, e.g.
 				// {60,90,120,150,180} with 100 gives {60,90,100,120,150}.
@@ -69,7 +69,7 @@ public class UITopScore : MonoBehaviour
 				{
 					TopScore[j] = TopScore[j-1];
 				}
-				TopScore[i] = YourScoreIndex;
+				TopScore[i] = YourTime;
 				// A new record is flagged only when the time takes first place.
 				if(i == 0)
 					GlobalValue.SetNewRecord(true);
