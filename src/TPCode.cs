@@ -239,7 +239,7 @@ public class TPCode : MonoBehaviour
     /// <param name="vec"></param>
     public void Move(Vector3 vec)
     {
-        monoObj.gameObject.transform.position = monoObj.gameObject.transform.position+vec; ;
+        monoObj.gameObject.transform.position = monoObj.gameObject.transform.position+vec;
     }
 
 

@@ -38,7 +38,7 @@ public class TempCamera : MonoBehaviour {
 	{
 		MyTransform = transform;
 		// Only the height offset is read from settings; TankCameraZ stays 0 unless changed.
-		TankCameraY = (float)DefineTemp.TankCamY;
+		TankCameraY = DefineTemp.TankCamY;
 
 		//カメラのnear clipping planeの値を変更
 		camera.fov = DefineTemp.CameraFOV;
