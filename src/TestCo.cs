@@ -4,9 +4,6 @@ using UnityEngine;
 public class TestCo : MonoBehaviour {
 	
 	int i;
-	public TestCo()
-	{
-	}	
 	void Start () {
 		// Checks that a TPCode created inside a finally block of another still runs after the
 		// outer one is cancelled.

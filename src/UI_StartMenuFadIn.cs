@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Object = UnityEngine.Object;
 using Random = UnityEngine.Random;
@@ -12,16 +11,12 @@ public partial class UI_StartMenuFadIn : MonoBehaviour
 	public Camera_StartMenu CameraScp;
 	public GUITexture FadInBackGround;
 	public UI_StartMenuFadIn MyScp;
-	public UI_StartMenuFadIn()
-	{
-	}
 	
 	private void Start()
 	{
 		// OnEnable has already started the wait on the first activation; it starts over here once.
 		this.StopAllCoroutines();
   		this.StartCoroutine("S_WaitAbit");
-		return;
 	}
 	
 	private void OnEnable()
@@ -31,7 +26,6 @@ public partial class UI_StartMenuFadIn : MonoBehaviour
 		this.StopAllCoroutines();
 		this.AllInit();
 		this.StartCoroutine("S_WaitAbit");
-		return;
 	}
 
 	/// <summary>

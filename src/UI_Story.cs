@@ -1,8 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections;
-using System.Runtime.CompilerServices;
-using UnityEngine;
 using Object = UnityEngine.Object;
 using Random = UnityEngine.Random;
 [Serializable()]
@@ -28,15 +26,11 @@ public partial class UI_Story : MonoBehaviour
 	public Transform PauseButton;
 	public AudioClip Story_Begin;
 	public MeshRenderer PlayerShadow;
-	public UI_Story()
-	{
-	}
 	
 	private void OnEnable()
 	{
 		this.GUISetting();
 		this.StartCoroutine("S_PageScroll");
-		return;
 	}
 	
 	private void Update()
@@ -60,7 +54,6 @@ public partial class UI_Story : MonoBehaviour
 				this.StartCoroutine("S_PageDownAndFadeOut");
 			}
 		}
-		return;
 	}
 
 	/// <summary>

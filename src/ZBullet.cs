@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Object = UnityEngine.Object;
 using Random = UnityEngine.Random;
@@ -10,21 +9,16 @@ public class ZBullet : MonoBehaviour
 	public Transform MyTransform;
 	public Transform ZB1;
 	public Transform ZB2;
-	public ZBullet()
-	{
-	}
 	
 	/// <summary>
 	/// Enabling and updating do nothing yet; the two child transforms are only held.
 	/// </summary>
 	private void OnEnable()
 	{
-		return;
 	}
 	
 	private void Update()
 	{
-		return;
 	}
 
 }

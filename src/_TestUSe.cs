@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Object = UnityEngine.Object;
 using Random = UnityEngine.Random;
@@ -11,13 +10,9 @@ public class _TestUSe : MonoBehaviour
 	public LineRenderer MyLineRenderer;
 	public float ShackVec3;
 	private int waitk;
-	public _TestUSe()
-	{
-	}
 	
 	private void OnEnable()
 	{
-		return;
 	}
 	
 	private void Update()
@@ -25,7 +20,6 @@ public class _TestUSe : MonoBehaviour
 		// The line runs 2.54 units wide, centred under this object and 1.4 units below it.
 		this.MyLineRenderer.SetPosition(0, Vector3.zero + this.MyTransform.position + Vector3.right * 1.27F + Vector3.up * -1.4F);
 		this.MyLineRenderer.SetPosition(1, Vector3.zero + this.MyTransform.position + Vector3.right * -1.27F + Vector3.up * -1.4F);
-		return;
 	}
 
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Object = UnityEngine.Object;
 using Random = UnityEngine.Random;
@@ -31,7 +30,6 @@ public class testLandMine : MonoBehaviour
 	
 	private void OnEnable()
 	{
-		return;
 	}
 	
 	private void OnTriggerEnter(Collider col)
@@ -48,20 +46,17 @@ public class testLandMine : MonoBehaviour
 			this.MyPlane.parent.position = new Vector3(this.MyTransform.position.x, this.MyPlane.parent.position.y, this.MyTransform.position.z);
 			this.LandMineScript.enabled = false;
 		}
-		return;
 	}
 	
 	private void OnDisable()
 	{
 		// Disabling this component destroys the whole object, so MyRecycle ends in destruction.
 		UnityEngine.Object.Destroy(this.gameObject);
-		return;
 	}
 	
 	private void MyRecycle()
 	{
 		this.LandMineScript.enabled = false;
-		return;
 	}
 	
 	/// <summary>
