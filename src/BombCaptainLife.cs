@@ -15,7 +15,7 @@ public partial class BombCaptainLife : TPObject {
 	public SpeedMotorLife SpdMtrScp;
 	public Material CaptainMaterial;
 	
-	string entercolname;
+	string exitcolname;
 	public static bool CaptainDamaged;
 	float CaptainDamageColor;
 	
@@ -83,12 +83,12 @@ public partial class BombCaptainLife : TPObject {
 	/// </summary>
 	void OnTriggerEnter(Collider col) {
 		if(col.gameObject.CompareTag("Planet") && !CaptainDamaged) {
-			float PlanetEnergy = 0.0f;
-			if(GameStatusData.PlayMode == GameModeData.Basic) PlanetEnergy = 30.0f;
-			else if(GameStatusData.PlayMode == GameModeData.Normal) PlanetEnergy = 20.0f;
-			else if(GameStatusData.PlayMode == GameModeData.Hard) PlanetEnergy = 10.0f;
+			float PlanetDamage = 0.0f;
+			if(GameStatusData.PlayMode == GameModeData.Basic) PlanetDamage = 30.0f;
+			else if(GameStatusData.PlayMode == GameModeData.Normal) PlanetDamage = 20.0f;
+			else if(GameStatusData.PlayMode == GameModeData.Hard) PlanetDamage = 10.0f;
 			
-			TankLife.TankEnergy -= PlanetEnergy;
+			TankLife.TankEnergy -= PlanetDamage;
 			// Clamping at zero lets the exact == 0 death check below fire.
 			if(TankLife.TankEnergy < 0.0f) TankLife.TankEnergy = 0.0f;
 			Blackhole = false;
@@ -136,54 +136,54 @@ public partial class BombCaptainLife : TPObject {
 	}
 	
 	void OnTriggerExit(Collider col) {
-		entercolname = col.gameObject.name;
+		exitcolname = col.gameObject.name;
 	}
 	
 	/// <summary>
-	/// Sets achievements 0-6 whose condition holds and that were not already set. index counts the
+	/// Sets achievements 0-6 whose condition holds and that were not already set. newCount counts the
 	/// new ones and is only logged. achCheck holds 7 entries, so AchieveList must not be longer.
 	/// </summary>
 	public static void CheckAchivement() {
 		bool[] achCheck = new bool[7];
-		int index = 0;
+		int newCount = 0;
 		for(int i=0; i<Achievement.AchieveList.Length; i++) {
 			if(Achievement.AchieveList[i].Succeed == 1) achCheck[i] = true;
 		}
 		
 		if(!achCheck[0] && InGameStage_MoveA.BackYN) {
 			Achievement.AchieveList[0].Succeed = 1;
-			index++;
+			newCount++;
 		}
 		
 		if(!achCheck[1] && ItemA.ItemGetTwenty[0]) {
 			Achievement.AchieveList[1].Succeed = 1;
-			index++;
+			newCount++;
 		}
 		
 		if(!achCheck[2] && ItemA.AnotherCaptainGetYN) {
 			Achievement.AchieveList[2].Succeed = 1;
-			index++;
+			newCount++;
 		}
 		
 			if(!achCheck[3] && StatusA.GetItemLvTen[0]) {
 			Achievement.AchieveList[3].Succeed = 1;
-			index++;
+			newCount++;
 		}
 			if(!achCheck[4] && StatusA.PSAbarLvTen[0]) {
 			Achievement.AchieveList[4].Succeed = 1;
-			index++;
+			newCount++;
 		}
 		
 		if(!achCheck[5] && KillMobControl.NormalCountA >= 30) {
 			Achievement.AchieveList[5].Succeed = 1;
-			index++;
+			newCount++;
 		}
 		
 		if(!achCheck[6] && Kill_MobControl.FBossAKillYN) {
 			Achievement.AchieveList[6].Succeed = 1;
-			index++;
+			newCount++;
 		}
-		UnityEngine.Debug.LogWarning( index );
+		UnityEngine.Debug.LogWarning( newCount );
 		// This method is static, so store reporting runs 1 s later through a static coroutine.
 		StaticCoroutine.DoCoroutine2( C_UnlockdAshiveTrophy() ,1);
 	}
@@ -256,13 +256,13 @@ public partial class BombCaptainLife : TPObject {
 		CheckAchivement();
 		Achievement.Save();
 
-		CString tMsg2 = QuestCountMessage.INSTANCE.Msg(eQuestCount.IphoneMonsterKill);
-		tMsg2.Replace( "$KILLCOUNT", Quest.QuestList[(int)QuestType.QA].Now.ToString() ); 
+		CString killMsg = QuestCountMessage.INSTANCE.Msg(eQuestCount.IphoneMonsterKill);
+		killMsg.Replace( "$KILLCOUNT", Quest.QuestList[(int)QuestType.QA].Now.ToString() ); 
 		// With a kill count of zero or less, the spaces are stripped from the message.
-		if( 0 >= Quest.QuestList[(int)QuestType.QA].Now ) tMsg2.Replace( " ", "" ); 
-		TPInstantiate(PopUpTextMeshManager.INSTANCE.Prefab, Vector3.zero, Quaternion.identity, 2, tMsg2, MivoTixColorTable.INSTANCE.GetColor(MivoTixColor.MONSERRAT_2), Color.cyan, 1.5f, 150.0f, -1);
+		if( 0 >= Quest.QuestList[(int)QuestType.QA].Now ) killMsg.Replace( " ", "" ); 
+		TPInstantiate(PopUpTextMeshManager.INSTANCE.Prefab, Vector3.zero, Quaternion.identity, 2, killMsg, MivoTixColorTable.INSTANCE.GetColor(MivoTixColor.MONSERRAT_2), Color.cyan, 1.5f, 150.0f, -1);
 		// The message is released only after TPInstantiate has used it.
-		tMsg2.Delete();
+		killMsg.Delete();
 
 		Achievement.Save();
 		
@@ -387,12 +387,12 @@ public partial class BombCaptainLife : TPObject {
 	/// after lifeTime seconds. The message is copied, so the caller may delete it at once.
 	/// </summary>
 	void TPInstantiate(GameObject prefab, Vector3 position, Quaternion rotation, int side, CString message, Color color, Color outline, float lifeTime, float size, int viewID) {
-		GameObject obj = (GameObject)Instantiate(prefab, position, rotation);
-		GUIText text = obj.GetComponent<GUIText>();
+		GameObject popUp = (GameObject)Instantiate(prefab, position, rotation);
+		GUIText text = popUp.GetComponent<GUIText>();
 		text.text = message.ToString();
 		text.material.color = color;
 		text.fontSize = (int)size;
-		Destroy(obj, lifeTime);
+		Destroy(popUp, lifeTime);
 	}
 
 	/// <summary>
