@@ -143,11 +143,11 @@ public class BlackholeBomb : TPObject {
 	/// </summary>
 	void TPInstantiate2(GameObject Prefab, Vector3 Position, Quaternion Rotation, int Team, Fire Kind, float LifeTime, float Scale)
 	{
-		GameObject obj = (GameObject)Instantiate(Prefab, Position, Rotation);
-		obj.layer = Team;
-		obj.transform.localScale = obj.transform.localScale * Scale;
-		obj.transform.parent = Blackhole_Manager.MyTransform;
+		GameObject fire = (GameObject)Instantiate(Prefab, Position, Rotation);
+		fire.layer = Team;
+		fire.transform.localScale = fire.transform.localScale * Scale;
+		fire.transform.parent = Blackhole_Manager.MyTransform;
 		Blackhole_Manager.Index++;
-		if(Kind == Fire.PERIOD) Destroy(obj, LifeTime);
+		if(Kind == Fire.PERIOD) Destroy(fire, LifeTime);
 	}
 }

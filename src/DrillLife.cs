@@ -100,7 +100,7 @@ public partial class DrillLife : TPObject
 
 	private void Start()
 	{
-		PlanetEnergyDrain = 2 + (int)GameControl.CurrentGameMode;
+		PlanetEnergyDrain = 2 + GameControl.CurrentGameMode;
 		ItemSupplyDropTransform = DropManager.HeartTrans;
 		ItemBlackholeBomb = DropManager.BlackholeBombTrans;
 		ItemStormBomb = DropManager.StormBombTrans;

@@ -116,15 +116,15 @@ public class DropManager : MonoBehaviour
 	{
 		// The roll is a percentage from 0 to 100, matching DropChance given in percent; a chance
 		// of 25 means rolls under 25.
-		float num = UnityEngine.Random.Range(0f, 100f);
-		RLIsDrop = num < DropChance;
+		float roll = UnityEngine.Random.Range(0f, 100f);
+		RLIsDrop = roll < DropChance;
 		if (RLIsDrop) Drop(RocketLauncherTrans, DropPos);
 	}
 
 	public static void RollForDropLightn(Vector3 DropPos, float DropChance)
 	{
-		float num = UnityEngine.Random.Range(0f, 100f);
-		IsDrop = num < DropChance;
+		float roll = UnityEngine.Random.Range(0f, 100f);
+		IsDrop = roll < DropChance;
 		if (IsDrop) DropLightn(DropPos);
 	}
 
@@ -133,8 +133,8 @@ public class DropManager : MonoBehaviour
 	/// </summary>
 	public static void RollForDropLightn(Vector3 DropPos)
 	{
-		float num = UnityEngine.Random.Range(0f, 100f);
-		IsDrop = num < LightnDropChance;
+		float roll = UnityEngine.Random.Range(0f, 100f);
+		IsDrop = roll < LightnDropChance;
 		if (IsDrop) DropLightn(DropPos);
 	}
 
@@ -149,8 +149,8 @@ public class DropManager : MonoBehaviour
 	/// </summary>
 	public static void RollForDropItem(Vector3 DropPos)
 	{
-		float num = UnityEngine.Random.Range(0f, 100f) * 3f / ItemDropChance;
-		if (num < 3f) Drop(num < 1f ? HeartTrans : num < 2f ? BlackholeBombTrans : StormBombTrans, DropPos);
+		float roll = UnityEngine.Random.Range(0f, 100f) * 3f / ItemDropChance;
+		if (roll < 3f) Drop(roll < 1f ? HeartTrans : roll < 2f ? BlackholeBombTrans : StormBombTrans, DropPos);
 	}
 
 	/// <summary>
