@@ -13,7 +13,7 @@ public partial class DrillLife_Tutor : TPObject
 
 	public MeshRenderer MyShadowRenderer;
 
-	private string entercolname;
+	private string entercoltag;
 
 	private string exitcolname;
 
@@ -65,8 +65,8 @@ public partial class DrillLife_Tutor : TPObject
 	/// </summary>
 	private void OnTriggerEnter(Collider col)
 	{
-		entercolname = col.gameObject.tag;
-		if (entercolname == "Laser_Effect" && IsDead == false)
+		entercoltag = col.gameObject.tag;
+		if (entercoltag == "Laser_Effect" && IsDead == false)
 		{
 			MyFlashEmitter.Emit();
 			MyLife--;

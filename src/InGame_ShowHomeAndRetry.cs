@@ -47,7 +47,7 @@ int tcount;
 	}
 		
 		
-void MyRecycle() {
+void PressHomeOrRetry() {
 	 
  
 						
@@ -77,7 +77,8 @@ void MyRecycle() {
 	 
 	/// <summary>
 	/// A touch shows the button's down texture; releasing on the same button acts: Home starts
-	/// HomeExplode on the score table's script, which outlives this one, and Retry runs MyRecycle.
+	/// HomeExplode on the score table's script, which outlives this one, and Retry runs
+	/// PressHomeOrRetry.
 	/// </summary>
 void Update () {
 	tcount = Input.touchCount;
@@ -96,7 +97,7 @@ void Update () {
 		ButtonHome.texture = Option_Home_up;
 		ButtonRetry.texture = Option_Replay_up;
 		if(TouchExitIndex == 1 && TouchEnterIndex == 1) EndGameGUI.GetComponent<InGame_ShowAndUpdateScore>().StartCoroutine(HomeExplode());
-		else if(TouchExitIndex == 2 && TouchEnterIndex == 2) MyRecycle();
+		else if(TouchExitIndex == 2 && TouchEnterIndex == 2) PressHomeOrRetry();
 		TouchEnterIndex = 0;
 	}
 	}
