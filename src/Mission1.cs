@@ -46,7 +46,7 @@ public class Mission1 : MonoBehaviour {
 	
 	public static int MissionCount= 0;
 	public Animation CaptainAnimation;	
-	string idle;
+	string currentClip;
 	public int NearIndex;
 	
 	void Start () {
@@ -79,34 +79,34 @@ public class Mission1 : MonoBehaviour {
 		yield return new WaitForSeconds(6);
 		
 		CaptainAnimation.CrossFade("Captain_Happy",0);
-		idle = "Captain_Happy";
+		currentClip = "Captain_Happy";
 		yield return new WaitForSeconds(10);
 		
 		CaptainAnimation.CrossFade("Captain_Idle",0);
-		idle = "Captain_Idle";
+		currentClip = "Captain_Idle";
 		}
 		if(index == 2)
 		{
 			
 		yield return new WaitForSeconds(6);
 		CaptainAnimation.CrossFade("Captain_Happy",0);
-		idle = "Captain_Happy";
+		currentClip = "Captain_Happy";
 		yield return new WaitForSeconds(10);
 		CaptainAnimation.CrossFade("Captain_Idle",0);
-		idle = "Captain_Idle";
+		currentClip = "Captain_Idle";
 		}
 		if(index == 3)
 		{
 		yield return new WaitForSeconds(6);
 		CaptainAnimation.CrossFade("Captain_Happy",0);
-		idle = "Captain_Happy";
+		currentClip = "Captain_Happy";
 		yield return new WaitForSeconds(4);
 		iTween.RotateTo(NextButton.gameObject,iTween.Hash("loopType",iTween.LoopType.pingPong,"z",360,"time",4f));//버튼 회전
 		
 		NextButton.texture = help_next_down;
 		yield return new WaitForSeconds(6);
 		CaptainAnimation.CrossFade("Captain_Idle",0);
-		idle = "Captain_Idle";
+		currentClip = "Captain_Idle";
 		
 		NextButton.enabled = true;
 				
@@ -122,7 +122,7 @@ public class Mission1 : MonoBehaviour {
 	/// </summary>
 	void Update () {
 		if(DB.HelpStart){
-		idle = CaptainAnimation.clip.name;
+		currentClip = CaptainAnimation.clip.name;
 		
 		if((this.transform.localPosition.x >=NextButton.transform.localPosition.x+0.005f ||  this.transform.localPosition.x <=NextButton.transform.localPosition.x-0.005f) && !ItemHeart1.GetComponent<iTween>())
 		{
@@ -170,24 +170,23 @@ public class Mission1 : MonoBehaviour {
 		/// at 19.5 s, play starts at 21.5 s.
 		/// </summary>
 		IEnumerator HelpAnimation() {
-				int waitTime=1;
-			yield return new WaitForSeconds(waitTime);
+			yield return new WaitForSeconds(1);
 			
 			CaptainAnimation.CrossFade("Captain_Speaking",0);
-			idle = "Captain_Speaking";
+			currentClip = "Captain_Speaking";
 			yield return new WaitForSeconds(6);
 			CaptainAnimation.CrossFade("Captain_Surprise",0);
-			idle = "Captain_Surprise";
+			currentClip = "Captain_Surprise";
 			
 			yield return new WaitForSeconds(5);
 			
 			CaptainAnimation.CrossFade("Captain_Happy",0);
-			idle = "Captain_Happy";
+			currentClip = "Captain_Happy";
 			
 			yield return new WaitForSeconds(5.5f);
 			
 			CaptainAnimation.CrossFade("Captain_Idle",0);
-			idle = "Captain_Idle";
+			currentClip = "Captain_Idle";
 					yield return new WaitForSeconds(2);
 					
 				Countdown2.enabled = false;

@@ -68,7 +68,7 @@ public class Mission2: MonoBehaviour {
 	public LeftJoystickControl LeftControlScript;
 	public BlackholeBomb BHBScript;
 	public Animation CaptainAnimation;
-	string idle;
+	string currentClip;
 
 	public static bool ThisMisOn = false;
 	public int NearIndex;
@@ -109,17 +109,17 @@ public class Mission2: MonoBehaviour {
 					CaptainAnimation.Play("Collect_Life");
 				}	else
 				if (state.clip.name == "JustHit") {
-					// Only JustHit, TimeOut and TimeOut02 are stored in idle, and a later match
+					// Only JustHit, TimeOut and TimeOut02 are stored in currentClip, and a later match
 					// overwrites an earlier one.
-					if (state.clip.name == "JustHit")	idle = "JustHit";
+					if (state.clip.name == "JustHit")	currentClip = "JustHit";
 					CaptainAnimation.Play("JustHit");
 				}	else
 				if (state.clip.name == "TimeOut") {
-					if (state.clip.name == "TimeOut" )	idle = "TimeOut";
+					if (state.clip.name == "TimeOut" )	currentClip = "TimeOut";
 					CaptainAnimation.Play("TimeOut");
 				}	else
 				if (state.clip.name == "TimeOut02") {
-					if (state.clip.name == "TimeOut02" )	idle = "TimeOut02";
+					if (state.clip.name == "TimeOut02" )	currentClip = "TimeOut02";
 					CaptainAnimation.Play("TimeOut02"); 
 				}	else
 				if (state.clip.name == "Jump_Idle") {
@@ -280,7 +280,7 @@ public class Mission2: MonoBehaviour {
 			
 			
 			if (GameControl.IsEndStage  == false) {
-				StaticValue.PlayTimer = (float) (StaticValue.PlayTimer + Time.deltaTime);
+				StaticValue.PlayTimer = StaticValue.PlayTimer + Time.deltaTime;
 				// Between 1 and 2 seconds of play the help tag is moved to its corner position,
 				// 0.15 by 0.075 in screen space. It is set again on every frame inside that
 				// window.

@@ -41,7 +41,7 @@ public partial class Mission3 : MonoBehaviour {
 	Touch touch;
 	
 	public Animation CaptainAnimation;
-	string idle;
+	string currentClip;
 	public TempCamera MyCamera;
 	public int NearIndex;
 	
@@ -75,9 +75,9 @@ public partial class Mission3 : MonoBehaviour {
 	/// </summary>
 	void SetUIPosX(Transform SetTrans, int SetX)
 	{
-		float _tax = Camera.main.WorldToScreenPoint(SetTrans.position).x / Screen.width; // 위치 변환 계산
+		float screenX = Camera.main.WorldToScreenPoint(SetTrans.position).x / Screen.width; // 위치 변환 계산
 
-		SetTrans.GetComponent<GUITexture>().pixelInset = new Rect(SetTrans.GetComponent<GUITexture>().pixelInset.x + (Screen.width * SetX - 0.01f - _tax * Screen.width), SetTrans.GetComponent<GUITexture>().pixelInset.y, SetTrans.GetComponent<GUITexture>().pixelInset.width, SetTrans.GetComponent<GUITexture>().pixelInset.height);
+		SetTrans.GetComponent<GUITexture>().pixelInset = new Rect(SetTrans.GetComponent<GUITexture>().pixelInset.x + (Screen.width * SetX - 0.01f - screenX * Screen.width), SetTrans.GetComponent<GUITexture>().pixelInset.y, SetTrans.GetComponent<GUITexture>().pixelInset.width, SetTrans.GetComponent<GUITexture>().pixelInset.height);
 
 	}
 
@@ -133,7 +133,7 @@ public partial class Mission3 : MonoBehaviour {
 	void Update () {
 		if(DB.HelpStart){
 			
-			idle = CaptainAnimation.clip.name;
+			currentClip = CaptainAnimation.clip.name;
 			
 				// The drill follows this object's x whenever it is more than 0.005 from the
 				// button's x and no tween runs on it, so its ping-pong runs on.

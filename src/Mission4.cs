@@ -236,7 +236,7 @@ public class Mission4: MonoBehaviour {
 			StaticValue.PlayMode = 4;			
 			
 			if (GameControl.IsEndStage  == false) {
-				StaticValue.PlayTimer = (float) (StaticValue.PlayTimer + Time.deltaTime);
+				StaticValue.PlayTimer = StaticValue.PlayTimer + Time.deltaTime;
 				
 				if((1 < StaticValue.PlayTimer)	&& (StaticValue.PlayTimer < 2)) {
 					HelpTag.gameObject.transform.position =  new Vector3 (0.15f, 0.075f, 1);
