@@ -41,16 +41,16 @@ public LandmineExplosion ExploScript;
 		if ((col.tag == "Supply"||col.tag == "Temple"||col.tag == "Player")&&IsDead==false) {
 			IsDead=true;
 
-		TPCode obj=GameObject.Find("TPCode").GetComponent<TPCode>();
+		TPCode tpCode=GameObject.Find("TPCode").GetComponent<TPCode>();
 		// Claims the first free slot in column 0 of TPCode's 100-slot pool. If all slots are
 		// taken, no slot is claimed.
 		for(int i=0; i<100; i++) 
 		{
-		if(obj.ExponentialProducts[i,0]==false)
+		if(tpCode.ExponentialProducts[i,0]==false)
 		{
-		  obj.ExponentialProducts[i,0]=true;  
-										obj.ExponentialTrans[i,0]= MyTransform;
-										obj.ExponentialKillMe[i,0]=true;
+		  tpCode.ExponentialProducts[i,0]=true;  
+										tpCode.ExponentialTrans[i,0]= MyTransform;
+										tpCode.ExponentialKillMe[i,0]=true;
 	break;
 	}
 	}

@@ -35,75 +35,75 @@ public int BoolIndex=9100;
 	/// </summary>
 	void SpawnLandBomb() {
 	
-		TPCode obj=GameObject.Find("TPCode").GetComponent<TPCode>();
+		TPCode tpCode=GameObject.Find("TPCode").GetComponent<TPCode>();
 		for(int i=0; i<100; i++) 
 		{
-		if(obj.ExponentialProducts[i,12]==false)
+		if(tpCode.ExponentialProducts[i,12]==false)
 		{
-		obj.ExponentialProducts[i,12]=true;  
-										obj.ExponentialTrans[i,12].position= new Vector3(transform.position.x+8,
+		tpCode.ExponentialProducts[i,12]=true;  
+										tpCode.ExponentialTrans[i,12].position= new Vector3(transform.position.x+8,
 																					 transform.position.y,
 																					 transform.position.z)
 																	; 
-										obj.ExponentialTrans[i,12].localScale= new Vector3(0.4f,
+										tpCode.ExponentialTrans[i,12].localScale= new Vector3(0.4f,
 																					 0.4f,
 																					 0.4f)
 																	; 
-										obj.ExponentialKillMe[i,12]=true;
+										tpCode.ExponentialKillMe[i,12]=true;
 	break;
 	}
 	}
 	
 	for(int i=0; i<100; i++) 
 		{
-		if(obj.ExponentialProducts[i,12]==false)
+		if(tpCode.ExponentialProducts[i,12]==false)
 		{
-		obj.ExponentialProducts[i,12]=true;  
-										obj.ExponentialTrans[i,12].position= new Vector3(transform.position.x-8,
+		tpCode.ExponentialProducts[i,12]=true;  
+										tpCode.ExponentialTrans[i,12].position= new Vector3(transform.position.x-8,
 																					 transform.position.y,
 																					 transform.position.z)
 																	; 
-										obj.ExponentialTrans[i,12].localScale= new Vector3(0.4f,
+										tpCode.ExponentialTrans[i,12].localScale= new Vector3(0.4f,
 																					 0.4f,
 																					 0.4f)
 																	; 
-										obj.ExponentialKillMe[i,12]=true;
+										tpCode.ExponentialKillMe[i,12]=true;
 	break;
 	}
 	}
 	
 	for(int i=0; i<100; i++) 
 		{
-		if(obj.ExponentialProducts[i,12]==false)
+		if(tpCode.ExponentialProducts[i,12]==false)
 		{
-		obj.ExponentialProducts[i,12]=true;  
-										obj.ExponentialTrans[i,12].position= new Vector3(transform.position.x,
+		tpCode.ExponentialProducts[i,12]=true;  
+										tpCode.ExponentialTrans[i,12].position= new Vector3(transform.position.x,
 																					 transform.position.y,
 																					 transform.position.z-8)
 																	; 
-										obj.ExponentialTrans[i,12].localScale= new Vector3(0.4f,
+										tpCode.ExponentialTrans[i,12].localScale= new Vector3(0.4f,
 																					 0.4f,
 																					 0.4f)
 																	; 
-										obj.ExponentialKillMe[i,12]=true;
+										tpCode.ExponentialKillMe[i,12]=true;
 	break;
 	}
 	}
 	
 	for(int i=0; i<100; i++) 
 		{
-		if(obj.ExponentialProducts[i,12]==false)
+		if(tpCode.ExponentialProducts[i,12]==false)
 		{
-		obj.ExponentialProducts[i,12]=true;  
-										obj.ExponentialTrans[i,12].position= new Vector3(transform.position.x,
+		tpCode.ExponentialProducts[i,12]=true;  
+										tpCode.ExponentialTrans[i,12].position= new Vector3(transform.position.x,
 																					 transform.position.y,
 																					 transform.position.z+8)
 																	; 
-										obj.ExponentialTrans[i,12].localScale= new Vector3(0.4f,
+										tpCode.ExponentialTrans[i,12].localScale= new Vector3(0.4f,
 																					 0.4f,
 																					 0.4f)
 																	; 
-										obj.ExponentialKillMe[i,12]=true;
+										tpCode.ExponentialKillMe[i,12]=true;
 	break;
 	}
 	}
