@@ -42,8 +42,8 @@ public class MissionManager : MonoBehaviour {
 	public Texture MissionTag3;
 	public Texture MissionTag4;
 
-	int TouchEnterIndex;
-	int TouchExitIndex;
+	int MoveFinger;
+	int FireFinger;
 	int tcount;
 
 	Touch touch;
@@ -285,11 +285,11 @@ public class MissionManager : MonoBehaviour {
 					}
 					else if (touch.position.x < Screen.width * 0.49f && touch.position.y < Screen.height * 0.5f && LeftJoystickControl.JoyStickPressed == false) {
 						// The finger id is stored plus one so that 0 means no touch is being
-						// tracked; the fire finger has its own (TouchExitIndex).
-						TouchEnterIndex = touch.fingerId + 1;
+						// tracked; the fire finger has its own (FireFinger).
+						MoveFinger = touch.fingerId + 1;
 						LeftJoystickControl.JoyStickPressed = true;
 					} else if (touch.position.x >= Screen.width * 0.51f && touch.position.y < Screen.height * 0.5f && RightJoystickControl.JoyStickPressed == false) {
-						TouchExitIndex = touch.fingerId + 1;
+						FireFinger = touch.fingerId + 1;
 						// Fire is checked against RightJoystickControl.JoyStickPressed, but this
 						// branch never sets that flag itself.
 						FireController.StartFire = true;
@@ -304,9 +304,9 @@ public class MissionManager : MonoBehaviour {
 			for (int i = 0; i < Input.touchCount; i++)
 			{
 				touch = Input.GetTouch(i);
-				if (touch.phase == TouchPhase.Ended && (TouchEnterIndex == touch.fingerId+1 || TouchExitIndex == touch.fingerId+1)) {
-					if (TouchEnterIndex == touch.fingerId+1) {
-						TouchEnterIndex = 0;
+				if (touch.phase == TouchPhase.Ended && (MoveFinger == touch.fingerId+1 || FireFinger == touch.fingerId+1)) {
+					if (MoveFinger == touch.fingerId+1) {
+						MoveFinger = 0;
 						LeftJoystickControl.JoyStickPressed = false;
 						// Releasing the move stick once caption 1 is in (its entry over) closes it
 						// once, with IsCaption1F guarding against replaying the close animation.
@@ -318,7 +318,7 @@ public class MissionManager : MonoBehaviour {
 						}
 						StartCoroutine(LeftJoystickControl.StopMove());
 					} else {
-						TouchExitIndex = 0;
+						FireFinger = 0;
 						// Releasing fire closes caption 1 once, as the move stick does.
 						if(HelpManager.IsCaption1F == false){
 							HelpManager.IsCaption1F = true;
