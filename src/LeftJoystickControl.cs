@@ -174,16 +174,16 @@ MyRigidbody.velocity=Vector3.Lerp(MyRigidbody.velocity,new Vector3(0,0,0),0.5f);
 						(MyRigidbody.gameObject.GetComponent("JoystickCode_Pal") as JoystickCode).enabled=true;
 					
 					// Only the upper bound of 80 is clamped. There is no lower limit.
-					var cClamp=70 * (difference / (50 + (512 - 32 - 128))) + 40 * (GameControlCenter.absolutePosX / (50 + (512 - 32 - 128)));
-					if(cClamp>80) 
-                    cClamp=80;
+					var lean=70 * (difference / (50 + (512 - 32 - 128))) + 40 * (GameControlCenter.absolutePosX / (50 + (512 - 32 - 128)));
+					if(lean>80) 
+                    lean=80;
                      
                     MyTransform.localRotation =Quaternion.Slerp(
                     MyTransform.localRotation,
                     Quaternion.Euler(
-                            cClamp-90-30,
+                            lean-90-30,
                             -90 + (90 * GameControlCenter.absolutePosX / (50 + 350 + 64) - 0.5f)*(180.0f / 20.0f) - 0.5f*difference * (90.0f / 50),
-                                      cClamp-90
+                                      lean-90
                         ),
                         0.25f);
 		}

@@ -46,21 +46,21 @@ public Transform ChaseCenter;
 	     var difference = GameControlCenter.absolutePosY - (50 + (512 - 32 - 128));
 
  
-	  	var temp=100 * (difference / (50 + (512 - 32 - 128))) 
+	  	var tilt=100 * (difference / (50 + (512 - 32 - 128))) 
            + 40 * (GameControlCenter.absolutePosX / (50 + (512 - 32 - 128))) - 60;		
 		
- 	  // temp of -100 or less pitches to 60, above 0 to 0, otherwise to temp. Vector3.left.y is 0.
- 	  if(temp<=-100)
+ 	  // tilt of -100 or less pitches to 60, above 0 to 0, otherwise to tilt. Vector3.left.y is 0.
+ 	  if(tilt<=-100)
 	{
 		ChaseCenter.transform.localRotation=Quaternion.Euler(60,Vector3.left.y,-270);
 	}
-	  else if(temp>0)
+	  else if(tilt>0)
 	{
 		ChaseCenter.transform.localRotation=Quaternion.Euler(0,Vector3.left.y,-270);
 	}
 	  else
 	{
-		ChaseCenter.transform.localRotation=Quaternion.Euler(temp,Vector3.left.y,-270);
+		ChaseCenter.transform.localRotation=Quaternion.Euler(tilt,Vector3.left.y,-270);
 	}
 	
               MyAnimation.Play();
