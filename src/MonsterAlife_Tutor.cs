@@ -110,16 +110,16 @@ public class MonsterAlife_Tutor : TPObject {
 	}
 	
 	/// <summary>
-	/// index 1 means the monster died on spawn during player death. It also sets the left control's
+	/// cause 1 means the monster died on spawn during player death. It also sets the left control's
 	/// MonIndex to 2.
 	/// </summary>
-	void CheckDeath (int index) {
+	void CheckDeath (int cause) {
 		// IsDead makes repeated calls do nothing, so the effects and recycle coroutines start only
 		// once.
 		if(IsDead == false){
 			IsDead = true;
 			if(MyShadowRenderer != null) MyShadowRenderer.enabled = false;
-			if(index == 1) MissionManager.LeftControlScript.MonIndex = 2;
+			if(cause == 1) MissionManager.LeftControlScript.MonIndex = 2;
 		}else{
 			return;
 		}

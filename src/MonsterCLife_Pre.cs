@@ -116,8 +116,8 @@ public class MonsterCLife_Pre : TPObject
 			{	
 				// The float result is truncated, so 17.8 becomes 17 damage. The landmine takes off
 				// between 10 and 26.
-				int rndnum = (int)UnityEngine.Random.Range(10.0f, 26.0f);
-				thismonsterlife = thismonsterlife - rndnum;
+				int damage = (int)UnityEngine.Random.Range(10.0f, 26.0f);
+				thismonsterlife = thismonsterlife - damage;
 				OnLaser = true;
 				entercolname = col.name;
 			}

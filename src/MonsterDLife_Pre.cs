@@ -108,8 +108,8 @@ public class MonsterDLife_Pre : TPObject
 			{	
 				// Truncation gives a landmine hit of roughly 10 to 30. For example, 22.6 becomes
 				// 22.
-				int rndnum = (int)UnityEngine.Random.Range(10.0f, 30.0f);
-				thismonsterlife = thismonsterlife - rndnum;
+				int damage = (int)UnityEngine.Random.Range(10.0f, 30.0f);
+				thismonsterlife = thismonsterlife - damage;
 				OnLaser = true;
 				entercolname = col.name;
 			}
