@@ -42,12 +42,12 @@ public partial class Drill_Boss : MonoBehaviour
 		{
 			// Returns when the boss is dead, collisions are disabled, or the collider is tagged
 			// "MonsterA".
-			if (this.IsDead || Captain.IsCollDisable || !(col.tag != "MonsterA"))
+			if (this.IsDead || Captain.IsCollDisable || col.tag == "MonsterA")
 			{
 				return;
 			}
 			// Past this check, only colliders tagged "Laser" go on.
-			if (!(col.tag == "Laser"))
+			if (col.tag != "Laser")
 			{
 				return;
 			}

@@ -1,9 +1,6 @@
 using UnityEngine; 
 using System.Collections;
 
-/// <summary>
-/// This class is named LandMineD, although the file is LandMine.cs.
-/// </summary>
 public class LandMineD : TPObject {
 
 public LandMineD LandMineDScript;

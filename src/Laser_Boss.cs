@@ -1,9 +1,6 @@
 using UnityEngine; 
 using System.Collections;
 
-/// <summary>
-/// This class is named Laser_Boss, although the file is Laser_TP.cs.
-/// </summary>
 public class Laser_Boss : MonoBehaviour {
  public int zigs = 0;
     public Transform MyTransform;
