@@ -62,13 +62,13 @@ public class MonsterManager_Pre : MonoBehaviour
   public Transform targetTankPub;
   public Transform targetBumperPub;
 
-  // Monstro A
+  // Monster A
   private bool MonASeigeSearch;
   private bool MonAGroupSearch;
   private bool MonASearch;
   private int MonASearchIndex;
   public static int MonsterADefaultLife = 55;
-  public static string MonARun;       // Armazena os nomes de animação
+  public static string MonARun;       // Stores the animation names
   public static string MonADie;
   public static string MonAIdle;
 
@@ -140,7 +140,7 @@ public class MonsterManager_Pre : MonoBehaviour
   public static float ModeCMonCIdleTimeMax;
   public static float ModeCMonCIdleTimeMin;
 
-  // Monstro D
+  // Monster D
   public static MonsterDLife_Pre[] MonsterDScripts = new MonsterDLife_Pre[3];
   public static Transform[] MonsterDTrans = new Transform[3];
   public static int[] MonsterDlife = new int[3];
@@ -170,7 +170,7 @@ public class MonsterManager_Pre : MonoBehaviour
   public static int OnDIndex = 0;
   public static int OffDIndex = 0;
 
-  // Monstro E
+  // Monster E
   public static MonsterELife_Pre[] MonsterEScripts = new MonsterELife_Pre[15];
   public static Transform[] MonsterETrans = new Transform[15];
   public static int[] MonsterElife = new int[15];
@@ -179,7 +179,7 @@ public class MonsterManager_Pre : MonoBehaviour
   public static string MonEDie;
   public static string MonEIdle;
 
-  // Brocas (Drill)
+  // Drills
   public static bool[] DrillRadarOn = new bool[3];
   public static DrillLife[] DrillScripts = new DrillLife[3];
   public static GameObject[] DrillGobj = new GameObject[3];

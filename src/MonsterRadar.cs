@@ -8,7 +8,7 @@ public class MonsterRadar : MonoBehaviour
 {
   public GUITexture MyRadar;
 
-  // Pos do monstro
+  // Monster position
   private float PosX;
   private float PosY;
 
