@@ -7,11 +7,11 @@ public class MonsterManager_Pre : MonoBehaviour
   /// Slot 0 targets the captain, 1 the tank, 2 the bumper; SwitchTarget reads these indices.
   /// </summary>
   public static Transform[] ChaseTarget = new Transform[25];
-  public static int[] MonsterAlife = new int[25];
-  public static bool[] MonAChase = new bool[25];
-  public static Transform[] MonsATrans = new Transform[25];
-  public static bool[] MonADead = new bool[25];
-  public static MonsterLife_Pre[] MonsterAScripts = new MonsterLife_Pre[25];
+  public static int[] MonsterAlife = new int[MonAMax];
+  public static bool[] MonAChase = new bool[MonAMax];
+  public static Transform[] MonsATrans = new Transform[MonAMax];
+  public static bool[] MonADead = new bool[MonAMax];
+  public static MonsterLife_Pre[] MonsterAScripts = new MonsterLife_Pre[MonAMax];
   /// <summary>
   /// Index 0 is the total kill count; 1 to 5 are per-type counts, loaded in Awake.
   /// </summary>
@@ -89,7 +89,7 @@ public class MonsterManager_Pre : MonoBehaviour
   public static float ModeCMonAIdleTimeMax;
   public static float ModeCMonAIdleTimeMin;
 
-  public static int[] UseAArray = new int[25];
+  public static int[] UseAArray = new int[MonAMax];
   public static int OnAIndex;
   public static int OffAIndex;
   public static MonsterBLife_Pre[] MonsterBScripts = new MonsterBLife_Pre[4];
@@ -107,9 +107,9 @@ public class MonsterManager_Pre : MonoBehaviour
   public static int[] UseBArray = new int[25];
   public static int OnBIndex = 0;
   public static int OffBIndex = 0;
-  public static MonsterCLife_Pre[] MonsterCScripts = new MonsterCLife_Pre[4];
-  public static Transform[] MonsterCTrans = new Transform[4];
-  public static int[] MonsterClife = new int[4];
+  public static MonsterCLife_Pre[] MonsterCScripts = new MonsterCLife_Pre[MonCMax];
+  public static Transform[] MonsterCTrans = new Transform[MonCMax];
+  public static int[] MonsterClife = new int[MonCMax];
   private bool MonCSeigeSearch;
   private bool MonCGroupSearch;
   private bool MonCSearch;
@@ -141,10 +141,10 @@ public class MonsterManager_Pre : MonoBehaviour
   public static float ModeCMonCIdleTimeMin;
 
   // Monster D
-  public static MonsterDLife_Pre[] MonsterDScripts = new MonsterDLife_Pre[3];
-  public static Transform[] MonsterDTrans = new Transform[3];
-  public static int[] MonsterDlife = new int[3];
-  public static int[] MonsterDChaseIndex = new int[3];
+  public static MonsterDLife_Pre[] MonsterDScripts = new MonsterDLife_Pre[MonDMax];
+  public static Transform[] MonsterDTrans = new Transform[MonDMax];
+  public static int[] MonsterDlife = new int[MonDMax];
+  public static int[] MonsterDChaseIndex = new int[MonDMax];
   public static int MonsterDDefaultLife = 350;
   public static string MonDRun;
   public static string MonDDie;
@@ -171,9 +171,9 @@ public class MonsterManager_Pre : MonoBehaviour
   public static int OffDIndex = 0;
 
   // Monster E
-  public static MonsterELife_Pre[] MonsterEScripts = new MonsterELife_Pre[15];
-  public static Transform[] MonsterETrans = new Transform[15];
-  public static int[] MonsterElife = new int[15];
+  public static MonsterELife_Pre[] MonsterEScripts = new MonsterELife_Pre[MonEMax];
+  public static Transform[] MonsterETrans = new Transform[MonEMax];
+  public static int[] MonsterElife = new int[MonEMax];
   public static int MonsterEDefaultLife = 700;
   public static string MonERun;
   public static string MonEDie;
