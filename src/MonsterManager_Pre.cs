@@ -225,12 +225,9 @@ public class MonsterManager_Pre : MonoBehaviour
     MonsterManager_Pre.RateCount[1] = MonsterManager_Pre.KillCount[0] / 75;
     MonsterManager_Pre.RateCount[2] = MonsterManager_Pre.KillCount[0] / 100;
     // Each whole step adds 0.5 percent; RateCount 2 gives a BonusRate of 1.01.
-    float single = (1f + ((float)MonsterManager_Pre.RateCount[0] * 0.005f));
-    float single1 = (1f + ((float)MonsterManager_Pre.RateCount[1] * 0.005f));
-    float single2 = (1f + ((float)MonsterManager_Pre.RateCount[2] * 0.005f));
-    MonsterManager_Pre.BonusRate[0] = single;
-    MonsterManager_Pre.BonusRate[1] = single1;
-    MonsterManager_Pre.BonusRate[2] = single2;
+    MonsterManager_Pre.BonusRate[0] = (1f + ((float)MonsterManager_Pre.RateCount[0] * 0.005f));
+    MonsterManager_Pre.BonusRate[1] = (1f + ((float)MonsterManager_Pre.RateCount[1] * 0.005f));
+    MonsterManager_Pre.BonusRate[2] = (1f + ((float)MonsterManager_Pre.RateCount[2] * 0.005f));
     MonsterManager_Pre.TargetTransform = this.targetCaptainPub;
     MonsterManager_Pre.ChaseTarget[0] = this.targetCaptainPub;
     MonsterManager_Pre.ChaseTarget[1] = this.targetTankPub;
@@ -248,7 +245,7 @@ public class MonsterManager_Pre : MonoBehaviour
 
     // Only the ModeA* fields are written, whatever the mode; modes outside 0 to 2 keep their
     // earlier static values.
-    if ((int)GameControl.CurrentGameMode == 0)
+    if (GameControl.CurrentGameMode == 0)
     {
       MonsterManager_Pre.ModeAMonAIdleFreqMax = 2.1f;
       MonsterManager_Pre.ModeAMonAIdleFreqMin = 2f;
@@ -262,7 +259,7 @@ public class MonsterManager_Pre : MonoBehaviour
     }
     else
     {
-      if ((int)GameControl.CurrentGameMode == 1)
+      if (GameControl.CurrentGameMode == 1)
       {
         MonsterManager_Pre.ModeAMonAIdleFreqMax = 1.2f;
         MonsterManager_Pre.ModeAMonAIdleFreqMin = 1f;
@@ -276,7 +273,7 @@ public class MonsterManager_Pre : MonoBehaviour
       }
       else
       {
-        if ((int)GameControl.CurrentGameMode == 2)
+        if (GameControl.CurrentGameMode == 2)
         {
           MonsterManager_Pre.ModeAMonAIdleFreqMax = 0.8f;
           MonsterManager_Pre.ModeAMonAIdleFreqMin = 0.6f;
@@ -584,28 +581,28 @@ public class MonsterManager_Pre : MonoBehaviour
     TPPlayerPrefs.SetInt("BossKillCount", "Save", MonsterManager_Pre.KillCount[0]);
     if (MonsterManager_Pre.DrillLoadInterval <= MonsterManager_Pre.KillCount[0] + 5 && MonsterManager_Pre.DrillIndex < 1)
     {
-      int killCount = MonsterManager_Pre.DrillLoadInterval * (MonsterManager_Pre.DrillIndex + 1);
-      if (MonsterManager_Pre.KillCount[0] + 5 == killCount)
+      int drillKillTarget = MonsterManager_Pre.DrillLoadInterval * (MonsterManager_Pre.DrillIndex + 1);
+      if (MonsterManager_Pre.KillCount[0] + 5 == drillKillTarget)
       {
         GameControl.CurrentGameState = "BeforePrepareDrill";
       }
-      if (MonsterManager_Pre.KillCount[0] + 4 == killCount)
+      if (MonsterManager_Pre.KillCount[0] + 4 == drillKillTarget)
       {
         GameControl.CurrentGameState = "BeforePrepareDrill";
       }
-      if (MonsterManager_Pre.KillCount[0] + 3 == killCount)
+      if (MonsterManager_Pre.KillCount[0] + 3 == drillKillTarget)
       {
         GameControl.CurrentGameState = "BeforePrepareDrill";
       }
-      if (MonsterManager_Pre.KillCount[0] + 2 == killCount)
+      if (MonsterManager_Pre.KillCount[0] + 2 == drillKillTarget)
       {
         GameControl.CurrentGameState = "BeforePrepareDrill";
       }
-      if (MonsterManager_Pre.KillCount[0] + 1 == killCount)
+      if (MonsterManager_Pre.KillCount[0] + 1 == drillKillTarget)
       {
         GameControl.CurrentGameState = "BeforePrepareDrill";
       }
-      if (MonsterManager_Pre.KillCount[0] == killCount)
+      if (MonsterManager_Pre.KillCount[0] == drillKillTarget)
       {
         GameControl.CurrentGameState = "OnPrepareDrill";
       }
@@ -621,28 +618,28 @@ public class MonsterManager_Pre : MonoBehaviour
     if (MonsterManager_Pre.DrillLoadInterval <= MonsterManager_Pre.KillCount[0] + 5
         && MonsterManager_Pre.DrillIndex < 1)
     {
-      int killCount = MonsterManager_Pre.DrillLoadInterval * (MonsterManager_Pre.DrillIndex + 1);
-      if (MonsterManager_Pre.KillCount[0] + 5 == killCount)
+      int drillKillTarget = MonsterManager_Pre.DrillLoadInterval * (MonsterManager_Pre.DrillIndex + 1);
+      if (MonsterManager_Pre.KillCount[0] + 5 == drillKillTarget)
       {
         GameControl.CurrentGameState = "BeforePrepareDrill";
       }
-      if (MonsterManager_Pre.KillCount[0] + 4 == killCount)
+      if (MonsterManager_Pre.KillCount[0] + 4 == drillKillTarget)
       {
         GameControl.CurrentGameState = "BeforePrepareDrill";
       }
-      if (MonsterManager_Pre.KillCount[0] + 3 == killCount)
+      if (MonsterManager_Pre.KillCount[0] + 3 == drillKillTarget)
       {
         GameControl.CurrentGameState = "BeforePrepareDrill";
       }
-      if (MonsterManager_Pre.KillCount[0] + 2 == killCount)
+      if (MonsterManager_Pre.KillCount[0] + 2 == drillKillTarget)
       {
         GameControl.CurrentGameState = "BeforePrepareDrill";
       }
-      if (MonsterManager_Pre.KillCount[0] + 1 == killCount)
+      if (MonsterManager_Pre.KillCount[0] + 1 == drillKillTarget)
       {
         GameControl.CurrentGameState = "BeforePrepareDrill";
       }
-      if (MonsterManager_Pre.KillCount[0] == killCount)
+      if (MonsterManager_Pre.KillCount[0] == drillKillTarget)
       {
         GameControl.CurrentGameState = "OnPrepareDrill";
       }
