@@ -49,10 +49,6 @@ public class ParticleManager : MonoBehaviour
   public static Transform[] Blood_MonsterCTrans = new Transform[30];
   public static int Blood_MonsterCIndex = 0;
 
-  public ParticleManager()
-  {
-  }
-
   private void OnEnable()
   {
   }
