@@ -41,14 +41,14 @@ public class Music_InGame : MonoBehaviour
   /// Sets one volume, usually 0 to 1, on all six sources; every static source must be assigned
   /// before this runs.
   /// </summary>
-  public static void ChageVolume(float index)
+  public static void ChageVolume(float volume)
   {
-    Music_InGame.Level1BGM_ADS.volume = index;
-    Music_InGame.TutorialBGM_ADS.volume = index;
-    Music_InGame.TankBGM1_ADS.volume = index;
-    Music_InGame.TankBGM2_ADS.volume = index;
-    Music_InGame.GameEndBGM_ADS.volume = index;
-    Music_InGame.CBB_Shoot_ADS.volume = index;
+    Music_InGame.Level1BGM_ADS.volume = volume;
+    Music_InGame.TutorialBGM_ADS.volume = volume;
+    Music_InGame.TankBGM1_ADS.volume = volume;
+    Music_InGame.TankBGM2_ADS.volume = volume;
+    Music_InGame.GameEndBGM_ADS.volume = volume;
+    Music_InGame.CBB_Shoot_ADS.volume = volume;
   }
 
   /// <summary>
