@@ -9,7 +9,7 @@ public partial class RightTankControl : MonoBehaviour
 	public Transform TankTransform;
 	
 	private bool LaserRestore;
-	private float laserx;
+	private float LaserEnergy;
 	
 	public Transform LaserCollider;
 	
@@ -38,10 +38,10 @@ public partial class RightTankControl : MonoBehaviour
 	public GUITexture FirePad;				// 오른쪽 패드
 	public bool Dragging;					// 오른쪽 패드를 누르는 중
 	
-	// 레이저는 꺼진 채로, 에너지(laserx, 0..1)는 가득 찬 채로
+	// 레이저는 꺼진 채로, 에너지(LaserEnergy, 0..1)는 가득 찬 채로
 	void Start ()
 	{
-		laserx = 1;
+		LaserEnergy = 1;
 		MyLaserCollider.enabled = false;
 	}
 	
@@ -63,15 +63,15 @@ public partial class RightTankControl : MonoBehaviour
 	/// </summary>
 	void Update ()
 	{
-		laserx = Mathf.Clamp01(laserx + (IsLaser ? -0.25f : 0.1f) * Time.deltaTime);
-		if(laserx == 0)
+		LaserEnergy = Mathf.Clamp01(LaserEnergy + (IsLaser ? -0.25f : 0.1f) * Time.deltaTime);
+		if(LaserEnergy == 0)
 		{
 			LaserRestore = true;
 			Laser(false);
 		}
-		else if(laserx == 1) LaserRestore = false;
+		else if(LaserEnergy == 1) LaserRestore = false;
 		Rect inset = LaserEnergyBar.pixelInset;
-		LaserEnergyBar.pixelInset = new Rect(inset.x, inset.y, laserx * 100, inset.height);
+		LaserEnergyBar.pixelInset = new Rect(inset.x, inset.y, LaserEnergy * 100, inset.height);
 	}
 	
 	/// <summary>

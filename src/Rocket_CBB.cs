@@ -23,7 +23,7 @@ public partial class Rocket_CBB : TPObject
 	
 	public ParticleEmitter MyFireEmitter;
 	
-	private GameObject MonGObj;
+	private GameObject FireRingPrefab;
 	private Transform TempTrans;
 	private GameObject TempGObj;
 	
@@ -85,8 +85,8 @@ public partial class Rocket_CBB : TPObject
 			
 			MyFireEmitter.enabled = false;
 			// Loads the FireRing prefab and spawns it where the rocket was, tilted 85 degrees.
-			MonGObj = (GameObject) Resources.Load("Boss01/Rocket/FireRing");
-			TempGObj = (GameObject) Instantiate(MonGObj,hit, Quaternion.identity);
+			FireRingPrefab = (GameObject) Resources.Load("Boss01/Rocket/FireRing");
+			TempGObj = (GameObject) Instantiate(FireRingPrefab,hit, Quaternion.identity);
 			
 			TempTrans = TempGObj.transform;
 			TempTrans.localRotation =  Quaternion.Euler(85f,0,0);
@@ -107,8 +107,8 @@ public partial class Rocket_CBB : TPObject
 				MyShadowRenderer.enabled = true;
 				
 				MyFireEmitter.enabled = false;
-				MonGObj = (GameObject) Resources.Load("Boss01/Rocket/FireRing");
-				TempGObj = (GameObject) Instantiate(MonGObj,hit, Quaternion.identity);
+				FireRingPrefab = (GameObject) Resources.Load("Boss01/Rocket/FireRing");
+				TempGObj = (GameObject) Instantiate(FireRingPrefab,hit, Quaternion.identity);
 				
 				TempTrans = TempGObj.transform;
 				TempTrans.localRotation =  Quaternion.Euler(85f,0,0);

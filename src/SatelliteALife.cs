@@ -13,7 +13,7 @@ public partial class SatelliteALife : TPObject
 	public Transform TargetTransform;
 	private Transform FireTransform;
 	
-	private bool IsLcokOn;
+	private bool IsLockOn;
 	
 	public Transform MyShadowTrans;
 	public MeshRenderer MyShadowRenderer;
