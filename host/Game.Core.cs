@@ -19,7 +19,7 @@ public static partial class Scenes
 		foreach (FieldInfo f in b.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
 			if (f.GetValue(b) == null && (f.FieldType == typeof(GUITexture) || f.FieldType == typeof(GUIText)))
 			{
-				GUIElement g = f.FieldType == typeof(GUIText) ? (GUIElement)Text(f.Name, 0, 0, "", b.transform) : Gui(f.Name, 0.5f, 0.5f, 64, 64, b.transform);
+				GUIElement g = f.FieldType == typeof(GUIText) ? Text(f.Name, 0, 0, "", b.transform) : Gui(f.Name, 0.5f, 0.5f, 64, 64, b.transform);
 				g.enabled = false;
 				f.SetValue(b, g);
 			}

@@ -3,7 +3,6 @@
 // and materials a named placeholder; engine components a child object named after the field that
 // carries that component; arrays, lists and strings empty.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;

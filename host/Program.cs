@@ -2,7 +2,6 @@
 // fixed 1/30 s, feeds touches and prints the screen as text, reading one command a line.
 using System;
 using System.Globalization;
-using System.IO;
 using UnityEngine;
 
 public static class Program

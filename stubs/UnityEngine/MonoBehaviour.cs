@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine (UnityEngine): MonoBehaviour with coroutines and invokes, run by
 // the stand-in's frame loop (Engine.cs).
-using System;
 using System.Collections;
 using System.Collections.Generic;
 

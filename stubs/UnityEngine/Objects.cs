@@ -1,10 +1,8 @@
 // Stand-in for the Unity engine (UnityEngine): Object, GameObject, Component, Behaviour and the
 // Unity null rule (a destroyed object equals null and is false). Headless; see Engine.cs for the loop.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 
 namespace UnityEngine
 {
