@@ -279,9 +279,8 @@ namespace UnityEngine
 			return m;
 		}
 
-		static object Invoke(MethodInfo m, object target, object arg, out bool ok)
+		static object Invoke(MethodInfo m, object target, object arg)
 		{
-			ok = true;
 			try
 			{
 				ParameterInfo[] ps = m.GetParameters();
@@ -292,7 +291,6 @@ namespace UnityEngine
 			}
 			catch (TargetInvocationException e) { LogException(e.InnerException); }
 			catch (Exception e) { LogException(e); }
-			ok = false;
 			return null;
 		}
 
@@ -307,9 +305,7 @@ namespace UnityEngine
 		{
 			MethodInfo m = FindMethod(c.GetType(), name);
 			if (m == null) return false;
-			bool ok;
-			object r = Invoke(m, c, arg, out ok);
-			IEnumerator e = r as IEnumerator;
+			IEnumerator e = Invoke(m, c, arg) as IEnumerator;
 			if (e != null && c is MonoBehaviour) StartCoroutine((MonoBehaviour)c, e, name);
 			return true;
 		}
@@ -327,8 +323,7 @@ namespace UnityEngine
 		{
 			MethodInfo m = FindMethod(b.GetType(), name);
 			found = m != null;
-			bool ok;
-			return found && b.go.activeInHierarchy ? Invoke(m, b, arg, out ok) as IEnumerator : null;
+			return found && b.go.activeInHierarchy ? Invoke(m, b, arg) as IEnumerator : null;
 		}
 
 		static IEnumerable<MonoBehaviour> Behaviours()
