@@ -14,7 +14,7 @@ public static partial class Scenes
 	}
 
 	/// <summary>Each GUITexture and GUIText field of a script still empty: a hidden child named after it.</summary>
-	static void CoreHidden(MonoBehaviour b)
+	static void FillEmptyGuiFields(MonoBehaviour b)
 	{
 		foreach (FieldInfo f in b.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
 			if (f.GetValue(b) == null && (f.FieldType == typeof(GUITexture) || f.FieldType == typeof(GUIText)))
@@ -86,7 +86,7 @@ public static partial class Scenes
 		ui.RightGUI = Px("RightPad", 560, 380, 0, 0, hud);
 		ui.RightGUICircle = Px("RightPadCircle", 760, 180, 96, 96, hud);
 		ui.LeftGUI.pixelInset = ui.RightGUI.pixelInset = new Rect(0, -400, 400, 400);
-		CoreHidden(ui);
+		FillEmptyGuiFields(ui);
 
 		// The story page, then the landing (PlayerDown, started by UI_Story).
 		GameObject storyObj = Obj("UI_Story");
@@ -122,7 +122,7 @@ public static partial class Scenes
 		opt.PauseButton = pause; opt.BtnStormBomb = storm;
 		foreach (string n in "CaptainLife1 CaptainLife2 CaptainLife3 CaptainEnergyFrame CaptainEnergyCount LaserEnergy TankEnergy".Split(' '))
 			typeof(InGame_Options).GetField(n).SetValue(opt, Named(n).guiTexture);
-		CoreHidden(opt);
+		FillEmptyGuiFields(opt);
 
 		// The end screens: the score table with the best-times board, and Home and Retry.
 		GameObject endGui = Obj("EndGameGUI");
@@ -131,7 +131,7 @@ public static partial class Scenes
 		table.enabled = false;
 		table.NewRecord = Gui("NewRecord", 0.5f, 0.8f, 256, 64, endGui.transform);
 		table.NewRecord.enabled = false;
-		CoreHidden(table);
+		FillEmptyGuiFields(table);
 		GameObject top = Obj("UITopScore", endGui.transform);
 		table.TopScoreScript = Add<UITopScore>(top);
 		top.SetActive(false);

@@ -25,7 +25,7 @@ public static partial class Scenes
 			else if (f.Name == "MyPlane") f.SetValue(s, Obj("MyPlane", go.transform).transform);
 			else if (f.FieldType.IsInstanceOfType(go.GetComponent<Collider>())) f.SetValue(s, go.GetComponent<Collider>());
 			else if (f.FieldType == typeof(Camera)) f.SetValue(s, Camera.main);
-		CoreHidden(s);
+		FillEmptyGuiFields(s);
 		return s;
 	}
 

@@ -10,7 +10,7 @@ using UnityEngine;
 
 public static class Placeholders
 {
-	static readonly Type[] Engine = { typeof(Transform), typeof(GUITexture), typeof(GUIText), typeof(Renderer), typeof(Collider),
+	static readonly Type[] EngineComponents = { typeof(Transform), typeof(GUITexture), typeof(GUIText), typeof(Renderer), typeof(Collider),
 		typeof(ParticleEmitter), typeof(ParticleAnimator), typeof(ParticleSystem), typeof(Animation), typeof(AudioSource), typeof(Camera), typeof(Rigidbody) };
 
 	public static void Fill(IEnumerable<GameObject> objects)
@@ -41,7 +41,7 @@ public static class Placeholders
 		if (type == typeof(AudioClip)) return new AudioClip(name);
 		if (type == typeof(Material)) return new Material(name);
 		if (type == typeof(AnimationClip)) return new AnimationClip(name, 1f);
-		if (!Engine.Any(e => e.IsAssignableFrom(type))) return null;
+		if (!EngineComponents.Any(e => e.IsAssignableFrom(type))) return null;
 		GameObject child = new GameObject(name);
 		child.transform.parent = owner.transform;
 		child.transform.localPosition = Vector3.zero;

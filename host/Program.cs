@@ -39,29 +39,29 @@ public static class Program
 		return 0;
 	}
 
-	static float F(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+	static float ParseFloat(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
 
 	static void Frames(int n) { for (int i = 0; i < n; i++) Engine.Step(Frame); }
 
 	/// <summary>Runs one command; false ends the session.</summary>
-	static bool Run(string[] c)
+	static bool Run(string[] words)
 	{
-		int id = c.Length == 4 || (c.Length == 2 && c[0] == "release") ? int.Parse(c[1]) : 0;
-		int at = c.Length == 4 ? 2 : 1;
-		switch (c[0])
+		int id = words.Length == 4 || (words.Length == 2 && words[0] == "release") ? int.Parse(words[1]) : 0;
+		int xAt = words.Length == 4 ? 2 : 1;
+		switch (words[0])
 		{
-			case "wait": Frames((int)Math.Round(F(c[1]) / Frame)); break;
-			case "frames": Frames(int.Parse(c[1])); break;
+			case "wait": Frames((int)Math.Round(ParseFloat(words[1]) / Frame)); break;
+			case "frames": Frames(int.Parse(words[1])); break;
 			case "touch":
-			case "drag": Input.SetTouch(id, F(c[at]), F(c[at + 1])); Frames(1); break;
+			case "drag": Input.SetTouch(id, ParseFloat(words[xAt]), ParseFloat(words[xAt + 1])); Frames(1); break;
 			case "release": Input.ReleaseTouch(id); Frames(1); break;
-			case "tap": Input.SetTouch(id, F(c[at]), F(c[at + 1])); Frames(1); Input.ReleaseTouch(id); Frames(1); break;
+			case "tap": Input.SetTouch(id, ParseFloat(words[xAt]), ParseFloat(words[xAt + 1])); Frames(1); Input.ReleaseTouch(id); Frames(1); break;
 			case "screen": Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "screen at {0:0.00} s", Time.time)); Console.Write(Engine.DumpScreen()); break;
-			case "show": Console.Write(Engine.Show(string.Join(" ", c, 1, c.Length - 1))); break;
+			case "show": Console.Write(Engine.Show(string.Join(" ", words, 1, words.Length - 1))); break;
 			case "prefs": Console.Write(PlayerPrefs.Dump()); break;
-			case "load": Engine.LoadScene(c[1]); break;
+			case "load": Engine.LoadScene(words[1]); break;
 			case "quit": return false;
-			default: Console.WriteLine("unknown command: " + c[0]); break;
+			default: Console.WriteLine("unknown command: " + words[0]); break;
 		}
 		return true;
 	}

@@ -155,7 +155,7 @@ public static partial class Scenes
 		Add<AudioSource>(Obj("SoundManager"));
 		GameObject se = Obj("SoundEffect");
 		Add<AudioSource>(se); Add<SoundEffect>(se);
-		foreach (MonoBehaviour b in new MonoBehaviour[] { ui, mm, left, One<RightJoystickControl>(), banner.GetComponent<TankSelect_Tutor>() }) CoreHidden(b);
-		foreach (LightnCarrier_Tutor l in new[] { m4.LightnScp1, m4.LightnScp2, m4.LightnScp3, m4.LightnScp4 }) CoreHidden(l);
+		foreach (MonoBehaviour b in new MonoBehaviour[] { ui, mm, left, One<RightJoystickControl>(), banner.GetComponent<TankSelect_Tutor>() }) FillEmptyGuiFields(b);
+		foreach (LightnCarrier_Tutor l in new[] { m4.LightnScp1, m4.LightnScp2, m4.LightnScp3, m4.LightnScp4 }) FillEmptyGuiFields(l);
 	}
 }
