@@ -28,14 +28,14 @@ public class iTween : MonoBehaviour
 		return h;
 	}
 
-	static float F(Hashtable h, string key, float def) { return h.ContainsKey(key) ? System.Convert.ToSingle(h[key]) : def; }
+	static float FloatArg(Hashtable h, string key, float def) { return h.ContainsKey(key) ? System.Convert.ToSingle(h[key]) : def; }
 
 	static iTween Launch(GameObject target, Kind kind, Hashtable h)
 	{
 		iTween t = target.AddComponent<iTween>();
 		t.kind = kind;
-		t.duration = F(h, "time", 1f);
-		t.delay = F(h, "delay", 0f);
+		t.duration = FloatArg(h, "time", 1f);
+		t.delay = FloatArg(h, "delay", 0f);
 		t.isLocal = h.ContainsKey("islocal") && (bool)h["islocal"];
 		if (h.ContainsKey("looptype")) t.loop = (LoopType)h["looptype"];
 		if (h.ContainsKey("easetype")) t.ease = (EaseType)h["easetype"];
@@ -44,7 +44,7 @@ public class iTween : MonoBehaviour
 
 	static Vector3 Axes(Hashtable h, Vector3 v)
 	{
-		return new Vector3(F(h, "x", v.x), F(h, "y", v.y), F(h, "z", v.z));
+		return new Vector3(FloatArg(h, "x", v.x), FloatArg(h, "y", v.y), FloatArg(h, "z", v.z));
 	}
 
 	public static void MoveTo(GameObject target, Hashtable h)
@@ -58,7 +58,7 @@ public class iTween : MonoBehaviour
 	{
 		iTween t = Launch(target, Kind.Position, h);
 		t.from = target.transform.position;
-		t.to = new Vector3(F(h, "x", t.from.x), t.from.y, t.from.z);
+		t.to = new Vector3(FloatArg(h, "x", t.from.x), t.from.y, t.from.z);
 	}
 
 	public static void MoveBy(GameObject target, Hashtable h)

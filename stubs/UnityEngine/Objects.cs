@@ -19,8 +19,8 @@ namespace UnityEngine
 		public static implicit operator bool(Object o) { return !IsNull(o); }
 		public static bool operator ==(Object a, Object b)
 		{
-			bool an = IsNull(a), bn = IsNull(b);
-			return an || bn ? an && bn : ReferenceEquals(a, b);
+			bool aNull = IsNull(a), bNull = IsNull(b);
+			return aNull || bNull ? aNull && bNull : ReferenceEquals(a, b);
 		}
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
 		public override bool Equals(object o) { return o is Object ? this == (Object)o : o == null && destroyed; }
@@ -58,10 +58,10 @@ namespace UnityEngine
 		public T[] GetComponentsInChildren<T>() where T : Component { return go.GetComponentsInChildren<T>(); }
 		public T[] GetComponents<T>() where T : Component { return go.GetComponents<T>(); }
 
-		public void SendMessage(string m) { go.SendMessage(m); }
-		public void SendMessage(string m, object v) { go.SendMessage(m, v); }
-		public void SendMessage(string m, SendMessageOptions o) { go.SendMessage(m, o); }
-		public void SendMessage(string m, object v, SendMessageOptions o) { go.SendMessage(m, v, o); }
+		public void SendMessage(string methodName) { go.SendMessage(methodName); }
+		public void SendMessage(string methodName, object value) { go.SendMessage(methodName, value); }
+		public void SendMessage(string methodName, SendMessageOptions options) { go.SendMessage(methodName, options); }
+		public void SendMessage(string methodName, object value, SendMessageOptions options) { go.SendMessage(methodName, value, options); }
 
 		// Unity 4 shortcut properties.
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
@@ -173,25 +173,25 @@ namespace UnityEngine
 			return transform.AllDescendants().Where(t => t.go.activeInHierarchy).SelectMany(t => t.go.GetComponents<T>()).ToArray();
 		}
 
-		public void SendMessage(string m) { SendMessage(m, null, SendMessageOptions.RequireReceiver); }
-		public void SendMessage(string m, object v) { SendMessage(m, v, SendMessageOptions.RequireReceiver); }
-		public void SendMessage(string m, SendMessageOptions o) { SendMessage(m, null, o); }
-		public void SendMessage(string m, object v, SendMessageOptions o)
+		public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
+		public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
+		public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
+		public void SendMessage(string methodName, object value, SendMessageOptions options)
 		{
-			bool got = activeInHierarchy && Engine.SendTo(this, m, v);
-			if (!got && o == SendMessageOptions.RequireReceiver)
-				Debug.LogError("SendMessage " + m + " has no receiver!");
+			bool got = activeInHierarchy && Engine.SendTo(this, methodName, value);
+			if (!got && options == SendMessageOptions.RequireReceiver)
+				Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
-		public void BroadcastMessage(string m) { BroadcastMessage(m, null, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string m, object v) { BroadcastMessage(m, v, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string m, SendMessageOptions o) { BroadcastMessage(m, null, o); }
-		public void BroadcastMessage(string m, object v, SendMessageOptions o)
+		public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
+		public void BroadcastMessage(string methodName, object value) { BroadcastMessage(methodName, value, SendMessageOptions.RequireReceiver); }
+		public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
+		public void BroadcastMessage(string methodName, object value, SendMessageOptions options)
 		{
 			bool got = false;
 			foreach (Transform t in transform.AllDescendants().ToList())
-				if (t.go.activeInHierarchy) got |= Engine.SendTo(t.go, m, v);
-			if (!got && o == SendMessageOptions.RequireReceiver)
-				Debug.LogError("BroadcastMessage " + m + " has no receiver!");
+				if (t.go.activeInHierarchy) got |= Engine.SendTo(t.go, methodName, value);
+			if (!got && options == SendMessageOptions.RequireReceiver)
+				Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
 		}
 
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
