@@ -14,17 +14,17 @@ public static partial class Scenes
 	/// <summary>Order is the build index: Retry reloads by index.</summary>
 	public static void Register()
 	{
-		UnityEngine.Engine.RegisterScene("menu", () => Build(MenuScene));
-		UnityEngine.Engine.RegisterScene("tutorial", () => Build(TutorialScene));
-		UnityEngine.Engine.RegisterScene("gamemain", () => Build(GameMain));
+		Engine.RegisterScene("menu", () => Build(MenuScene));
+		Engine.RegisterScene("tutorial", () => Build(TutorialScene));
+		Engine.RegisterScene("gamemain", () => Build(GameMain));
 	}
 
 	static void Build(Action scene)
 	{
 		prefabs.Clear();
 		scene();
-		Placeholders.Fill(UnityEngine.Engine.SceneObjects());
-		foreach (GameObject p in prefabs) UnityEngine.Engine.MakePrefab(p);
+		Placeholders.Fill(Engine.SceneObjects());
+		foreach (GameObject p in prefabs) Engine.MakePrefab(p);
 	}
 
 	public static Texture Tex(string name)
@@ -71,7 +71,7 @@ public static partial class Scenes
 	static GameObject Prefab(string path, GameObject go)
 	{
 		prefabs.Add(go);
-		UnityEngine.Engine.RegisterResource(path, go);
+		Engine.RegisterResource(path, go);
 		return go;
 	}
 
@@ -84,12 +84,12 @@ public static partial class Scenes
 	}
 
 	/// <summary>Any object built so far, active or not.</summary>
-	static GameObject Named(string name) { return UnityEngine.Engine.SceneObjects().FirstOrDefault(g => g.name == name); }
+	static GameObject Named(string name) { return Engine.SceneObjects().FirstOrDefault(g => g.name == name); }
 
 	/// <summary>The first script or component of a type built so far, active or not.</summary>
 	static T One<T>() where T : Component
 	{
-		return UnityEngine.Engine.SceneObjects().Select(g => g.GetComponent<T>()).FirstOrDefault(c => c != null);
+		return Engine.SceneObjects().Select(g => g.GetComponent<T>()).FirstOrDefault(c => c != null);
 	}
 
 	// Each scene, or part of one, is built in its own file; gamemain's parts are built in this

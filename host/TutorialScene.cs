@@ -11,7 +11,7 @@ public static partial class Scenes
 		MainCamera(0, 6, -12).transform.eulerAngles = new Vector3(20, 0, 0);
 		CoreAssets();
 		foreach (string n in "CountDown3Huge CountDown2Huge notice0 notice1 notice2 notice3 notice4 GUI_TankChange".Split(' '))
-			UnityEngine.Engine.RegisterResource("Textures/" + n, Tex(n));
+			Engine.RegisterResource("Textures/" + n, Tex(n));
 
 		// The captain: a rolled model whose up is his heading, run by JoystickCode_Pal.
 		GameObject cap = Obj("PlayerTest_B", null, 0, 0, 0, "Player");
